@@ -1,0 +1,9 @@
+namespace Utility
+{
+    /// <summary>
+    /// Holds no members; shared enumerations belong here.
+    /// </summary>
+    public class Enumerations
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+public partial class AppointmentTreatmentForm : Form {
+  private sealed class SplashFormData {
+    public string Title;
+    public string Message;
+
+    public SplashFormData() {
+    }
+  }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace Leader
+{
+    public sealed partial class SearchForm : Form
+    {
+        public SearchForm()
+        {
+            InitializeComponent();
+        }
+    }
+}

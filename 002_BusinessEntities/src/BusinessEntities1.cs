@@ -574,6 +574,25 @@ namespace BusinessEntities
     /// </summary>
     public class Subtreatment_details
     {
+        public const string tablename = "subtreatment_details";
+        public const string COLUMN_ID = "id";
+        public const string COLUMN_ID_OF_TREATMENT = "id_of_treatment";
+        public const string COLUMN_DESCRIPTION = "description";
+        public const string COLUMN_REMARKS = "remarks";
+        public const string COLUMN_QUANTITY = "quantity";
+        public const string COLUMN_ID_OF_UNIT_OF_MEASURE = "id_of_unit_of_measure";
+        public const string COLUMN_IS_BEGINNING = "is_beginning";
+        public const string COLUMN_IS_ABORTING = "is_aborting";
+        public const string COLUMN_IS_CONTINUATION = "is_continuation";
+        public const string COLUMN_IS_COMPLETION = "is_completion";
+        public const string COLUMN_ID_OF_TREATMENT_OF_APPOINTMENT_HISTORY = "id_of_treatment_of_appointment_history";
+        public const string COLUMN_ID_OF_TREATMENT_OF_APPOINTMENT = "id_of_treatment_of_appointment";
+        public const string COLUMN_FORM = "form";
+        public const string COLUMN_DATE = "date";
+        public const string COLUMN_TREATMENT_OF_APPOINTMENT_GENERAL_DATA_ID = "treatment_of_appointment_general_data_id";
+        public const string COLUMN_CUSTOMER_ID = "customer_id";
+        public const string COLUMN_LOCATION_ID = "location_id";
+
         private string _uom;
         private string _subtreatment_name;
         private string _treatment_group;
@@ -914,6 +933,16 @@ namespace BusinessEntities
     /// </summary>
     public class Supervisor_time_periods
     {
+        public const string tablename = "supervisor_time_periods";
+        public const string COLUMN_ID = "id";
+        public const string COLUMN_ACTIVE = "active";
+        public const string COLUMN_TIME_FROM = "time_from";
+        public const string COLUMN_TIME_TO = "time_to";
+        public const string COLUMN_ID_OF_SUPERVISOR = "id_of_supervisor";
+        public const string COLUMN_COMMENT = "comment";
+        public const string COLUMN_CUSTOMER_ID = "customer_id";
+        public const string COLUMN_LOCATION_ID = "location_id";
+
         private int _id;
         private int _active;
         /// <summary>

@@ -146,7 +146,7 @@ namespace DAL.DAO
             {
                 // A fresh Customer_id is written back onto the passed object before the insert, so
                 // the caller sees the stored value.
-                appointment.Customer_id = DBHelper.NEWID();
+                appointment.Customer_id = Guid.NewGuid();
                 // Numeric fields are written as quoted literals and SQLite converts them by column
                 // affinity. Price_sum and Debt_sum are formatted with the current culture, so a
                 // comma decimal separator changes the stored value.
@@ -190,7 +190,7 @@ namespace DAL.DAO
             {
                 // Every update replaces Customer_id with a new value, so the Customer_id an
                 // appointment had before an update is not kept.
-                appointment.Customer_id = DBHelper.NEWID();
+                appointment.Customer_id = Guid.NewGuid();
                 // Only the row whose Id equals appointment.Id is changed; if that Id is missing,
                 // nothing is updated and the row count is 0.
                 string statement = "UPDATE tbAppointments SET Id_of_client = " + "'" + appointment.Id_of_client + "'" +
@@ -317,17 +317,17 @@ namespace DAL.DAO
             {
                 appointment = new Appointments();
 
-                appointment.Id = (int)DBHelper.CheckInt(dataTable.Rows[0], "Id", 0);
-                appointment.Id_of_client = (int)DBHelper.CheckInt(dataTable.Rows[0], "Id_of_client", 0);
-                appointment.Price_sum = DBHelper.CheckDecimal(dataTable.Rows[0], "Price_sum", 0);
-                appointment.Debt_sum = DBHelper.CheckDecimal(dataTable.Rows[0], "Debt_sum", 0);
-                appointment.Started = (int)DBHelper.CheckInt(dataTable.Rows[0], "Started", 0);
-                appointment.Finished = (int)DBHelper.CheckInt(dataTable.Rows[0], "Finished", 0);
-                appointment.Accomplished = (int)DBHelper.CheckInt(dataTable.Rows[0], "Accomplished", 0);
-                appointment.Grid_row_color = (string)DBHelper.CheckStr(dataTable.Rows[0], "Grid_row_color", string.Empty);
-                appointment.Comment = (string)DBHelper.CheckStr(dataTable.Rows[0], "Comment", string.Empty);
-                appointment.Customer_id = DBHelper.CheckGUID(dataTable.Rows[0], "Customer_id", Guid.Empty);
-                appointment.Location_id = (int)DBHelper.CheckInt(dataTable.Rows[0], "Location_id", 0);
+                appointment.Id = (int)DBHelper.GetValue(dataTable.Rows[0], "Id", 0);
+                appointment.Id_of_client = (int)DBHelper.GetValue(dataTable.Rows[0], "Id_of_client", 0);
+                appointment.Price_sum = DBHelper.GetValue(dataTable.Rows[0], "Price_sum", 0m);
+                appointment.Debt_sum = DBHelper.GetValue(dataTable.Rows[0], "Debt_sum", 0m);
+                appointment.Started = (int)DBHelper.GetValue(dataTable.Rows[0], "Started", 0);
+                appointment.Finished = (int)DBHelper.GetValue(dataTable.Rows[0], "Finished", 0);
+                appointment.Accomplished = (int)DBHelper.GetValue(dataTable.Rows[0], "Accomplished", 0);
+                appointment.Grid_row_color = (string)DBHelper.GetValue(dataTable.Rows[0], "Grid_row_color", string.Empty);
+                appointment.Comment = (string)DBHelper.GetValue(dataTable.Rows[0], "Comment", string.Empty);
+                appointment.Customer_id = DBHelper.GetValue(dataTable.Rows[0], "Customer_id", Guid.Empty);
+                appointment.Location_id = (int)DBHelper.GetValue(dataTable.Rows[0], "Location_id", 0);
             }
 
             return appointment;
@@ -349,17 +349,17 @@ namespace DAL.DAO
                 foreach (DataRow dr in dataTable.Rows)
                 {
                     Appointments appointment = new Appointments();
-                    appointment.Id = (int)DBHelper.CheckInt(dr, "Id", 0);
-                    appointment.Id_of_client = (int)DBHelper.CheckInt(dr, "Id_of_client", 0);
-                    appointment.Price_sum = DBHelper.CheckDecimal(dr, "Price_sum", 0);
-                    appointment.Debt_sum = DBHelper.CheckDecimal(dr, "Debt_sum", 0);
-                    appointment.Started = (int)DBHelper.CheckInt(dr, "Started", 0);
-                    appointment.Finished = (int)DBHelper.CheckInt(dr, "Finished", 0);
-                    appointment.Accomplished = (int)DBHelper.CheckInt(dr, "Accomplished", 0);
-                    appointment.Grid_row_color = (string)DBHelper.CheckStr(dr, "Grid_row_color", string.Empty);
-                    appointment.Comment = (string)DBHelper.CheckStr(dr, "Comment", string.Empty);
-                    appointment.Customer_id = DBHelper.CheckGUID(dr, "Customer_id", Guid.Empty);
-                    appointment.Location_id = (int)DBHelper.CheckInt(dr, "Location_id", 0);
+                    appointment.Id = (int)DBHelper.GetValue(dr, "Id", 0);
+                    appointment.Id_of_client = (int)DBHelper.GetValue(dr, "Id_of_client", 0);
+                    appointment.Price_sum = DBHelper.GetValue(dr, "Price_sum", 0m);
+                    appointment.Debt_sum = DBHelper.GetValue(dr, "Debt_sum", 0m);
+                    appointment.Started = (int)DBHelper.GetValue(dr, "Started", 0);
+                    appointment.Finished = (int)DBHelper.GetValue(dr, "Finished", 0);
+                    appointment.Accomplished = (int)DBHelper.GetValue(dr, "Accomplished", 0);
+                    appointment.Grid_row_color = (string)DBHelper.GetValue(dr, "Grid_row_color", string.Empty);
+                    appointment.Comment = (string)DBHelper.GetValue(dr, "Comment", string.Empty);
+                    appointment.Customer_id = DBHelper.GetValue(dr, "Customer_id", Guid.Empty);
+                    appointment.Location_id = (int)DBHelper.GetValue(dr, "Location_id", 0);
                     appointmentsList.Add(appointment);
                 }
             }

@@ -62,7 +62,7 @@ namespace DAL.DAO
                 // The customer id on the passed object is overwritten with the current customer
                 // before saving, so the caller's value is ignored and the object is changed in
                 // place.
-                attached_file.Customer_id = DBHelper.Customer_id;
+                attached_file.Customer_id = DBHelper.GetGuidWorkingDirectory();
 				// The trailing select last_insert_rowid() runs on the same command, so
 				// ExecuteScalar returns the new row's id rather than a row count.
 				string sqlStatement = 
@@ -106,7 +106,7 @@ namespace DAL.DAO
 			try
 			{
                 // As in Insert, the row is reassigned to the current customer on every update.
-                attached_file.Customer_id = DBHelper.Customer_id;
+                attached_file.Customer_id = DBHelper.GetGuidWorkingDirectory();
 				string sqlStatement =
 				@"UPDATE Attached_files SET type=@type" + 
 					@" ,id_from_type=@id_from_type" + 

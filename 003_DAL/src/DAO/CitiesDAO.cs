@@ -20,7 +20,7 @@ namespace DAL.DAO
 			{
                 // The customer id on the passed city is overwritten with the current customer,
                 // changing the caller's object.
-                citie.Customer_id = DBHelper.Customer_id;
+                citie.Customer_id = DBHelper.GetGuidWorkingDirectory();
 				// The trailing select last_insert_rowid() makes ExecuteScalar return the new
 				// city's id.
 				string sqlStatement = 
@@ -56,7 +56,7 @@ namespace DAL.DAO
 			try
 			{
                 // Every update reassigns the city to the current customer.
-                citie.Customer_id = DBHelper.Customer_id;
+                citie.Customer_id = DBHelper.GetGuidWorkingDirectory();
 				string sqlStatement =
 				@"UPDATE Cities SET name=@name" + 
 					@" ,active=@active" + 

@@ -41,7 +41,7 @@ namespace DAL.DAO
                 try
                 {
                     //Sets unique GUID before insert
-                    client.Customer_id = DBHelper.CreateGUID();
+                    client.Customer_id = Guid.NewGuid();
 
                     // Every column here must have a matching parameter from CreateParameters.
                     // location_id is left out, so CreateParameters is called with includeLocation
@@ -175,7 +175,7 @@ namespace DAL.DAO
                 try
                 {
                     //Sets unique GUID before insert
-                    client.Customer_id = DBHelper.CreateGUID();
+                    client.Customer_id = Guid.NewGuid();
 
                     string statement = "INSERT INTO Clients (" +
                                     "identity" +
@@ -290,7 +290,7 @@ namespace DAL.DAO
 			try 
 			{
                 //Sets unique GUID before insert
-                client.Customer_id = DBHelper.CreateGUID();
+                client.Customer_id = Guid.NewGuid();
 
 				// The column list includes location_id, unlike the two transactional inserts. It
 				// must stay in step with the includeLocation flag passed to CreateParameters.
@@ -391,7 +391,7 @@ namespace DAL.DAO
 			try 
 			{
                 //Sets unique GUID before update
-                client.Customer_id = DBHelper.CreateGUID();
+                client.Customer_id = Guid.NewGuid();
 
 				// Every Update call writes a newly generated customer_id, because the GUID is
 				// reassigned just above this statement.
@@ -562,41 +562,41 @@ namespace DAL.DAO
 			if (Table.Rows.Count > 0) 
 			{
                 client = new Clients();
-                client.Id = DBHelper.GetDataRowValue(Table.Rows[0], "id", 0);
-                client.Identity = DBHelper.GetDataRowValue(Table.Rows[0], "identity", String.Empty);
-                client.First_name = DBHelper.GetDataRowValue(Table.Rows[0], "first_name", String.Empty);
-                client.Last_name = DBHelper.GetDataRowValue(Table.Rows[0], "last_name", String.Empty);
-                client.Identity_number = DBHelper.GetDataRowValue(Table.Rows[0], "identity_number", String.Empty);
-                client.DOB = DBHelper.GetDataRowValue(Table.Rows[0], "dob", DateTime.MinValue);
-                client.Address1 = DBHelper.GetDataRowValue(Table.Rows[0], "address1", String.Empty);
-                client.Address2 = DBHelper.GetDataRowValue(Table.Rows[0], "address2", String.Empty);
-                client.City = DBHelper.GetDataRowValue(Table.Rows[0], "city", String.Empty);
-                client.Country = DBHelper.GetDataRowValue(Table.Rows[0], "country", String.Empty);
-                client.Prov_state = DBHelper.GetDataRowValue(Table.Rows[0], "prov_state", String.Empty);
-                client.Zip_code = DBHelper.GetDataRowValue(Table.Rows[0], "zip_code", String.Empty);
-                client.Phone1 = DBHelper.GetDataRowValue(Table.Rows[0], "phone1", String.Empty);
-                client.Phone2 = DBHelper.GetDataRowValue(Table.Rows[0], "phone2", String.Empty);
-                client.Email = DBHelper.GetDataRowValue(Table.Rows[0], "email", String.Empty);
-                client.Ocupation = DBHelper.GetDataRowValue(Table.Rows[0], "ocupation", String.Empty);
-                client.Company = DBHelper.GetDataRowValue(Table.Rows[0], "company", String.Empty);
-                client.Health_care_card_no = DBHelper.GetDataRowValue(Table.Rows[0], "health_care_card_no", String.Empty);
-                client.Health_care_card_expiry_date = DBHelper.GetDataRowValue(Table.Rows[0], "health_care_card_expiry_date", DateTime.MinValue);
-                client.Insurance_company = DBHelper.GetDataRowValue(Table.Rows[0], "insurance_company", String.Empty);
-                client.Insurance_id = DBHelper.GetDataRowValue(Table.Rows[0], "insurance_id", String.Empty);
-                client.Insurance_expiry_date = DBHelper.GetDataRowValue(Table.Rows[0], "insurance_expiry_date", DateTime.MinValue);
-                client.Client_since = DBHelper.GetDataRowValue(Table.Rows[0], "client_since", DateTime.MinValue);
-                client.Gender = DBHelper.GetDataRowValue(Table.Rows[0], "gender", String.Empty);
-                client.Active = DBHelper.GetDataRowValue(Table.Rows[0], "active", 0);
-                client.Height = DBHelper.GetDataRowValue(Table.Rows[0], "height", 0.0M);
-                client.Weight = DBHelper.GetDataRowValue(Table.Rows[0], "weight", 0.0M);
-                client.Id_of_supervisor = DBHelper.GetDataRowValue(Table.Rows[0], "id_of_supervisor", 0);
-                client.Deceased = DBHelper.GetDataRowValue(Table.Rows[0], "deceased", 0);
-                client.Notes = DBHelper.GetDataRowValue(Table.Rows[0], "notes", String.Empty);
-                client.Medical_problems = DBHelper.GetDataRowValue(Table.Rows[0], "medical_problems", String.Empty);
-                client.Alergies = DBHelper.GetDataRowValue(Table.Rows[0], "alergies", String.Empty);
-                client.Medications = DBHelper.GetDataRowValue(Table.Rows[0], "medications", String.Empty);
-                client.Customer_id = DBHelper.GetDataRowValue(Table.Rows[0], "customer_id", Guid.Empty);
-                client.Location_id = DBHelper.GetDataRowValue(Table.Rows[0], "location_id", 0);
+                client.Id = DBHelper.GetValue(Table.Rows[0], "id", 0);
+                client.Identity = DBHelper.GetValue(Table.Rows[0], "identity", String.Empty);
+                client.First_name = DBHelper.GetValue(Table.Rows[0], "first_name", String.Empty);
+                client.Last_name = DBHelper.GetValue(Table.Rows[0], "last_name", String.Empty);
+                client.Identity_number = DBHelper.GetValue(Table.Rows[0], "identity_number", String.Empty);
+                client.DOB = DBHelper.GetValue(Table.Rows[0], "dob", DateTime.MinValue);
+                client.Address1 = DBHelper.GetValue(Table.Rows[0], "address1", String.Empty);
+                client.Address2 = DBHelper.GetValue(Table.Rows[0], "address2", String.Empty);
+                client.City = DBHelper.GetValue(Table.Rows[0], "city", String.Empty);
+                client.Country = DBHelper.GetValue(Table.Rows[0], "country", String.Empty);
+                client.Prov_state = DBHelper.GetValue(Table.Rows[0], "prov_state", String.Empty);
+                client.Zip_code = DBHelper.GetValue(Table.Rows[0], "zip_code", String.Empty);
+                client.Phone1 = DBHelper.GetValue(Table.Rows[0], "phone1", String.Empty);
+                client.Phone2 = DBHelper.GetValue(Table.Rows[0], "phone2", String.Empty);
+                client.Email = DBHelper.GetValue(Table.Rows[0], "email", String.Empty);
+                client.Ocupation = DBHelper.GetValue(Table.Rows[0], "ocupation", String.Empty);
+                client.Company = DBHelper.GetValue(Table.Rows[0], "company", String.Empty);
+                client.Health_care_card_no = DBHelper.GetValue(Table.Rows[0], "health_care_card_no", String.Empty);
+                client.Health_care_card_expiry_date = DBHelper.GetValue(Table.Rows[0], "health_care_card_expiry_date", DateTime.MinValue);
+                client.Insurance_company = DBHelper.GetValue(Table.Rows[0], "insurance_company", String.Empty);
+                client.Insurance_id = DBHelper.GetValue(Table.Rows[0], "insurance_id", String.Empty);
+                client.Insurance_expiry_date = DBHelper.GetValue(Table.Rows[0], "insurance_expiry_date", DateTime.MinValue);
+                client.Client_since = DBHelper.GetValue(Table.Rows[0], "client_since", DateTime.MinValue);
+                client.Gender = DBHelper.GetValue(Table.Rows[0], "gender", String.Empty);
+                client.Active = DBHelper.GetValue(Table.Rows[0], "active", 0);
+                client.Height = DBHelper.GetValue(Table.Rows[0], "height", 0.0M);
+                client.Weight = DBHelper.GetValue(Table.Rows[0], "weight", 0.0M);
+                client.Id_of_supervisor = DBHelper.GetValue(Table.Rows[0], "id_of_supervisor", 0);
+                client.Deceased = DBHelper.GetValue(Table.Rows[0], "deceased", 0);
+                client.Notes = DBHelper.GetValue(Table.Rows[0], "notes", String.Empty);
+                client.Medical_problems = DBHelper.GetValue(Table.Rows[0], "medical_problems", String.Empty);
+                client.Alergies = DBHelper.GetValue(Table.Rows[0], "alergies", String.Empty);
+                client.Medications = DBHelper.GetValue(Table.Rows[0], "medications", String.Empty);
+                client.Customer_id = DBHelper.GetValue(Table.Rows[0], "customer_id", Guid.Empty);
+                client.Location_id = DBHelper.GetValue(Table.Rows[0], "location_id", 0);
             }
 			
 			// Returns the Clients
@@ -621,41 +621,41 @@ namespace DAL.DAO
                 foreach (DataRow row in table.Rows)
                 {
 					Clients client = new Clients();
-                    client.Id = DBHelper.GetDataRowValue(row, "id", 0);
-                    client.Identity = DBHelper.GetDataRowValue(row, "identity", String.Empty);
-                    client.First_name = DBHelper.GetDataRowValue(row, "first_name", String.Empty);
-                    client.Last_name = DBHelper.GetDataRowValue(row, "last_name", String.Empty);
-                    client.Identity_number = DBHelper.GetDataRowValue(row, "identity_number", String.Empty);
-                    client.DOB = DBHelper.GetDataRowValue(row, "dob", DateTime.MinValue);
-                    client.Address1 = DBHelper.GetDataRowValue(row, "address1", String.Empty);
-                    client.Address2 = DBHelper.GetDataRowValue(row, "address2", String.Empty);
-                    client.City = DBHelper.GetDataRowValue(row, "city", String.Empty);
-                    client.Country = DBHelper.GetDataRowValue(row, "country", String.Empty);
-                    client.Prov_state = DBHelper.GetDataRowValue(row, "prov_state", String.Empty);
-                    client.Zip_code = DBHelper.GetDataRowValue(row, "zip_code", String.Empty);
-                    client.Phone1 = DBHelper.GetDataRowValue(row, "phone1", String.Empty);
-                    client.Phone2 = DBHelper.GetDataRowValue(row, "phone2", String.Empty);
-                    client.Email = DBHelper.GetDataRowValue(row, "email", String.Empty);
-                    client.Ocupation = DBHelper.GetDataRowValue(row, "ocupation", String.Empty);
-                    client.Company = DBHelper.GetDataRowValue(row, "company", String.Empty);
-                    client.Health_care_card_no = DBHelper.GetDataRowValue(row, "health_care_card_no", String.Empty);
-                    client.Health_care_card_expiry_date = DBHelper.GetDataRowValue(row, "health_care_card_expiry_date", DateTime.MinValue);
-                    client.Insurance_company = DBHelper.GetDataRowValue(row, "insurance_company", String.Empty);
-                    client.Insurance_id = DBHelper.GetDataRowValue(row, "insurance_id", String.Empty);
-                    client.Insurance_expiry_date = DBHelper.GetDataRowValue(row, "insurance_expiry_date", DateTime.MinValue);
-                    client.Client_since = DBHelper.GetDataRowValue(row, "client_since", DateTime.MinValue);
-                    client.Gender = DBHelper.GetDataRowValue(row, "gender", String.Empty);
-                    client.Active = DBHelper.GetDataRowValue(row, "active", 0);
-                    client.Height = DBHelper.GetDataRowValue(row, "height", 0.0M);
-                    client.Weight = DBHelper.GetDataRowValue(row, "weight", 0.0M);
-                    client.Id_of_supervisor = DBHelper.GetDataRowValue(row, "id_of_supervisor", 0);
-                    client.Deceased = DBHelper.GetDataRowValue(row, "deceased", 0);
-                    client.Notes = DBHelper.GetDataRowValue(row, "notes", String.Empty);
-                    client.Medical_problems = DBHelper.GetDataRowValue(row, "medical_problems", String.Empty);
-                    client.Alergies = DBHelper.GetDataRowValue(row, "alergies", String.Empty);
-                    client.Medications = DBHelper.GetDataRowValue(row, "medications", String.Empty);
-                    client.Customer_id = DBHelper.GetDataRowValue(row, "customer_id", Guid.Empty);
-                    client.Location_id = DBHelper.GetDataRowValue(row, "location_id", 0);
+                    client.Id = DBHelper.GetValue(row, "id", 0);
+                    client.Identity = DBHelper.GetValue(row, "identity", String.Empty);
+                    client.First_name = DBHelper.GetValue(row, "first_name", String.Empty);
+                    client.Last_name = DBHelper.GetValue(row, "last_name", String.Empty);
+                    client.Identity_number = DBHelper.GetValue(row, "identity_number", String.Empty);
+                    client.DOB = DBHelper.GetValue(row, "dob", DateTime.MinValue);
+                    client.Address1 = DBHelper.GetValue(row, "address1", String.Empty);
+                    client.Address2 = DBHelper.GetValue(row, "address2", String.Empty);
+                    client.City = DBHelper.GetValue(row, "city", String.Empty);
+                    client.Country = DBHelper.GetValue(row, "country", String.Empty);
+                    client.Prov_state = DBHelper.GetValue(row, "prov_state", String.Empty);
+                    client.Zip_code = DBHelper.GetValue(row, "zip_code", String.Empty);
+                    client.Phone1 = DBHelper.GetValue(row, "phone1", String.Empty);
+                    client.Phone2 = DBHelper.GetValue(row, "phone2", String.Empty);
+                    client.Email = DBHelper.GetValue(row, "email", String.Empty);
+                    client.Ocupation = DBHelper.GetValue(row, "ocupation", String.Empty);
+                    client.Company = DBHelper.GetValue(row, "company", String.Empty);
+                    client.Health_care_card_no = DBHelper.GetValue(row, "health_care_card_no", String.Empty);
+                    client.Health_care_card_expiry_date = DBHelper.GetValue(row, "health_care_card_expiry_date", DateTime.MinValue);
+                    client.Insurance_company = DBHelper.GetValue(row, "insurance_company", String.Empty);
+                    client.Insurance_id = DBHelper.GetValue(row, "insurance_id", String.Empty);
+                    client.Insurance_expiry_date = DBHelper.GetValue(row, "insurance_expiry_date", DateTime.MinValue);
+                    client.Client_since = DBHelper.GetValue(row, "client_since", DateTime.MinValue);
+                    client.Gender = DBHelper.GetValue(row, "gender", String.Empty);
+                    client.Active = DBHelper.GetValue(row, "active", 0);
+                    client.Height = DBHelper.GetValue(row, "height", 0.0M);
+                    client.Weight = DBHelper.GetValue(row, "weight", 0.0M);
+                    client.Id_of_supervisor = DBHelper.GetValue(row, "id_of_supervisor", 0);
+                    client.Deceased = DBHelper.GetValue(row, "deceased", 0);
+                    client.Notes = DBHelper.GetValue(row, "notes", String.Empty);
+                    client.Medical_problems = DBHelper.GetValue(row, "medical_problems", String.Empty);
+                    client.Alergies = DBHelper.GetValue(row, "alergies", String.Empty);
+                    client.Medications = DBHelper.GetValue(row, "medications", String.Empty);
+                    client.Customer_id = DBHelper.GetValue(row, "customer_id", Guid.Empty);
+                    client.Location_id = DBHelper.GetValue(row, "location_id", 0);
 					
 					// Adds the item to the list
 					clientsList.Add(client);

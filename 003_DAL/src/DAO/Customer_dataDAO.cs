@@ -22,7 +22,7 @@ namespace DAL.DAO
             {
                 // Customer_id is set on the passed object before the insert runs, so the caller's
                 // instance keeps the new value even when the insert then throws.
-                customer_data.Customer_id = DBHelper.GenerateId();
+                customer_data.Customer_id = Guid.NewGuid();
 
                 string Statement =
                     "INSERT INTO customer_data (" +
@@ -90,10 +90,10 @@ namespace DAL.DAO
 
             try
             {
-                // Update assigns a fresh Customer_id from GenerateId on every call, so the stored
+                // Update assigns a fresh Customer_id from Guid.NewGuid on every call, so the stored
                 // customer_id changes each time a record is saved; callers holding the old value
                 // will no longer match it.
-                customer_data.Customer_id = DBHelper.GenerateId();
+                customer_data.Customer_id = Guid.NewGuid();
 
                 // Active, Location_id and Id are joined into the SQL text as numbers, while every
                 // text field goes through a parameter; the parameter list must name exactly the @
@@ -230,29 +230,29 @@ namespace DAL.DAO
 
                 // Each missing or null column falls back to the default given here: 0 for numbers,
                 // an empty string for text, Guid.Empty for customer_id.
-                rv.Id = DBHelper.GetDataRowValue(dt.Rows[0], "id", 0);
-                rv.Name = DBHelper.GetDataRowValue(dt.Rows[0], "name", string.Empty);
-                rv.Comment = DBHelper.GetDataRowValue(dt.Rows[0], "comment", string.Empty);
-                rv.Active = DBHelper.GetDataRowValue(dt.Rows[0], "active", 0);
+                rv.Id = DBHelper.GetValue(dt.Rows[0], "id", 0);
+                rv.Name = DBHelper.GetValue(dt.Rows[0], "name", string.Empty);
+                rv.Comment = DBHelper.GetValue(dt.Rows[0], "comment", string.Empty);
+                rv.Active = DBHelper.GetValue(dt.Rows[0], "active", 0);
 
-                rv.Location_name = DBHelper.GetDataRowValue(dt.Rows[0], "location_name", string.Empty);
-                rv.Address_line1 = DBHelper.GetDataRowValue(dt.Rows[0], "address_line1", string.Empty);
-                rv.Address_line2 = DBHelper.GetDataRowValue(dt.Rows[0], "address_line2", string.Empty);
-                rv.Address_line3 = DBHelper.GetDataRowValue(dt.Rows[0], "address_line3", string.Empty);
-                rv.Country = DBHelper.GetDataRowValue(dt.Rows[0], "country", string.Empty);
-                rv.State = DBHelper.GetDataRowValue(dt.Rows[0], "state", string.Empty);
+                rv.Location_name = DBHelper.GetValue(dt.Rows[0], "location_name", string.Empty);
+                rv.Address_line1 = DBHelper.GetValue(dt.Rows[0], "address_line1", string.Empty);
+                rv.Address_line2 = DBHelper.GetValue(dt.Rows[0], "address_line2", string.Empty);
+                rv.Address_line3 = DBHelper.GetValue(dt.Rows[0], "address_line3", string.Empty);
+                rv.Country = DBHelper.GetValue(dt.Rows[0], "country", string.Empty);
+                rv.State = DBHelper.GetValue(dt.Rows[0], "state", string.Empty);
 
-                rv.Phone1 = DBHelper.GetDataRowValue(dt.Rows[0], "phone1", string.Empty);
-                rv.Phone2 = DBHelper.GetDataRowValue(dt.Rows[0], "phone2", string.Empty);
-                rv.Phone3 = DBHelper.GetDataRowValue(dt.Rows[0], "phone3", string.Empty);
-                rv.Phone_fax = DBHelper.GetDataRowValue(dt.Rows[0], "phone_fax", string.Empty);
-                rv.Email = DBHelper.GetDataRowValue(dt.Rows[0], "email", string.Empty);
-                rv.Website = DBHelper.GetDataRowValue(dt.Rows[0], "website", string.Empty);
+                rv.Phone1 = DBHelper.GetValue(dt.Rows[0], "phone1", string.Empty);
+                rv.Phone2 = DBHelper.GetValue(dt.Rows[0], "phone2", string.Empty);
+                rv.Phone3 = DBHelper.GetValue(dt.Rows[0], "phone3", string.Empty);
+                rv.Phone_fax = DBHelper.GetValue(dt.Rows[0], "phone_fax", string.Empty);
+                rv.Email = DBHelper.GetValue(dt.Rows[0], "email", string.Empty);
+                rv.Website = DBHelper.GetValue(dt.Rows[0], "website", string.Empty);
 
                 // customer_id is written as the Guid's string form, so reading it back depends on
-                // GetDataRowValue turning that text into a Guid.
-                rv.Customer_id = DBHelper.GetDataRowValue(dt.Rows[0], "customer_id", System.Guid.Empty);
-                rv.Location_id = DBHelper.GetDataRowValue(dt.Rows[0], "location_id", 0);
+                // GetValue turning that text into a Guid.
+                rv.Customer_id = DBHelper.GetValue(dt.Rows[0], "customer_id", System.Guid.Empty);
+                rv.Location_id = DBHelper.GetValue(dt.Rows[0], "location_id", 0);
             }
 
             return rv;
@@ -274,27 +274,27 @@ namespace DAL.DAO
                 {
                     Customer_data obj = new Customer_data();
 
-                    obj.Id = DBHelper.GetDataRowValue(dr, "id", 0);
-                    obj.Name = DBHelper.GetDataRowValue(dr, "name", string.Empty);
-                    obj.Comment = DBHelper.GetDataRowValue(dr, "comment", string.Empty);
-                    obj.Active = DBHelper.GetDataRowValue(dr, "active", 0);
+                    obj.Id = DBHelper.GetValue(dr, "id", 0);
+                    obj.Name = DBHelper.GetValue(dr, "name", string.Empty);
+                    obj.Comment = DBHelper.GetValue(dr, "comment", string.Empty);
+                    obj.Active = DBHelper.GetValue(dr, "active", 0);
 
-                    obj.Location_name = DBHelper.GetDataRowValue(dr, "location_name", string.Empty);
-                    obj.Address_line1 = DBHelper.GetDataRowValue(dr, "address_line1", string.Empty);
-                    obj.Address_line2 = DBHelper.GetDataRowValue(dr, "address_line2", string.Empty);
-                    obj.Address_line3 = DBHelper.GetDataRowValue(dr, "address_line3", string.Empty);
-                    obj.Country = DBHelper.GetDataRowValue(dr, "country", string.Empty);
-                    obj.State = DBHelper.GetDataRowValue(dr, "state", string.Empty);
+                    obj.Location_name = DBHelper.GetValue(dr, "location_name", string.Empty);
+                    obj.Address_line1 = DBHelper.GetValue(dr, "address_line1", string.Empty);
+                    obj.Address_line2 = DBHelper.GetValue(dr, "address_line2", string.Empty);
+                    obj.Address_line3 = DBHelper.GetValue(dr, "address_line3", string.Empty);
+                    obj.Country = DBHelper.GetValue(dr, "country", string.Empty);
+                    obj.State = DBHelper.GetValue(dr, "state", string.Empty);
 
-                    obj.Phone1 = DBHelper.GetDataRowValue(dr, "phone1", string.Empty);
-                    obj.Phone2 = DBHelper.GetDataRowValue(dr, "phone2", string.Empty);
-                    obj.Phone3 = DBHelper.GetDataRowValue(dr, "phone3", string.Empty);
-                    obj.Phone_fax = DBHelper.GetDataRowValue(dr, "phone_fax", string.Empty);
-                    obj.Email = DBHelper.GetDataRowValue(dr, "email", string.Empty);
-                    obj.Website = DBHelper.GetDataRowValue(dr, "website", string.Empty);
+                    obj.Phone1 = DBHelper.GetValue(dr, "phone1", string.Empty);
+                    obj.Phone2 = DBHelper.GetValue(dr, "phone2", string.Empty);
+                    obj.Phone3 = DBHelper.GetValue(dr, "phone3", string.Empty);
+                    obj.Phone_fax = DBHelper.GetValue(dr, "phone_fax", string.Empty);
+                    obj.Email = DBHelper.GetValue(dr, "email", string.Empty);
+                    obj.Website = DBHelper.GetValue(dr, "website", string.Empty);
 
-                    obj.Customer_id = DBHelper.GetDataRowValue(dr, "customer_id", System.Guid.Empty);
-                    obj.Location_id = DBHelper.GetDataRowValue(dr, "location_id", 0);
+                    obj.Customer_id = DBHelper.GetValue(dr, "customer_id", System.Guid.Empty);
+                    obj.Location_id = DBHelper.GetValue(dr, "location_id", 0);
 
                     rv.Add(obj);
                 }

@@ -29,7 +29,7 @@ namespace DAL.DAO
             try
             {
                 // include the customer_id
-                ocupation.Customer_id = DBHelper.GetCustomer_id();
+                ocupation.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 // Active and Location_id are written into the SQL as integer literals. Name,
                 // Comment and Customer_id go through parameters.
@@ -64,7 +64,7 @@ namespace DAL.DAO
             try
             {
                 // include the customer_id
-                ocupation.Customer_id = DBHelper.GetCustomer_id();
+                ocupation.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 // The row is matched by Id alone. An Id with no row changes nothing.
                 string myStatement = "UPDATE [Ocupations] SET [Name] = @Name,[Comment] = @Comment,[Active] = " + ocupation.Active + ",[Customer_id] = @Customer_id,[Location_id] = " + ocupation.Location_id
@@ -186,12 +186,12 @@ namespace DAL.DAO
             if (dt.Rows.Count > 0)
             {
                 result = new Ocupations();
-                result.Id = DBHelper.getValue(dt.Rows[0], "Id", 0);
-                result.Name = DBHelper.getValue(dt.Rows[0], "Name", string.Empty);
-                result.Comment = DBHelper.getValue(dt.Rows[0], "Comment", string.Empty);
-                result.Active = DBHelper.getValue(dt.Rows[0], "Active", 0);
-                result.Customer_id = DBHelper.getValue(dt.Rows[0], "Customer_id", System.Guid.Empty);
-                result.Location_id = DBHelper.getValue(dt.Rows[0], "Location_id", 0);
+                result.Id = DBHelper.GetValue(dt.Rows[0], "Id", 0);
+                result.Name = DBHelper.GetValue(dt.Rows[0], "Name", string.Empty);
+                result.Comment = DBHelper.GetValue(dt.Rows[0], "Comment", string.Empty);
+                result.Active = DBHelper.GetValue(dt.Rows[0], "Active", 0);
+                result.Customer_id = DBHelper.GetValue(dt.Rows[0], "Customer_id", System.Guid.Empty);
+                result.Location_id = DBHelper.GetValue(dt.Rows[0], "Location_id", 0);
             }
 
             return result;
@@ -218,12 +218,12 @@ namespace DAL.DAO
                 {
                     ocupation = new Ocupations();
 
-                    ocupation.Id = DBHelper.getValue(dr, "Id", 0);
-                    ocupation.Name = DBHelper.getValue(dr, "Name", string.Empty);
-                    ocupation.Comment = DBHelper.getValue(dr, "Comment", string.Empty);
-                    ocupation.Active = DBHelper.getValue(dr, "Active", 0);
-                    ocupation.Customer_id = DBHelper.getValue(dr, "Customer_id", System.Guid.Empty);
-                    ocupation.Location_id = DBHelper.getValue(dr, "Location_id", 0);
+                    ocupation.Id = DBHelper.GetValue(dr, "Id", 0);
+                    ocupation.Name = DBHelper.GetValue(dr, "Name", string.Empty);
+                    ocupation.Comment = DBHelper.GetValue(dr, "Comment", string.Empty);
+                    ocupation.Active = DBHelper.GetValue(dr, "Active", 0);
+                    ocupation.Customer_id = DBHelper.GetValue(dr, "Customer_id", System.Guid.Empty);
+                    ocupation.Location_id = DBHelper.GetValue(dr, "Location_id", 0);
 
                     result.Add(ocupation);
                 }

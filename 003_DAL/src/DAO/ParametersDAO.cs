@@ -56,7 +56,7 @@ namespace DAL.DAO
                 // it can be committed or rolled back on its own.
                 SQLiteTransaction transaction = conn.BeginTransaction(IsolationLevel.Serializable);
                 // include the customer_id
-                parameter.Customer_id = DBHelper.GetCustomer_id();
+                parameter.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 string myStatement = "UPDATE [Parameters] SET [Value] = @Value"
                     + ", [Param_group] = @Param_group, [Customer_id] = @Customer_id"
@@ -96,7 +96,7 @@ namespace DAL.DAO
             try
             {
                 // include the customer_id
-                parameter.Customer_id = DBHelper.GetCustomer_id();
+                parameter.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 // Location_id is inlined as an integer literal. The text columns are parameters.
                 string myStatement = "INSERT INTO [Parameters] ([Name],[Value],[Param_group],[Customer_id],[Location_id]) "
@@ -129,7 +129,7 @@ namespace DAL.DAO
             try
             {
                 // include the customer_id
-                parameter.Customer_id = DBHelper.GetCustomer_id();
+                parameter.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 string myStatement = "UPDATE [Parameters] SET [Name] = @Name"
                     + ", [Value] = @Value, [Param_group] = @Param_group, [Customer_id] = @Customer_id, [Location_id] = " + parameter.Location_id
@@ -251,12 +251,12 @@ namespace DAL.DAO
             if (dt.Rows.Count > 0)
             {
                 result = new Parameters();
-                result.Id = DBHelper.getValue(dt.Rows[0], "Id", 0);
-                result.Name = DBHelper.getValue(dt.Rows[0], "Name", string.Empty);
-                result.Value = DBHelper.getValue(dt.Rows[0], "Value", string.Empty);
-                result.Param_group = DBHelper.getValue(dt.Rows[0], "Param_group", string.Empty);
-                result.Customer_id = DBHelper.getValue(dt.Rows[0], "Customer_id", System.Guid.Empty);
-                result.Location_id = DBHelper.getValue(dt.Rows[0], "Location_id", 0);
+                result.Id = DBHelper.GetValue(dt.Rows[0], "Id", 0);
+                result.Name = DBHelper.GetValue(dt.Rows[0], "Name", string.Empty);
+                result.Value = DBHelper.GetValue(dt.Rows[0], "Value", string.Empty);
+                result.Param_group = DBHelper.GetValue(dt.Rows[0], "Param_group", string.Empty);
+                result.Customer_id = DBHelper.GetValue(dt.Rows[0], "Customer_id", System.Guid.Empty);
+                result.Location_id = DBHelper.GetValue(dt.Rows[0], "Location_id", 0);
             }
 
             return result;
@@ -281,12 +281,12 @@ namespace DAL.DAO
                 {
                     parameter = new Parameters();
 
-                    parameter.Id = DBHelper.getValue(dr, "Id", 0);
-                    parameter.Name = DBHelper.getValue(dr, "Name", string.Empty);
-                    parameter.Value = DBHelper.getValue(dr, "Value", string.Empty);
-                    parameter.Param_group = DBHelper.getValue(dr, "Param_group", string.Empty);
-                    parameter.Customer_id = DBHelper.getValue(dr, "Customer_id", System.Guid.Empty);
-                    parameter.Location_id = DBHelper.getValue(dr, "Location_id", 0);
+                    parameter.Id = DBHelper.GetValue(dr, "Id", 0);
+                    parameter.Name = DBHelper.GetValue(dr, "Name", string.Empty);
+                    parameter.Value = DBHelper.GetValue(dr, "Value", string.Empty);
+                    parameter.Param_group = DBHelper.GetValue(dr, "Param_group", string.Empty);
+                    parameter.Customer_id = DBHelper.GetValue(dr, "Customer_id", System.Guid.Empty);
+                    parameter.Location_id = DBHelper.GetValue(dr, "Location_id", 0);
 
                     result.Add(parameter);
                 }

@@ -88,13 +88,13 @@ namespace DAL.DAO
                 foreach (DataRow dr in dt.Rows)
                 {
                     payment = new Payments();
-                    payment.Id = DBHelper.getValue(dr, "Id", 0);
-                    payment.Id_of_treatment_of_appointment = DBHelper.getValue(dr, "Id_of_treatment_of_appointment", 0);
-                    payment.Credit = DBHelper.getValue(dr, "Credit", 0m);
-                    payment.Date = DBHelper.getValue(dr, "Date", DateTime.MinValue);
-                    payment.Comment = DBHelper.getValue(dr, "Comment", string.Empty);
-                    payment.Id_of_type_of_payment = DBHelper.getValue(dr, "Id_of_type_of_payment", 0);
-                    payment.Type_of_payment = DBHelper.getValue(dr, "Type_of_payment", string.Empty);
+                    payment.Id = DBHelper.GetValue(dr, "Id", 0);
+                    payment.Id_of_treatment_of_appointment = DBHelper.GetValue(dr, "Id_of_treatment_of_appointment", 0);
+                    payment.Credit = DBHelper.GetValue(dr, "Credit", 0m);
+                    payment.Date = DBHelper.GetValue(dr, "Date", DateTime.MinValue);
+                    payment.Comment = DBHelper.GetValue(dr, "Comment", string.Empty);
+                    payment.Id_of_type_of_payment = DBHelper.GetValue(dr, "Id_of_type_of_payment", 0);
+                    payment.Type_of_payment = DBHelper.GetValue(dr, "Type_of_payment", string.Empty);
 
                     result.Add(payment);
                 }
@@ -111,7 +111,7 @@ namespace DAL.DAO
             try
             {
                 // include the customer_id
-                payment.Customer_id = DBHelper.GetCustomer_id();
+                payment.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 // Credit is rendered with the invariant culture so the decimal point is always
                 // '.'. For example, 12.5 becomes "12.5", where a comma-decimal culture would give
@@ -145,7 +145,7 @@ namespace DAL.DAO
             try
             {
                 // include the customer_id
-                payment.Customer_id = DBHelper.GetCustomer_id();
+                payment.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 // The invariant culture keeps '.' as the decimal separator in the Credit literal.
                 CultureInfo culture = CultureInfo.InvariantCulture;
@@ -198,7 +198,7 @@ namespace DAL.DAO
             try
             {
                 // include the customer_id
-                payment.Customer_id = DBHelper.GetCustomer_id();
+                payment.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 string myStatement = "INSERT INTO [Payments] ([Id_of_treatment_of_appointment],[Credit],[Date],[Comment],[Id_of_type_of_payment], [Customer_id], [Location_id]) "
                 + "VALUES (" + payment.Id_of_treatment_of_appointment + "," + payment.Credit + ",@Date"
@@ -229,7 +229,7 @@ namespace DAL.DAO
             try
             {
                 // include the customer_id
-                payment.Customer_id = DBHelper.GetCustomer_id();
+                payment.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 string myStatement = "UPDATE [Payments] SET [Id_of_treatment_of_appointment] = " + payment.Id_of_treatment_of_appointment + ",[Credit] = " + payment.Credit
                     + ",[Date] = @Date,[Comment] = @Comment, [Id_of_type_of_payment] = " + payment.Id_of_type_of_payment
@@ -353,14 +353,14 @@ namespace DAL.DAO
             if (dt.Rows.Count > 0)
             {
                 result = new Payments();
-                result.Id = DBHelper.getValue(dt.Rows[0], "Id", 0);
-                result.Id_of_treatment_of_appointment = DBHelper.getValue(dt.Rows[0], "Id_of_treatment_of_appointment", 0);
-                result.Credit = DBHelper.getValue(dt.Rows[0], "Credit", 0m);
-                result.Date = DBHelper.getValue(dt.Rows[0], "Date", DateTime.MinValue);
-                result.Comment = DBHelper.getValue(dt.Rows[0], "Comment", string.Empty);
-                result.Id_of_type_of_payment = DBHelper.getValue(dt.Rows[0], "Id_of_type_of_payment", 0);
-                result.Customer_id = DBHelper.getValue(dt.Rows[0], "Customer_id", System.Guid.Empty);
-                result.Location_id = DBHelper.getValue(dt.Rows[0], "Location_id", 0);
+                result.Id = DBHelper.GetValue(dt.Rows[0], "Id", 0);
+                result.Id_of_treatment_of_appointment = DBHelper.GetValue(dt.Rows[0], "Id_of_treatment_of_appointment", 0);
+                result.Credit = DBHelper.GetValue(dt.Rows[0], "Credit", 0m);
+                result.Date = DBHelper.GetValue(dt.Rows[0], "Date", DateTime.MinValue);
+                result.Comment = DBHelper.GetValue(dt.Rows[0], "Comment", string.Empty);
+                result.Id_of_type_of_payment = DBHelper.GetValue(dt.Rows[0], "Id_of_type_of_payment", 0);
+                result.Customer_id = DBHelper.GetValue(dt.Rows[0], "Customer_id", System.Guid.Empty);
+                result.Location_id = DBHelper.GetValue(dt.Rows[0], "Location_id", 0);
             }
 
             return result;
@@ -385,14 +385,14 @@ namespace DAL.DAO
                 {
                     payment = new Payments();
 
-                    payment.Id = DBHelper.getValue(dr, "Id", 0);
-                    payment.Id_of_treatment_of_appointment = DBHelper.getValue(dr, "Id_of_treatment_of_appointment", 0);
-                    payment.Credit = DBHelper.getValue(dr, "Credit", 0m);
-                    payment.Date = DBHelper.getValue(dr, "Date", DateTime.MinValue);
-                    payment.Comment = DBHelper.getValue(dr, "Comment", string.Empty);
-                    payment.Id_of_type_of_payment = DBHelper.getValue(dr, "Id_of_type_of_payment", 0);
-                    payment.Customer_id = DBHelper.getValue(dr, "Customer_id", System.Guid.Empty);
-                    payment.Location_id = DBHelper.getValue(dr, "Location_id", 0);
+                    payment.Id = DBHelper.GetValue(dr, "Id", 0);
+                    payment.Id_of_treatment_of_appointment = DBHelper.GetValue(dr, "Id_of_treatment_of_appointment", 0);
+                    payment.Credit = DBHelper.GetValue(dr, "Credit", 0m);
+                    payment.Date = DBHelper.GetValue(dr, "Date", DateTime.MinValue);
+                    payment.Comment = DBHelper.GetValue(dr, "Comment", string.Empty);
+                    payment.Id_of_type_of_payment = DBHelper.GetValue(dr, "Id_of_type_of_payment", 0);
+                    payment.Customer_id = DBHelper.GetValue(dr, "Customer_id", System.Guid.Empty);
+                    payment.Location_id = DBHelper.GetValue(dr, "Location_id", 0);
 
                     result.Add(payment);
                 }

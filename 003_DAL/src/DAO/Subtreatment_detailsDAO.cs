@@ -58,29 +58,29 @@ namespace DAL.DAO{
                 foreach (DataRow dr in dt.Rows)
                 {
                     Subtreatment_details subtreatments = new Subtreatment_details();
-                    subtreatments.Id = DBHelper.GetField(dr, Subtreatment_details.COLUMN_ID, 0);
-                    subtreatments.Description = DBHelper.GetField(dr, Subtreatment_details.COLUMN_DESCRIPTION, String.Empty);
-                    subtreatments.Remarks = DBHelper.GetField(dr, Subtreatment_details.COLUMN_REMARKS, String.Empty);
-                    subtreatments.Quantity = DBHelper.GetField(dr, Subtreatment_details.COLUMN_QUANTITY, 0m);
-                    subtreatments.Id_of_unit_of_measure = DBHelper.GetField(dr, Subtreatment_details.COLUMN_ID_OF_UNIT_OF_MEASURE, 0);
-                    subtreatments.Is_beginning = DBHelper.GetField(dr, Subtreatment_details.COLUMN_IS_BEGINNING, 0);
-                    subtreatments.Is_aborting = DBHelper.GetField(dr, Subtreatment_details.COLUMN_IS_ABORTING, 0);
-                    subtreatments.Is_continuation = DBHelper.GetField(dr, Subtreatment_details.COLUMN_IS_CONTINUATION, 0);
-                    subtreatments.Is_completion = DBHelper.GetField(dr, Subtreatment_details.COLUMN_IS_COMPLETION, 0);
-                    subtreatments.Id_of_treatment_of_appointment = DBHelper.GetField(dr, Subtreatment_details.COLUMN_ID_OF_TREATMENT_OF_APPOINTMENT, 0);
-                    subtreatments.Id_of_treatment_of_appointment_history = DBHelper.GetField(dr, Subtreatment_details.COLUMN_ID_OF_TREATMENT_OF_APPOINTMENT_HISTORY, 0);
-                    subtreatments.Id_of_treatment = DBHelper.GetField(dr, Subtreatment_details.COLUMN_ID_OF_TREATMENT, 0);
-                    subtreatments.Form = DBHelper.GetField(dr, Subtreatment_details.COLUMN_FORM, String.Empty);
+                    subtreatments.Id = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_ID, 0);
+                    subtreatments.Description = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_DESCRIPTION, String.Empty);
+                    subtreatments.Remarks = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_REMARKS, String.Empty);
+                    subtreatments.Quantity = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_QUANTITY, 0m);
+                    subtreatments.Id_of_unit_of_measure = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_ID_OF_UNIT_OF_MEASURE, 0);
+                    subtreatments.Is_beginning = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_IS_BEGINNING, 0);
+                    subtreatments.Is_aborting = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_IS_ABORTING, 0);
+                    subtreatments.Is_continuation = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_IS_CONTINUATION, 0);
+                    subtreatments.Is_completion = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_IS_COMPLETION, 0);
+                    subtreatments.Id_of_treatment_of_appointment = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_ID_OF_TREATMENT_OF_APPOINTMENT, 0);
+                    subtreatments.Id_of_treatment_of_appointment_history = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_ID_OF_TREATMENT_OF_APPOINTMENT_HISTORY, 0);
+                    subtreatments.Id_of_treatment = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_ID_OF_TREATMENT, 0);
+                    subtreatments.Form = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_FORM, String.Empty);
                     // These three columns are read by literal name, not by a table column
                     // constant. If the row has no such column, the value depends on how
-                    // DBHelper.GetField handles a missing column, so the query that feeds this
+                    // DBHelper.GetValue handles a missing column, so the query that feeds this
                     // method decides whether they are set.
-                    subtreatments.Uom = DBHelper.GetField(dr, "uom", String.Empty);
-                    subtreatments.Subtreatment_name = DBHelper.GetField(dr, "subtreatment_name", String.Empty);
-                    subtreatments.Treatment_group = DBHelper.GetField(dr, "treatment_group", String.Empty);
+                    subtreatments.Uom = DBHelper.GetValue(dr, "uom", String.Empty);
+                    subtreatments.Subtreatment_name = DBHelper.GetValue(dr, "subtreatment_name", String.Empty);
+                    subtreatments.Treatment_group = DBHelper.GetValue(dr, "treatment_group", String.Empty);
                     // Rows without a date come back as DateTime.MinValue, which callers can test
                     // as a "no date" marker.
-                    subtreatments.Date = DBHelper.GetField(dr, Subtreatment_details.COLUMN_DATE, DateTime.MinValue);
+                    subtreatments.Date = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_DATE, DateTime.MinValue);
                     SubtreatmentsList.Add(subtreatments);
                 }
             }
@@ -117,10 +117,10 @@ namespace DAL.DAO{
             int result = -1;
             try
             {
-                // The customer id is always taken from DBHelper.GetCustomerID() and written back
+                // The customer id is always taken from DBHelper.GetGuidWorkingDirectory() and written back
                 // onto the passed entity before it is stored. Any Customer_id the caller set is
                 // overwritten, and the caller sees the new value after the call.
-                subtreatment_detail.Customer_id = DBHelper.GetCustomerID();
+                subtreatment_detail.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 // Text and date values go in as parameters. Numeric and flag fields are written
                 // into the SQL text as their ToString() output. The order of the column list has
                 // to match the order of the VALUES list item for item, so adding a column means
@@ -193,7 +193,7 @@ namespace DAL.DAO{
             {
                 // As on insert, the customer id is refreshed from DBHelper and copied onto the
                 // entity, so an update also moves the row to the current customer.
-                subtreatment_detail.Customer_id = DBHelper.GetCustomerID();
+                subtreatment_detail.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 // Every column except id is rewritten, so the entity has to be fully loaded first.
                 // A field left at its default, such as Location_id 0, overwrites the stored value.
                 String Statement = "UPDATE " + Subtreatment_details.tablename + " SET " +
@@ -321,24 +321,24 @@ namespace DAL.DAO{
             if (dt.Rows.Count > 0)
             {
                 subtreatment_detail = new Subtreatment_details();
-                subtreatment_detail.Id = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_ID, 0);
-                subtreatment_detail.Id_of_treatment = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_ID_OF_TREATMENT, 0);
-                subtreatment_detail.Description = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_DESCRIPTION, String.Empty);
-                subtreatment_detail.Remarks = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_REMARKS, String.Empty);
-                subtreatment_detail.Quantity = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_QUANTITY, 0m);
-                subtreatment_detail.Id_of_unit_of_measure = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_ID_OF_UNIT_OF_MEASURE, 0);
-                subtreatment_detail.Is_beginning = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_IS_BEGINNING, 0);
-                subtreatment_detail.Is_aborting = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_IS_ABORTING, 0);
-                subtreatment_detail.Is_continuation = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_IS_CONTINUATION, 0);
-                subtreatment_detail.Is_completion = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_IS_COMPLETION, 0);
-                subtreatment_detail.Id_of_treatment_of_appointment_history = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_ID_OF_TREATMENT_OF_APPOINTMENT_HISTORY, 0);
-                subtreatment_detail.Id_of_treatment_of_appointment = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_ID_OF_TREATMENT_OF_APPOINTMENT, 0);
-                subtreatment_detail.Form = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_FORM, String.Empty);
-                subtreatment_detail.Date = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_DATE, DateTime.MinValue);
-                subtreatment_detail.Treatment_of_appointment_general_data_id = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_TREATMENT_OF_APPOINTMENT_GENERAL_DATA_ID, 0);
+                subtreatment_detail.Id = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_ID, 0);
+                subtreatment_detail.Id_of_treatment = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_ID_OF_TREATMENT, 0);
+                subtreatment_detail.Description = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_DESCRIPTION, String.Empty);
+                subtreatment_detail.Remarks = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_REMARKS, String.Empty);
+                subtreatment_detail.Quantity = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_QUANTITY, 0m);
+                subtreatment_detail.Id_of_unit_of_measure = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_ID_OF_UNIT_OF_MEASURE, 0);
+                subtreatment_detail.Is_beginning = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_IS_BEGINNING, 0);
+                subtreatment_detail.Is_aborting = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_IS_ABORTING, 0);
+                subtreatment_detail.Is_continuation = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_IS_CONTINUATION, 0);
+                subtreatment_detail.Is_completion = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_IS_COMPLETION, 0);
+                subtreatment_detail.Id_of_treatment_of_appointment_history = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_ID_OF_TREATMENT_OF_APPOINTMENT_HISTORY, 0);
+                subtreatment_detail.Id_of_treatment_of_appointment = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_ID_OF_TREATMENT_OF_APPOINTMENT, 0);
+                subtreatment_detail.Form = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_FORM, String.Empty);
+                subtreatment_detail.Date = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_DATE, DateTime.MinValue);
+                subtreatment_detail.Treatment_of_appointment_general_data_id = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_TREATMENT_OF_APPOINTMENT_GENERAL_DATA_ID, 0);
                 // A missing customer id becomes Guid.Empty, and a missing location becomes 0.
-                subtreatment_detail.Customer_id = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_CUSTOMER_ID, Guid.Empty);
-                subtreatment_detail.Location_id = DBHelper.GetField(dt.Rows[0], Subtreatment_details.COLUMN_LOCATION_ID, 0);
+                subtreatment_detail.Customer_id = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_CUSTOMER_ID, Guid.Empty);
+                subtreatment_detail.Location_id = DBHelper.GetValue(dt.Rows[0], Subtreatment_details.COLUMN_LOCATION_ID, 0);
             }
             return subtreatment_detail;
         }//end MakeSubtreatment_details
@@ -355,23 +355,23 @@ namespace DAL.DAO{
                 foreach (DataRow dr in dt.Rows)
                 {
                     Subtreatment_details subtreatment_detail = new Subtreatment_details();
-                    subtreatment_detail.Id = DBHelper.GetField(dr, Subtreatment_details.COLUMN_ID, 0);
-                    subtreatment_detail.Id_of_treatment = DBHelper.GetField(dr, Subtreatment_details.COLUMN_ID_OF_TREATMENT, 0);
-                    subtreatment_detail.Description = DBHelper.GetField(dr, Subtreatment_details.COLUMN_DESCRIPTION, String.Empty);
-                    subtreatment_detail.Remarks = DBHelper.GetField(dr, Subtreatment_details.COLUMN_REMARKS, String.Empty);
-                    subtreatment_detail.Quantity = DBHelper.GetField(dr, Subtreatment_details.COLUMN_QUANTITY, 0m);
-                    subtreatment_detail.Id_of_unit_of_measure = DBHelper.GetField(dr, Subtreatment_details.COLUMN_ID_OF_UNIT_OF_MEASURE, 0);
-                    subtreatment_detail.Is_beginning = DBHelper.GetField(dr, Subtreatment_details.COLUMN_IS_BEGINNING, 0);
-                    subtreatment_detail.Is_aborting = DBHelper.GetField(dr, Subtreatment_details.COLUMN_IS_ABORTING, 0);
-                    subtreatment_detail.Is_continuation = DBHelper.GetField(dr, Subtreatment_details.COLUMN_IS_CONTINUATION, 0);
-                    subtreatment_detail.Is_completion = DBHelper.GetField(dr, Subtreatment_details.COLUMN_IS_COMPLETION, 0);
-                    subtreatment_detail.Id_of_treatment_of_appointment_history = DBHelper.GetField(dr, Subtreatment_details.COLUMN_ID_OF_TREATMENT_OF_APPOINTMENT_HISTORY, 0);
-                    subtreatment_detail.Id_of_treatment_of_appointment = DBHelper.GetField(dr, Subtreatment_details.COLUMN_ID_OF_TREATMENT_OF_APPOINTMENT, 0);
-                    subtreatment_detail.Form = DBHelper.GetField(dr, Subtreatment_details.COLUMN_FORM, String.Empty);
-                    subtreatment_detail.Date = DBHelper.GetField(dr, Subtreatment_details.COLUMN_DATE, DateTime.MinValue);
-                    subtreatment_detail.Treatment_of_appointment_general_data_id = DBHelper.GetField(dr, Subtreatment_details.COLUMN_TREATMENT_OF_APPOINTMENT_GENERAL_DATA_ID, 0);
-                    subtreatment_detail.Customer_id = DBHelper.GetField(dr, Subtreatment_details.COLUMN_CUSTOMER_ID, Guid.Empty);
-                    subtreatment_detail.Location_id = DBHelper.GetField(dr, Subtreatment_details.COLUMN_LOCATION_ID, 0);
+                    subtreatment_detail.Id = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_ID, 0);
+                    subtreatment_detail.Id_of_treatment = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_ID_OF_TREATMENT, 0);
+                    subtreatment_detail.Description = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_DESCRIPTION, String.Empty);
+                    subtreatment_detail.Remarks = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_REMARKS, String.Empty);
+                    subtreatment_detail.Quantity = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_QUANTITY, 0m);
+                    subtreatment_detail.Id_of_unit_of_measure = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_ID_OF_UNIT_OF_MEASURE, 0);
+                    subtreatment_detail.Is_beginning = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_IS_BEGINNING, 0);
+                    subtreatment_detail.Is_aborting = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_IS_ABORTING, 0);
+                    subtreatment_detail.Is_continuation = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_IS_CONTINUATION, 0);
+                    subtreatment_detail.Is_completion = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_IS_COMPLETION, 0);
+                    subtreatment_detail.Id_of_treatment_of_appointment_history = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_ID_OF_TREATMENT_OF_APPOINTMENT_HISTORY, 0);
+                    subtreatment_detail.Id_of_treatment_of_appointment = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_ID_OF_TREATMENT_OF_APPOINTMENT, 0);
+                    subtreatment_detail.Form = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_FORM, String.Empty);
+                    subtreatment_detail.Date = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_DATE, DateTime.MinValue);
+                    subtreatment_detail.Treatment_of_appointment_general_data_id = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_TREATMENT_OF_APPOINTMENT_GENERAL_DATA_ID, 0);
+                    subtreatment_detail.Customer_id = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_CUSTOMER_ID, Guid.Empty);
+                    subtreatment_detail.Location_id = DBHelper.GetValue(dr, Subtreatment_details.COLUMN_LOCATION_ID, 0);
                     subtreatment_detailList.Add(subtreatment_detail);
                 }
             }

@@ -28,10 +28,10 @@ namespace DAL.DAO{
             int result = -1;
             try
             {
-                // The customer id always comes from DBHelper.GetCustomerID() and replaces the
+                // The customer id always comes from DBHelper.GetGuidWorkingDirectory() and replaces the
                 // value on the passed entity, so the caller's object reflects the stored customer
                 // afterwards.
-                supervisor_time_period.Customer_id = DBHelper.GetCustomerID();
+                supervisor_time_period.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 // Time_from and Time_to are stored as text parameters exactly as given. No format
                 // or from-before-to check is made here, so callers are responsible for consistent
                 // time strings. Active, supervisor id and location are written into the SQL text.
@@ -82,7 +82,7 @@ namespace DAL.DAO{
             {
                 // The update also reassigns the row to the current customer, because the customer
                 // id is refreshed from DBHelper first.
-                supervisor_time_period.Customer_id = DBHelper.GetCustomerID();
+                supervisor_time_period.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 // All columns except id are rewritten from the entity. Fields left at their
                 // defaults overwrite stored values, and an id that matches no row updates nothing.
                 String Statement = "UPDATE " + Supervisor_time_periods.tablename + " SET " +
@@ -194,15 +194,15 @@ namespace DAL.DAO{
             if (dt.Rows.Count > 0)
             {
                 supervisor_time_period = new Supervisor_time_periods();
-                supervisor_time_period.Id = DBHelper.GetField(dt.Rows[0], Supervisor_time_periods.COLUMN_ID, 0);
-                supervisor_time_period.Active = DBHelper.GetField(dt.Rows[0], Supervisor_time_periods.COLUMN_ACTIVE, 0);
-                supervisor_time_period.Time_from = DBHelper.GetField(dt.Rows[0], Supervisor_time_periods.COLUMN_TIME_FROM, String.Empty);
-                supervisor_time_period.Time_to = DBHelper.GetField(dt.Rows[0], Supervisor_time_periods.COLUMN_TIME_TO, String.Empty);
-                supervisor_time_period.Id_of_supervisor = DBHelper.GetField(dt.Rows[0], Supervisor_time_periods.COLUMN_ID_OF_SUPERVISOR, 0);
-                supervisor_time_period.Comment = DBHelper.GetField(dt.Rows[0], Supervisor_time_periods.COLUMN_COMMENT, String.Empty);
+                supervisor_time_period.Id = DBHelper.GetValue(dt.Rows[0], Supervisor_time_periods.COLUMN_ID, 0);
+                supervisor_time_period.Active = DBHelper.GetValue(dt.Rows[0], Supervisor_time_periods.COLUMN_ACTIVE, 0);
+                supervisor_time_period.Time_from = DBHelper.GetValue(dt.Rows[0], Supervisor_time_periods.COLUMN_TIME_FROM, String.Empty);
+                supervisor_time_period.Time_to = DBHelper.GetValue(dt.Rows[0], Supervisor_time_periods.COLUMN_TIME_TO, String.Empty);
+                supervisor_time_period.Id_of_supervisor = DBHelper.GetValue(dt.Rows[0], Supervisor_time_periods.COLUMN_ID_OF_SUPERVISOR, 0);
+                supervisor_time_period.Comment = DBHelper.GetValue(dt.Rows[0], Supervisor_time_periods.COLUMN_COMMENT, String.Empty);
                 // A missing customer id becomes Guid.Empty, and a missing location becomes 0.
-                supervisor_time_period.Customer_id = DBHelper.GetField(dt.Rows[0], Supervisor_time_periods.COLUMN_CUSTOMER_ID, Guid.Empty);
-                supervisor_time_period.Location_id = DBHelper.GetField(dt.Rows[0], Supervisor_time_periods.COLUMN_LOCATION_ID, 0);
+                supervisor_time_period.Customer_id = DBHelper.GetValue(dt.Rows[0], Supervisor_time_periods.COLUMN_CUSTOMER_ID, Guid.Empty);
+                supervisor_time_period.Location_id = DBHelper.GetValue(dt.Rows[0], Supervisor_time_periods.COLUMN_LOCATION_ID, 0);
             }
             return supervisor_time_period;
         }
@@ -219,14 +219,14 @@ namespace DAL.DAO{
                 foreach (DataRow dr in dt.Rows)
                 {
                     Supervisor_time_periods supervisor_time_period = new Supervisor_time_periods();
-                    supervisor_time_period.Id = DBHelper.GetField(dr, Supervisor_time_periods.COLUMN_ID, 0);
-                    supervisor_time_period.Active = DBHelper.GetField(dr, Supervisor_time_periods.COLUMN_ACTIVE, 0);
-                    supervisor_time_period.Time_from = DBHelper.GetField(dr, Supervisor_time_periods.COLUMN_TIME_FROM, String.Empty);
-                    supervisor_time_period.Time_to = DBHelper.GetField(dr, Supervisor_time_periods.COLUMN_TIME_TO, String.Empty);
-                    supervisor_time_period.Id_of_supervisor = DBHelper.GetField(dr, Supervisor_time_periods.COLUMN_ID_OF_SUPERVISOR, 0);
-                    supervisor_time_period.Comment = DBHelper.GetField(dr, Supervisor_time_periods.COLUMN_COMMENT, String.Empty);
-                    supervisor_time_period.Customer_id = DBHelper.GetField(dr, Supervisor_time_periods.COLUMN_CUSTOMER_ID, Guid.Empty);
-                    supervisor_time_period.Location_id = DBHelper.GetField(dr, Supervisor_time_periods.COLUMN_LOCATION_ID, 0);
+                    supervisor_time_period.Id = DBHelper.GetValue(dr, Supervisor_time_periods.COLUMN_ID, 0);
+                    supervisor_time_period.Active = DBHelper.GetValue(dr, Supervisor_time_periods.COLUMN_ACTIVE, 0);
+                    supervisor_time_period.Time_from = DBHelper.GetValue(dr, Supervisor_time_periods.COLUMN_TIME_FROM, String.Empty);
+                    supervisor_time_period.Time_to = DBHelper.GetValue(dr, Supervisor_time_periods.COLUMN_TIME_TO, String.Empty);
+                    supervisor_time_period.Id_of_supervisor = DBHelper.GetValue(dr, Supervisor_time_periods.COLUMN_ID_OF_SUPERVISOR, 0);
+                    supervisor_time_period.Comment = DBHelper.GetValue(dr, Supervisor_time_periods.COLUMN_COMMENT, String.Empty);
+                    supervisor_time_period.Customer_id = DBHelper.GetValue(dr, Supervisor_time_periods.COLUMN_CUSTOMER_ID, Guid.Empty);
+                    supervisor_time_period.Location_id = DBHelper.GetValue(dr, Supervisor_time_periods.COLUMN_LOCATION_ID, 0);
                     supervisor_time_periodList.Add(supervisor_time_period);
                 }
             }

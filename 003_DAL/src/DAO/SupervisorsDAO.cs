@@ -51,7 +51,7 @@ namespace DAL.DAO
                  // The customer id is taken from the session, not from the caller, so it
                  // overwrites whatever the entity held. The caller's object is changed too, and
                  // after the call it carries the id that was stored.
-                 supervisor.Customer_id = DBHelper.GetCustomerId();
+                 supervisor.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                  // Each text value goes through Escape, so an embedded quote is doubled, as in
                  // O'Neil becoming 'O''Neil'. A null string is written as ''. DOB keeps only the
@@ -84,7 +84,7 @@ namespace DAL.DAO
              {
                  // Re-stamps the row with the current session's customer, replacing any earlier
                  // owner. This also changes the caller's entity.
-                 supervisor.Customer_id = DBHelper.GetCustomerId();
+                 supervisor.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                  // Every column is overwritten from the entity, so a partly filled entity clears
                  // the columns it leaves unset. Text columns are escaped and quoted the same way
@@ -190,34 +190,34 @@ namespace DAL.DAO
                  lBusinessEntityObject = new BusinessEntities.Supervisors();
                  // The column names here are matched against the DataTable in the case written. If
                  // these names are changed, they must be changed in MakeSupervisorsList as well.
-                 lBusinessEntityObject.Id = DBHelper.GetDataFromRow(dataTable.Rows[0], "id", (int)0);
-                 lBusinessEntityObject.Name = DBHelper.GetDataFromRow(dataTable.Rows[0], "name", (string)string.Empty);
-                 lBusinessEntityObject.Id_of_licence = DBHelper.GetDataFromRow(dataTable.Rows[0], "id_of_licence", (string)string.Empty);
-                 lBusinessEntityObject.DOB = DBHelper.GetDataFromRow(dataTable.Rows[0], "DOB", (DateTime)DateTime.MinValue);
-                lBusinessEntityObject.Gender = DBHelper.GetDataFromRow(dataTable.Rows[0], "gender", (string)string.Empty);
-                 lBusinessEntityObject.Comment = DBHelper.GetDataFromRow(dataTable.Rows[0], "Comment", (string)string.Empty);
-                 lBusinessEntityObject.Active = DBHelper.GetDataFromRow(dataTable.Rows[0], "Active", (int)0);
-                lBusinessEntityObject.Has_timetable = DBHelper.GetDataFromRow(dataTable.Rows[0], "has_timetable", (int)0);
-                lBusinessEntityObject.Need_to_check_timetable = DBHelper.GetDataFromRow(dataTable.Rows[0], "need_to_check_timetable", (int)0);
-                lBusinessEntityObject.Has_multiple_clients_at_same_time = DBHelper.GetDataFromRow(dataTable.Rows[0], "has_multiple_clients_at_same_time", (int)0);
-                lBusinessEntityObject.Weekdays_available_from = DBHelper.GetDataFromRow(dataTable.Rows[0], "weekdays_available_from", (string)string.Empty);
-                lBusinessEntityObject.Weekdays_available_to = DBHelper.GetDataFromRow(dataTable.Rows[0], "weekdays_available_to", (string)string.Empty);
-                 lBusinessEntityObject.Saturday_available_from = DBHelper.GetDataFromRow(dataTable.Rows[0], "Saturday_available_from", (string)string.Empty);
-                 lBusinessEntityObject.Saturday_available_to = DBHelper.GetDataFromRow(dataTable.Rows[0], "Saturday_available_to", (string)string.Empty);
-                 lBusinessEntityObject.Sunday_available_from = DBHelper.GetDataFromRow(dataTable.Rows[0], "Sunday_available_from", (string)string.Empty);
-                 lBusinessEntityObject.Sunday_available_to = DBHelper.GetDataFromRow(dataTable.Rows[0], "Sunday_available_to", (string)string.Empty);
-                lBusinessEntityObject.Comment_for_timetable = DBHelper.GetDataFromRow(dataTable.Rows[0], "comment_for_timetable", (string)string.Empty);
-                lBusinessEntityObject.Hourly_rate = DBHelper.GetDataFromRow(dataTable.Rows[0], "hourly_rate", (decimal)0);
-                lBusinessEntityObject.Is_resource = DBHelper.GetDataFromRow(dataTable.Rows[0], "is_resource", (int)0);
-                lBusinessEntityObject.Max_clients = DBHelper.GetDataFromRow(dataTable.Rows[0], "MAX_CLIENTS", (int)0);
-                lBusinessEntityObject.Min_clients = DBHelper.GetDataFromRow(dataTable.Rows[0], "MIN_CLIENTS", (int)0);
-                lBusinessEntityObject.CanViewTreatmentsOfOtherSupervisorResource = DBHelper.GetDataFromRow(dataTable.Rows[0], "can_view_treatments_of_other_supervisor_resource", (int)0);
-                lBusinessEntityObject.CanSeeTreatmentsOfOtherSupervisorResource = DBHelper.GetDataFromRow(dataTable.Rows[0], "can_see_treatments_of_other_supervisor_resource", (int)0);
-                lBusinessEntityObject.CanManageTreatmentsOfOtherSupervisorResource = DBHelper.GetDataFromRow(dataTable.Rows[0], "can_manage_treatments_of_other_supervisor_resource", (int)0);
-                lBusinessEntityObject.CanAddTreatmentsToOtherSupervisorResource = DBHelper.GetDataFromRow(dataTable.Rows[0], "can_add_treatments_to_other_supervisor_resource", (int)0);
-                lBusinessEntityObject.CanViewHistoryTreatmentsOfOtherSupervisorResource = DBHelper.GetDataFromRow(dataTable.Rows[0], "can_view_history_treatments_of_other_supervisor_resource", (int)0);
-                lBusinessEntityObject.Customer_id = DBHelper.GetDataFromRow(dataTable.Rows[0], "customer_id", Guid.Empty);
-                lBusinessEntityObject.Location_id = DBHelper.GetDataFromRow(dataTable.Rows[0], "location_id", (int)0);
+                 lBusinessEntityObject.Id = DBHelper.GetValue(dataTable.Rows[0], "id", (int)0);
+                 lBusinessEntityObject.Name = DBHelper.GetValue(dataTable.Rows[0], "name", (string)string.Empty);
+                 lBusinessEntityObject.Id_of_licence = DBHelper.GetValue(dataTable.Rows[0], "id_of_licence", (string)string.Empty);
+                 lBusinessEntityObject.DOB = DBHelper.GetValue(dataTable.Rows[0], "DOB", (DateTime)DateTime.MinValue);
+                lBusinessEntityObject.Gender = DBHelper.GetValue(dataTable.Rows[0], "gender", (string)string.Empty);
+                 lBusinessEntityObject.Comment = DBHelper.GetValue(dataTable.Rows[0], "Comment", (string)string.Empty);
+                 lBusinessEntityObject.Active = DBHelper.GetValue(dataTable.Rows[0], "Active", (int)0);
+                lBusinessEntityObject.Has_timetable = DBHelper.GetValue(dataTable.Rows[0], "has_timetable", (int)0);
+                lBusinessEntityObject.Need_to_check_timetable = DBHelper.GetValue(dataTable.Rows[0], "need_to_check_timetable", (int)0);
+                lBusinessEntityObject.Has_multiple_clients_at_same_time = DBHelper.GetValue(dataTable.Rows[0], "has_multiple_clients_at_same_time", (int)0);
+                lBusinessEntityObject.Weekdays_available_from = DBHelper.GetValue(dataTable.Rows[0], "weekdays_available_from", (string)string.Empty);
+                lBusinessEntityObject.Weekdays_available_to = DBHelper.GetValue(dataTable.Rows[0], "weekdays_available_to", (string)string.Empty);
+                 lBusinessEntityObject.Saturday_available_from = DBHelper.GetValue(dataTable.Rows[0], "Saturday_available_from", (string)string.Empty);
+                 lBusinessEntityObject.Saturday_available_to = DBHelper.GetValue(dataTable.Rows[0], "Saturday_available_to", (string)string.Empty);
+                 lBusinessEntityObject.Sunday_available_from = DBHelper.GetValue(dataTable.Rows[0], "Sunday_available_from", (string)string.Empty);
+                 lBusinessEntityObject.Sunday_available_to = DBHelper.GetValue(dataTable.Rows[0], "Sunday_available_to", (string)string.Empty);
+                lBusinessEntityObject.Comment_for_timetable = DBHelper.GetValue(dataTable.Rows[0], "comment_for_timetable", (string)string.Empty);
+                lBusinessEntityObject.Hourly_rate = DBHelper.GetValue(dataTable.Rows[0], "hourly_rate", (decimal)0);
+                lBusinessEntityObject.Is_resource = DBHelper.GetValue(dataTable.Rows[0], "is_resource", (int)0);
+                lBusinessEntityObject.Max_clients = DBHelper.GetValue(dataTable.Rows[0], "MAX_CLIENTS", (int)0);
+                lBusinessEntityObject.Min_clients = DBHelper.GetValue(dataTable.Rows[0], "MIN_CLIENTS", (int)0);
+                lBusinessEntityObject.CanViewTreatmentsOfOtherSupervisorResource = DBHelper.GetValue(dataTable.Rows[0], "can_view_treatments_of_other_supervisor_resource", (int)0);
+                lBusinessEntityObject.CanSeeTreatmentsOfOtherSupervisorResource = DBHelper.GetValue(dataTable.Rows[0], "can_see_treatments_of_other_supervisor_resource", (int)0);
+                lBusinessEntityObject.CanManageTreatmentsOfOtherSupervisorResource = DBHelper.GetValue(dataTable.Rows[0], "can_manage_treatments_of_other_supervisor_resource", (int)0);
+                lBusinessEntityObject.CanAddTreatmentsToOtherSupervisorResource = DBHelper.GetValue(dataTable.Rows[0], "can_add_treatments_to_other_supervisor_resource", (int)0);
+                lBusinessEntityObject.CanViewHistoryTreatmentsOfOtherSupervisorResource = DBHelper.GetValue(dataTable.Rows[0], "can_view_history_treatments_of_other_supervisor_resource", (int)0);
+                lBusinessEntityObject.Customer_id = DBHelper.GetValue(dataTable.Rows[0], "customer_id", Guid.Empty);
+                lBusinessEntityObject.Location_id = DBHelper.GetValue(dataTable.Rows[0], "location_id", (int)0);
              }
              return lBusinessEntityObject;
 
@@ -242,34 +242,34 @@ namespace DAL.DAO
                      lEntityObject = new BusinessEntities.Supervisors();
                      // This mapping duplicates MakeSupervisors column for column. Keep the two in
                      // step when a column is added or renamed.
-                     lEntityObject.Id = DBHelper.GetDataFromRow(dataRow, "id", (int)0);
-                     lEntityObject.Name = DBHelper.GetDataFromRow(dataRow, "name", (string)string.Empty);
-                     lEntityObject.Id_of_licence = DBHelper.GetDataFromRow(dataRow, "id_of_licence", (string)string.Empty);
-                     lEntityObject.DOB = DBHelper.GetDataFromRow(dataRow, "DOB", (DateTime)DateTime.MinValue);
-                     lEntityObject.Gender = DBHelper.GetDataFromRow(dataRow, "gender", (string)string.Empty);
-                     lEntityObject.Comment = DBHelper.GetDataFromRow(dataRow, "Comment", (string)string.Empty);
-                     lEntityObject.Active = DBHelper.GetDataFromRow(dataRow, "Active", (int)0);
-                    lEntityObject.Has_timetable = DBHelper.GetDataFromRow(dataRow, "has_timetable", (int)0);
-                    lEntityObject.Need_to_check_timetable = DBHelper.GetDataFromRow(dataRow, "need_to_check_timetable", (int)0);
-                    lEntityObject.Has_multiple_clients_at_same_time = DBHelper.GetDataFromRow(dataRow, "has_multiple_clients_at_same_time", (int)0);
-                    lEntityObject.Weekdays_available_from = DBHelper.GetDataFromRow(dataRow, "weekdays_available_from", (string)string.Empty);
-                    lEntityObject.Weekdays_available_to = DBHelper.GetDataFromRow(dataRow, "weekdays_available_to", (string)string.Empty);
-                     lEntityObject.Saturday_available_from = DBHelper.GetDataFromRow(dataRow, "Saturday_available_from", (string)string.Empty);
-                     lEntityObject.Saturday_available_to = DBHelper.GetDataFromRow(dataRow, "Saturday_available_to", (string)string.Empty);
-                     lEntityObject.Sunday_available_from = DBHelper.GetDataFromRow(dataRow, "Sunday_available_from", (string)string.Empty);
-                     lEntityObject.Sunday_available_to = DBHelper.GetDataFromRow(dataRow, "Sunday_available_to", (string)string.Empty);
-                    lEntityObject.Comment_for_timetable = DBHelper.GetDataFromRow(dataRow, "comment_for_timetable", (string)string.Empty);
-                    lEntityObject.Hourly_rate = DBHelper.GetDataFromRow(dataRow, "hourly_rate", (decimal)0);
-                    lEntityObject.Is_resource = DBHelper.GetDataFromRow(dataRow, "is_resource", (int)0);
-                     lEntityObject.Max_clients = DBHelper.GetDataFromRow(dataRow, "MAX_CLIENTS", (int)0);
-                     lEntityObject.Min_clients = DBHelper.GetDataFromRow(dataRow, "MIN_CLIENTS", (int)0);
-                    lEntityObject.CanViewTreatmentsOfOtherSupervisorResource = DBHelper.GetDataFromRow(dataRow, "can_view_treatments_of_other_supervisor_resource", (int)0);
-                    lEntityObject.CanSeeTreatmentsOfOtherSupervisorResource = DBHelper.GetDataFromRow(dataRow, "can_see_treatments_of_other_supervisor_resource", (int)0);
-                    lEntityObject.CanManageTreatmentsOfOtherSupervisorResource = DBHelper.GetDataFromRow(dataRow, "can_manage_treatments_of_other_supervisor_resource", (int)0);
-                    lEntityObject.CanAddTreatmentsToOtherSupervisorResource = DBHelper.GetDataFromRow(dataRow, "can_add_treatments_to_other_supervisor_resource", (int)0);
-                    lEntityObject.CanViewHistoryTreatmentsOfOtherSupervisorResource = DBHelper.GetDataFromRow(dataRow, "can_view_history_treatments_of_other_supervisor_resource", (int)0);
-                     lEntityObject.Customer_id = DBHelper.GetDataFromRow(dataRow, "customer_id", Guid.Empty);
-                     lEntityObject.Location_id = DBHelper.GetDataFromRow(dataRow, "location_id", (int)0);
+                     lEntityObject.Id = DBHelper.GetValue(dataRow, "id", (int)0);
+                     lEntityObject.Name = DBHelper.GetValue(dataRow, "name", (string)string.Empty);
+                     lEntityObject.Id_of_licence = DBHelper.GetValue(dataRow, "id_of_licence", (string)string.Empty);
+                     lEntityObject.DOB = DBHelper.GetValue(dataRow, "DOB", (DateTime)DateTime.MinValue);
+                     lEntityObject.Gender = DBHelper.GetValue(dataRow, "gender", (string)string.Empty);
+                     lEntityObject.Comment = DBHelper.GetValue(dataRow, "Comment", (string)string.Empty);
+                     lEntityObject.Active = DBHelper.GetValue(dataRow, "Active", (int)0);
+                    lEntityObject.Has_timetable = DBHelper.GetValue(dataRow, "has_timetable", (int)0);
+                    lEntityObject.Need_to_check_timetable = DBHelper.GetValue(dataRow, "need_to_check_timetable", (int)0);
+                    lEntityObject.Has_multiple_clients_at_same_time = DBHelper.GetValue(dataRow, "has_multiple_clients_at_same_time", (int)0);
+                    lEntityObject.Weekdays_available_from = DBHelper.GetValue(dataRow, "weekdays_available_from", (string)string.Empty);
+                    lEntityObject.Weekdays_available_to = DBHelper.GetValue(dataRow, "weekdays_available_to", (string)string.Empty);
+                     lEntityObject.Saturday_available_from = DBHelper.GetValue(dataRow, "Saturday_available_from", (string)string.Empty);
+                     lEntityObject.Saturday_available_to = DBHelper.GetValue(dataRow, "Saturday_available_to", (string)string.Empty);
+                     lEntityObject.Sunday_available_from = DBHelper.GetValue(dataRow, "Sunday_available_from", (string)string.Empty);
+                     lEntityObject.Sunday_available_to = DBHelper.GetValue(dataRow, "Sunday_available_to", (string)string.Empty);
+                    lEntityObject.Comment_for_timetable = DBHelper.GetValue(dataRow, "comment_for_timetable", (string)string.Empty);
+                    lEntityObject.Hourly_rate = DBHelper.GetValue(dataRow, "hourly_rate", (decimal)0);
+                    lEntityObject.Is_resource = DBHelper.GetValue(dataRow, "is_resource", (int)0);
+                     lEntityObject.Max_clients = DBHelper.GetValue(dataRow, "MAX_CLIENTS", (int)0);
+                     lEntityObject.Min_clients = DBHelper.GetValue(dataRow, "MIN_CLIENTS", (int)0);
+                    lEntityObject.CanViewTreatmentsOfOtherSupervisorResource = DBHelper.GetValue(dataRow, "can_view_treatments_of_other_supervisor_resource", (int)0);
+                    lEntityObject.CanSeeTreatmentsOfOtherSupervisorResource = DBHelper.GetValue(dataRow, "can_see_treatments_of_other_supervisor_resource", (int)0);
+                    lEntityObject.CanManageTreatmentsOfOtherSupervisorResource = DBHelper.GetValue(dataRow, "can_manage_treatments_of_other_supervisor_resource", (int)0);
+                    lEntityObject.CanAddTreatmentsToOtherSupervisorResource = DBHelper.GetValue(dataRow, "can_add_treatments_to_other_supervisor_resource", (int)0);
+                    lEntityObject.CanViewHistoryTreatmentsOfOtherSupervisorResource = DBHelper.GetValue(dataRow, "can_view_history_treatments_of_other_supervisor_resource", (int)0);
+                     lEntityObject.Customer_id = DBHelper.GetValue(dataRow, "customer_id", Guid.Empty);
+                     lEntityObject.Location_id = DBHelper.GetValue(dataRow, "location_id", (int)0);
                      lBusinessEntityObjects.Add(lEntityObject);
                  }
              }

@@ -29,7 +29,7 @@ namespace DAL.DAO
             {
                 // The owner always comes from the signed-in customer and overwrites the caller's
                 // value on the passed entity.
-                template.Customer_id = DBHelper.GetCustomerId();
+                template.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 // The group id is written unquoted as a number. The date keeps only yyyy-MM-dd, so
                 // a template dated 14:30 on a given day is read back at midnight. Text values pass
@@ -53,7 +53,7 @@ namespace DAL.DAO
             int result = -1;
             try
             {
-                template.Customer_id = DBHelper.GetCustomerId();
+                template.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 
                 // Writes the same columns in the same form as Insert. Any field left unset on the
                 // entity clears the stored value.
@@ -151,14 +151,14 @@ namespace DAL.DAO
             if (dataTable.Rows.Count > 0)
             {
                 lBusinessEntityObject = new BusinessEntities.Templates();
-                lBusinessEntityObject.Id = DBHelper.GetDataFromRow(dataTable.Rows[0], "id", (int)0);
-                lBusinessEntityObject.Type = DBHelper.GetDataFromRow(dataTable.Rows[0], "type", (string)string.Empty);
-                lBusinessEntityObject.Id_of_treatment_group = DBHelper.GetDataFromRow(dataTable.Rows[0], "id_of_treatment_group", (int)0);
-                lBusinessEntityObject.Name = DBHelper.GetDataFromRow(dataTable.Rows[0], "name", (string)string.Empty);
-                lBusinessEntityObject.Template = DBHelper.GetDataFromRow(dataTable.Rows[0], "template", (string)string.Empty);
-                lBusinessEntityObject.Date = DBHelper.GetDataFromRow(dataTable.Rows[0], "date", (DateTime)DateTime.MinValue);
-                lBusinessEntityObject.Customer_id = DBHelper.GetDataFromRow(dataTable.Rows[0], "customer_id", Guid.Empty);
-                lBusinessEntityObject.Location_id = DBHelper.GetDataFromRow(dataTable.Rows[0], "location_id", (int)0);
+                lBusinessEntityObject.Id = DBHelper.GetValue(dataTable.Rows[0], "id", (int)0);
+                lBusinessEntityObject.Type = DBHelper.GetValue(dataTable.Rows[0], "type", (string)string.Empty);
+                lBusinessEntityObject.Id_of_treatment_group = DBHelper.GetValue(dataTable.Rows[0], "id_of_treatment_group", (int)0);
+                lBusinessEntityObject.Name = DBHelper.GetValue(dataTable.Rows[0], "name", (string)string.Empty);
+                lBusinessEntityObject.Template = DBHelper.GetValue(dataTable.Rows[0], "template", (string)string.Empty);
+                lBusinessEntityObject.Date = DBHelper.GetValue(dataTable.Rows[0], "date", (DateTime)DateTime.MinValue);
+                lBusinessEntityObject.Customer_id = DBHelper.GetValue(dataTable.Rows[0], "customer_id", Guid.Empty);
+                lBusinessEntityObject.Location_id = DBHelper.GetValue(dataTable.Rows[0], "location_id", (int)0);
             }
             return lBusinessEntityObject;
 
@@ -181,14 +181,14 @@ namespace DAL.DAO
                 {
                     lEntityObject = new BusinessEntities.Templates();
                     // Keep this column mapping identical to MakeTemplates.
-                    lEntityObject.Id = DBHelper.GetDataFromRow(dataRow, "id", (int)0);
-                    lEntityObject.Type = DBHelper.GetDataFromRow(dataRow, "type", (string)string.Empty);
-                    lEntityObject.Id_of_treatment_group = DBHelper.GetDataFromRow(dataRow, "id_of_treatment_group", (int)0);
-                    lEntityObject.Name = DBHelper.GetDataFromRow(dataRow, "name", (string)string.Empty);
-                    lEntityObject.Template = DBHelper.GetDataFromRow(dataRow, "template", (string)string.Empty);
-                    lEntityObject.Date = DBHelper.GetDataFromRow(dataRow, "date", (DateTime)DateTime.MinValue);
-                    lEntityObject.Customer_id = DBHelper.GetDataFromRow(dataRow, "customer_id", Guid.Empty);
-                    lEntityObject.Location_id = DBHelper.GetDataFromRow(dataRow, "location_id", (int)0);
+                    lEntityObject.Id = DBHelper.GetValue(dataRow, "id", (int)0);
+                    lEntityObject.Type = DBHelper.GetValue(dataRow, "type", (string)string.Empty);
+                    lEntityObject.Id_of_treatment_group = DBHelper.GetValue(dataRow, "id_of_treatment_group", (int)0);
+                    lEntityObject.Name = DBHelper.GetValue(dataRow, "name", (string)string.Empty);
+                    lEntityObject.Template = DBHelper.GetValue(dataRow, "template", (string)string.Empty);
+                    lEntityObject.Date = DBHelper.GetValue(dataRow, "date", (DateTime)DateTime.MinValue);
+                    lEntityObject.Customer_id = DBHelper.GetValue(dataRow, "customer_id", Guid.Empty);
+                    lEntityObject.Location_id = DBHelper.GetValue(dataRow, "location_id", (int)0);
                     lBusinessEntityObjects.Add(lEntityObject);
                 }
             }

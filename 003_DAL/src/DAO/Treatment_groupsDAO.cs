@@ -69,7 +69,7 @@ namespace DAL.DAO
              {
                  // The owner is always the signed-in customer. The value on the passed entity is
                  // overwritten.
-                 treatment_group.Customer_id = DBHelper.GetCustomerId();
+                 treatment_group.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                  // Active and Hide_from_reception are written unquoted as numbers, and the two
                  // reception lists filter on them being 1 and 0. Text values are escaped, and null
@@ -95,7 +95,7 @@ namespace DAL.DAO
              {
                  // Re-stamps the row with the current session's customer and changes the caller's
                  // entity.
-                 treatment_group.Customer_id = DBHelper.GetCustomerId();
+                 treatment_group.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                  string _Statement = "UPDATE Treatment_groups SET name=" + "'" + Escape(treatment_group.Name) + "'" + ", comment=" + "'" + Escape(treatment_group.Comment) + "'" + ", Active=" + treatment_group.Active + ", Hide_from_reception=" + treatment_group.Hide_from_reception + ", customer_id=" + "'" + treatment_group.Customer_id + "'" + ", location_id=" + treatment_group.Location_id + "  WHERE ID=" + treatment_group.Id;
                  result = DBHelper.ExecuteNonQuery(CommandType.Text, _Statement);
@@ -192,13 +192,13 @@ namespace DAL.DAO
              if (dataTable.Rows.Count > 0)
              {
                  lBusinessEntityObject = new BusinessEntities.Treatment_groups();
-                 lBusinessEntityObject.Id = DBHelper.GetDataFromRow(dataTable.Rows[0], "id", (int)0);
-                 lBusinessEntityObject.Name = DBHelper.GetDataFromRow(dataTable.Rows[0], "name", (string)string.Empty);
-                 lBusinessEntityObject.Comment = DBHelper.GetDataFromRow(dataTable.Rows[0], "Comment", (string)string.Empty);
-                 lBusinessEntityObject.Active = DBHelper.GetDataFromRow(dataTable.Rows[0], "Active", (int)0);
-                 lBusinessEntityObject.Hide_from_reception = DBHelper.GetDataFromRow(dataTable.Rows[0], "Hide_from_reception", (int)0);
-                 lBusinessEntityObject.Customer_id = DBHelper.GetDataFromRow(dataTable.Rows[0], "customer_id", Guid.Empty);
-                 lBusinessEntityObject.Location_id = DBHelper.GetDataFromRow(dataTable.Rows[0], "location_id", (int)0);
+                 lBusinessEntityObject.Id = DBHelper.GetValue(dataTable.Rows[0], "id", (int)0);
+                 lBusinessEntityObject.Name = DBHelper.GetValue(dataTable.Rows[0], "name", (string)string.Empty);
+                 lBusinessEntityObject.Comment = DBHelper.GetValue(dataTable.Rows[0], "Comment", (string)string.Empty);
+                 lBusinessEntityObject.Active = DBHelper.GetValue(dataTable.Rows[0], "Active", (int)0);
+                 lBusinessEntityObject.Hide_from_reception = DBHelper.GetValue(dataTable.Rows[0], "Hide_from_reception", (int)0);
+                 lBusinessEntityObject.Customer_id = DBHelper.GetValue(dataTable.Rows[0], "customer_id", Guid.Empty);
+                 lBusinessEntityObject.Location_id = DBHelper.GetValue(dataTable.Rows[0], "location_id", (int)0);
              }
              return lBusinessEntityObject;
 
@@ -221,13 +221,13 @@ namespace DAL.DAO
                  {
                      lEntityObject = new BusinessEntities.Treatment_groups();
                      // Keep this column mapping identical to MakeTreatment_groups.
-                     lEntityObject.Id = DBHelper.GetDataFromRow(dataRow, "id", (int)0);
-                     lEntityObject.Name = DBHelper.GetDataFromRow(dataRow, "name", (string)string.Empty);
-                     lEntityObject.Comment = DBHelper.GetDataFromRow(dataRow, "Comment", (string)string.Empty);
-                     lEntityObject.Active = DBHelper.GetDataFromRow(dataRow, "Active", (int)0);
-                     lEntityObject.Hide_from_reception = DBHelper.GetDataFromRow(dataRow, "Hide_from_reception", (int)0);
-                     lEntityObject.Customer_id = DBHelper.GetDataFromRow(dataRow, "customer_id", Guid.Empty);
-                     lEntityObject.Location_id = DBHelper.GetDataFromRow(dataRow, "location_id", (int)0);
+                     lEntityObject.Id = DBHelper.GetValue(dataRow, "id", (int)0);
+                     lEntityObject.Name = DBHelper.GetValue(dataRow, "name", (string)string.Empty);
+                     lEntityObject.Comment = DBHelper.GetValue(dataRow, "Comment", (string)string.Empty);
+                     lEntityObject.Active = DBHelper.GetValue(dataRow, "Active", (int)0);
+                     lEntityObject.Hide_from_reception = DBHelper.GetValue(dataRow, "Hide_from_reception", (int)0);
+                     lEntityObject.Customer_id = DBHelper.GetValue(dataRow, "customer_id", Guid.Empty);
+                     lEntityObject.Location_id = DBHelper.GetValue(dataRow, "location_id", (int)0);
                      lBusinessEntityObjects.Add(lEntityObject);
                  }
              }

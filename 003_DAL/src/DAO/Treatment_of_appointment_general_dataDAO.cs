@@ -78,7 +78,7 @@ namespace DAL.DAO
             {
                 // The customer id is written back onto the passed entity before the SQL is built,
                 // so the caller's object holds the same customer id that gets stored.
-                treatment_of_appointment_general_data.Customer_id = DBHelper.CheckSDKCustomerId();
+                treatment_of_appointment_general_data.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 // The two free-text fields go in as parameters. Numeric ids are written straight
                 // into the text, and the customer Guid is quoted as a string literal. The trailing
@@ -131,8 +131,8 @@ namespace DAL.DAO
             try
             {
                 // As in Insert, the stored customer id is replaced by
-                // DBHelper.CheckSDKCustomerId() on every update, whatever the entity held before.
-                treatment_of_appointment_general_data.Customer_id = DBHelper.CheckSDKCustomerId();
+                // DBHelper.GetGuidWorkingDirectory() on every update, whatever the entity held before.
+                treatment_of_appointment_general_data.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 // Every column except deleted is overwritten, and the row is matched on Id alone.
                 // An entity with Id 0 that was never inserted updates nothing, and the result is
@@ -267,21 +267,21 @@ namespace DAL.DAO
             {
                 treatment_of_appointment_general_data = new Treatment_of_appointment_general_data();
 
-                treatment_of_appointment_general_data.Id = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.ID, 0);
+                treatment_of_appointment_general_data.Id = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.ID, 0);
 
-                treatment_of_appointment_general_data.Id_of_treatment_of_appointment = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.ID_OF_TREATMENT_OF_APPOINTMENT, 0);
+                treatment_of_appointment_general_data.Id_of_treatment_of_appointment = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.ID_OF_TREATMENT_OF_APPOINTMENT, 0);
 
-                treatment_of_appointment_general_data.Id_of_treatment_of_appointment_history = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.ID_OF_TREATMENT_OF_APPOINTMENT_HISTORY, 0);
+                treatment_of_appointment_general_data.Id_of_treatment_of_appointment_history = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.ID_OF_TREATMENT_OF_APPOINTMENT_HISTORY, 0);
 
-                treatment_of_appointment_general_data.Client_reason_to_come = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.CLIENT_REASON_TO_COME, string.Empty);
+                treatment_of_appointment_general_data.Client_reason_to_come = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.CLIENT_REASON_TO_COME, string.Empty);
 
-                treatment_of_appointment_general_data.Supervisor_notes = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.SUPERVISOR_NOTES, string.Empty);
+                treatment_of_appointment_general_data.Supervisor_notes = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.SUPERVISOR_NOTES, string.Empty);
 
-                treatment_of_appointment_general_data.Measurements_id = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.MEASUREMENTS_ID, 0);
+                treatment_of_appointment_general_data.Measurements_id = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.MEASUREMENTS_ID, 0);
 
-                treatment_of_appointment_general_data.Customer_id = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.CUSTOMER_ID, new Guid());
+                treatment_of_appointment_general_data.Customer_id = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.CUSTOMER_ID, new Guid());
 
-                treatment_of_appointment_general_data.Location_id = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.LOCATION_ID, 0);
+                treatment_of_appointment_general_data.Location_id = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.LOCATION_ID, 0);
             }
 
             return treatment_of_appointment_general_data;
@@ -305,21 +305,21 @@ namespace DAL.DAO
                 {
                     Treatment_of_appointment_general_data treatment_of_appointment_general_data = new Treatment_of_appointment_general_data();
 
-                    treatment_of_appointment_general_data.Id = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.ID, 0);
+                    treatment_of_appointment_general_data.Id = DBHelper.GetValue(dr, DBConstants.DBAttributes.ID, 0);
 
-                    treatment_of_appointment_general_data.Id_of_treatment_of_appointment = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.ID_OF_TREATMENT_OF_APPOINTMENT, 0);
+                    treatment_of_appointment_general_data.Id_of_treatment_of_appointment = DBHelper.GetValue(dr, DBConstants.DBAttributes.ID_OF_TREATMENT_OF_APPOINTMENT, 0);
 
-                    treatment_of_appointment_general_data.Id_of_treatment_of_appointment_history = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.ID_OF_TREATMENT_OF_APPOINTMENT_HISTORY, 0);
+                    treatment_of_appointment_general_data.Id_of_treatment_of_appointment_history = DBHelper.GetValue(dr, DBConstants.DBAttributes.ID_OF_TREATMENT_OF_APPOINTMENT_HISTORY, 0);
 
-                    treatment_of_appointment_general_data.Client_reason_to_come = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.CLIENT_REASON_TO_COME, string.Empty);
+                    treatment_of_appointment_general_data.Client_reason_to_come = DBHelper.GetValue(dr, DBConstants.DBAttributes.CLIENT_REASON_TO_COME, string.Empty);
 
-                    treatment_of_appointment_general_data.Supervisor_notes = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.SUPERVISOR_NOTES, string.Empty);
+                    treatment_of_appointment_general_data.Supervisor_notes = DBHelper.GetValue(dr, DBConstants.DBAttributes.SUPERVISOR_NOTES, string.Empty);
 
-                    treatment_of_appointment_general_data.Measurements_id = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.MEASUREMENTS_ID, 0);
+                    treatment_of_appointment_general_data.Measurements_id = DBHelper.GetValue(dr, DBConstants.DBAttributes.MEASUREMENTS_ID, 0);
 
-                    treatment_of_appointment_general_data.Customer_id = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.CUSTOMER_ID,new Guid());
+                    treatment_of_appointment_general_data.Customer_id = DBHelper.GetValue(dr, DBConstants.DBAttributes.CUSTOMER_ID,new Guid());
 
-                    treatment_of_appointment_general_data.Location_id = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.LOCATION_ID, 0);
+                    treatment_of_appointment_general_data.Location_id = DBHelper.GetValue(dr, DBConstants.DBAttributes.LOCATION_ID, 0);
 
                     treatment_of_appointment_general_dataList.Add(treatment_of_appointment_general_data);
                 }

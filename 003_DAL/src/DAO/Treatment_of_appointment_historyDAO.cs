@@ -155,7 +155,7 @@ namespace DAL.DAO
             try
             {
                 // The customer id is overwritten on the passed entity before the insert.
-                treatment_of_appointment_history.Customer_id = DBHelper.CheckSDKCustomerId();
+                treatment_of_appointment_history.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 // Dates are written as quoted text in UNFORMATED_DB_DATETIME_FORMAT. Time strings
                 // go in as parameters, and Visited and the ids are written as raw numbers. The
@@ -221,7 +221,7 @@ namespace DAL.DAO
             try
             {
                 // The stored customer id is always reset to the current one when a row is updated.
-                treatment_of_appointment_history.Customer_id = DBHelper.CheckSDKCustomerId();
+                treatment_of_appointment_history.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 // Overwrites every column except deleted on the row matched by Id. The result is
                 // the number of rows changed, normally 1, or 0 when no row has that id.
@@ -358,33 +358,33 @@ namespace DAL.DAO
             {
                 treatment_of_appointment_history = new Treatment_of_appointment_history();
 
-                treatment_of_appointment_history.Id = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.ID, 0);
+                treatment_of_appointment_history.Id = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.ID, 0);
 
-                treatment_of_appointment_history.Id_of_treatment_of_appointment = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.ID_OF_TREATMENT_OF_APPOINTMENT, 0);
+                treatment_of_appointment_history.Id_of_treatment_of_appointment = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.ID_OF_TREATMENT_OF_APPOINTMENT, 0);
 
-                treatment_of_appointment_history.Checked_in_date = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.CHECKED_IN_DATE, DateTime.MinValue);
+                treatment_of_appointment_history.Checked_in_date = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.CHECKED_IN_DATE, DateTime.MinValue);
 
-                treatment_of_appointment_history.Checked_out_date = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.CHECKED_OUT_DATE, DateTime.MinValue);
+                treatment_of_appointment_history.Checked_out_date = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.CHECKED_OUT_DATE, DateTime.MinValue);
 
-                treatment_of_appointment_history.Checked_in_time = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.CHECKED_IN_TIME, string.Empty);
+                treatment_of_appointment_history.Checked_in_time = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.CHECKED_IN_TIME, string.Empty);
 
-                treatment_of_appointment_history.Checked_out_time = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.CHECKED_OUT_TIME, string.Empty);
+                treatment_of_appointment_history.Checked_out_time = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.CHECKED_OUT_TIME, string.Empty);
 
-                treatment_of_appointment_history.Date = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.DATE, DateTime.MinValue);
+                treatment_of_appointment_history.Date = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.DATE, DateTime.MinValue);
 
-                treatment_of_appointment_history.Time_from = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.TIME_FROM, string.Empty);
+                treatment_of_appointment_history.Time_from = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.TIME_FROM, string.Empty);
 
-                treatment_of_appointment_history.Time_to = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.TIME_TO, string.Empty);
+                treatment_of_appointment_history.Time_to = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.TIME_TO, string.Empty);
 
-                treatment_of_appointment_history.Visited = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.VISITED, 0);
+                treatment_of_appointment_history.Visited = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.VISITED, 0);
 
-                treatment_of_appointment_history.Id_of_supervisor = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.ID_OF_SUPERVISOR, 0);
+                treatment_of_appointment_history.Id_of_supervisor = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.ID_OF_SUPERVISOR, 0);
 
-                treatment_of_appointment_history.Id_of_resource = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.ID_OF_RESOURCE, 0);
+                treatment_of_appointment_history.Id_of_resource = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.ID_OF_RESOURCE, 0);
 
-                treatment_of_appointment_history.Customer_id = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.CUSTOMER_ID, new Guid());
+                treatment_of_appointment_history.Customer_id = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.CUSTOMER_ID, new Guid());
 
-                treatment_of_appointment_history.Location_id = DBHelper.GetDataRowValue(dt.Rows[0], DBConstants.DBAttributes.LOCATION_ID, 0);
+                treatment_of_appointment_history.Location_id = DBHelper.GetValue(dt.Rows[0], DBConstants.DBAttributes.LOCATION_ID, 0);
             }
 
             return treatment_of_appointment_history;
@@ -407,33 +407,33 @@ namespace DAL.DAO
                 {
                     Treatment_of_appointment_history treatment_of_appointment_history = new Treatment_of_appointment_history();
 
-                    treatment_of_appointment_history.Id = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.ID, 0);
+                    treatment_of_appointment_history.Id = DBHelper.GetValue(dr, DBConstants.DBAttributes.ID, 0);
 
-                    treatment_of_appointment_history.Id_of_treatment_of_appointment = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.ID_OF_TREATMENT_OF_APPOINTMENT, 0);
+                    treatment_of_appointment_history.Id_of_treatment_of_appointment = DBHelper.GetValue(dr, DBConstants.DBAttributes.ID_OF_TREATMENT_OF_APPOINTMENT, 0);
 
-                    treatment_of_appointment_history.Checked_in_date = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.CHECKED_IN_DATE, DateTime.MinValue);
+                    treatment_of_appointment_history.Checked_in_date = DBHelper.GetValue(dr, DBConstants.DBAttributes.CHECKED_IN_DATE, DateTime.MinValue);
 
-                    treatment_of_appointment_history.Checked_out_date = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.CHECKED_OUT_DATE, DateTime.MinValue);
+                    treatment_of_appointment_history.Checked_out_date = DBHelper.GetValue(dr, DBConstants.DBAttributes.CHECKED_OUT_DATE, DateTime.MinValue);
 
-                    treatment_of_appointment_history.Checked_in_time = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.CHECKED_IN_TIME, string.Empty);
+                    treatment_of_appointment_history.Checked_in_time = DBHelper.GetValue(dr, DBConstants.DBAttributes.CHECKED_IN_TIME, string.Empty);
 
-                    treatment_of_appointment_history.Checked_out_time = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.CHECKED_OUT_TIME, string.Empty);
+                    treatment_of_appointment_history.Checked_out_time = DBHelper.GetValue(dr, DBConstants.DBAttributes.CHECKED_OUT_TIME, string.Empty);
 
-                    treatment_of_appointment_history.Date = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.DATE, DateTime.MinValue);
+                    treatment_of_appointment_history.Date = DBHelper.GetValue(dr, DBConstants.DBAttributes.DATE, DateTime.MinValue);
 
-                    treatment_of_appointment_history.Time_from = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.TIME_FROM, string.Empty);
+                    treatment_of_appointment_history.Time_from = DBHelper.GetValue(dr, DBConstants.DBAttributes.TIME_FROM, string.Empty);
 
-                    treatment_of_appointment_history.Time_to = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.TIME_TO, string.Empty);
+                    treatment_of_appointment_history.Time_to = DBHelper.GetValue(dr, DBConstants.DBAttributes.TIME_TO, string.Empty);
 
-                    treatment_of_appointment_history.Visited = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.VISITED, 0);
+                    treatment_of_appointment_history.Visited = DBHelper.GetValue(dr, DBConstants.DBAttributes.VISITED, 0);
 
-                    treatment_of_appointment_history.Id_of_supervisor = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.ID_OF_SUPERVISOR, 0);
+                    treatment_of_appointment_history.Id_of_supervisor = DBHelper.GetValue(dr, DBConstants.DBAttributes.ID_OF_SUPERVISOR, 0);
 
-                    treatment_of_appointment_history.Id_of_resource = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.ID_OF_RESOURCE, 0);
+                    treatment_of_appointment_history.Id_of_resource = DBHelper.GetValue(dr, DBConstants.DBAttributes.ID_OF_RESOURCE, 0);
 
-                    treatment_of_appointment_history.Customer_id = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.CUSTOMER_ID, new Guid());
+                    treatment_of_appointment_history.Customer_id = DBHelper.GetValue(dr, DBConstants.DBAttributes.CUSTOMER_ID, new Guid());
 
-                    treatment_of_appointment_history.Location_id = DBHelper.GetDataRowValue(dr, DBConstants.DBAttributes.LOCATION_ID, 0);
+                    treatment_of_appointment_history.Location_id = DBHelper.GetValue(dr, DBConstants.DBAttributes.LOCATION_ID, 0);
 
                     treatment_of_appointment_historyList.Add(treatment_of_appointment_history);
                 }

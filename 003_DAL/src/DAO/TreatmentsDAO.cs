@@ -98,7 +98,7 @@ namespace DAL.DAO
                 CultureInfo ci = CultureInfo.InvariantCulture;
 
                 //Assign Customer GUID
-                treatment.Customer_id = DBHelper.GetCustomerID();
+                treatment.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 //sql insert statement
                 string sSQLInsertQuery = "INSERT INTO treatments (Group_id, Name, Latin_name, " +
@@ -134,7 +134,7 @@ namespace DAL.DAO
                 CultureInfo ci = CultureInfo.InvariantCulture;
 
                 //Assign Customer GUID
-                treatment.Customer_id = DBHelper.GetCustomerID();
+                treatment.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 // The database column is spelled Has_couldown, while the property is
                 // Has_countdown. The column name has to stay as the schema has it.
                 string sSQLUpdateQuery = "UPDATE treatments SET Group_id = " + treatment.Id_of_treatment_group + ", Name = @Name, Latin_name = @Latin_name" +
@@ -192,7 +192,7 @@ namespace DAL.DAO
             try
             {
                 //Assign Customer GUID
-                treatment.Customer_id = DBHelper.GetCustomerID();
+                treatment.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 //sql insert statement
                 string sSQLInsertQuery = "INSERT INTO treatments (Group_id, Name, Latin_name, "+
@@ -225,7 +225,7 @@ namespace DAL.DAO
             try
             {
                 //Assign Customer GUID
-                treatment.Customer_id = DBHelper.GetCustomerID();
+                treatment.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 //sql update statement
                 String sSQLUpdateQuery = "UPDATE treatments SET Group_id = " + treatment.Id_of_treatment_group + ", Name = @Name, Latin_name = @Latin_name" +
                     ", Label = @Label, Price = " + treatment.Price + ", Tax = " + treatment.Tax + ", Quantity = " + treatment.Quantity + 
@@ -333,27 +333,27 @@ namespace DAL.DAO
             if (dataTable.Rows.Count > 0)
             {
                 treatment = new Treatments();
-                treatment.Id = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "ID", 0);
-                treatment.Id_of_treatment_group = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Group_id", 0);
-                treatment.Name = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Name", string.Empty);
-                treatment.Latin_name = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Latin_name", string.Empty);
-                treatment.Label = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Label", string.Empty);
-                treatment.Price = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Price", 0m);
-                treatment.Tax = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Tax", 0m);
-                treatment.Quantity = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Quantity", 0m);
-                treatment.Id_of_unit_of_measure = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Id_of_unit_of_measure", 0);
-                treatment.Comment = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Comment", string.Empty);
-                treatment.Active = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Active", 0);
+                treatment.Id = DBHelper.GetValue(dataTable.Rows[0], "ID", 0);
+                treatment.Id_of_treatment_group = DBHelper.GetValue(dataTable.Rows[0], "Group_id", 0);
+                treatment.Name = DBHelper.GetValue(dataTable.Rows[0], "Name", string.Empty);
+                treatment.Latin_name = DBHelper.GetValue(dataTable.Rows[0], "Latin_name", string.Empty);
+                treatment.Label = DBHelper.GetValue(dataTable.Rows[0], "Label", string.Empty);
+                treatment.Price = DBHelper.GetValue(dataTable.Rows[0], "Price", 0m);
+                treatment.Tax = DBHelper.GetValue(dataTable.Rows[0], "Tax", 0m);
+                treatment.Quantity = DBHelper.GetValue(dataTable.Rows[0], "Quantity", 0m);
+                treatment.Id_of_unit_of_measure = DBHelper.GetValue(dataTable.Rows[0], "Id_of_unit_of_measure", 0);
+                treatment.Comment = DBHelper.GetValue(dataTable.Rows[0], "Comment", string.Empty);
+                treatment.Active = DBHelper.GetValue(dataTable.Rows[0], "Active", 0);
                 // The column name Has_couldown must match the schema spelling used in the insert
                 // and update statements.
-                treatment.Has_countdown = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Has_couldown", 0);
-                treatment.Has_checkin_checkout = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Has_checkin_checkout", 0);
-                treatment.Count_down_on_checkout = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Count_down_on_checkout", 0);
-                treatment.Automatic_checkin = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Automatic_checkin", 0);
-                treatment.Has_more_checkins_on_same_date = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Has_more_checkins_on_same_date", 0);
+                treatment.Has_countdown = DBHelper.GetValue(dataTable.Rows[0], "Has_couldown", 0);
+                treatment.Has_checkin_checkout = DBHelper.GetValue(dataTable.Rows[0], "Has_checkin_checkout", 0);
+                treatment.Count_down_on_checkout = DBHelper.GetValue(dataTable.Rows[0], "Count_down_on_checkout", 0);
+                treatment.Automatic_checkin = DBHelper.GetValue(dataTable.Rows[0], "Automatic_checkin", 0);
+                treatment.Has_more_checkins_on_same_date = DBHelper.GetValue(dataTable.Rows[0], "Has_more_checkins_on_same_date", 0);
                 // Guid.Empty is the fallback when Customer_id is absent or null.
-                treatment.Customer_id = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Customer_id", Guid.Empty);
-                treatment.Location_id = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Location_id", 0);
+                treatment.Customer_id = DBHelper.GetValue(dataTable.Rows[0], "Customer_id", Guid.Empty);
+                treatment.Location_id = DBHelper.GetValue(dataTable.Rows[0], "Location_id", 0);
             }
             return treatment;
         }
@@ -372,24 +372,24 @@ namespace DAL.DAO
                 foreach (DataRow row in dataTable.Rows)
                 {
                     Treatments treatment = new Treatments();
-                    treatment.Id = DBHelper.GetValueOrDefaultValue(row, "ID", 0);
-                    treatment.Id_of_treatment_group = DBHelper.GetValueOrDefaultValue(row, "Group_id", 0);
-                    treatment.Name = DBHelper.GetValueOrDefaultValue(row, "Name", string.Empty);
-                    treatment.Latin_name = DBHelper.GetValueOrDefaultValue(row, "Latin_name", string.Empty);
-                    treatment.Label = DBHelper.GetValueOrDefaultValue(row, "Label", string.Empty);
-                    treatment.Price = DBHelper.GetValueOrDefaultValue(row, "Price", 0m);
-                    treatment.Tax = DBHelper.GetValueOrDefaultValue(row, "Tax", 0m);
-                    treatment.Quantity = DBHelper.GetValueOrDefaultValue(row, "Quantity", 0m);
-                    treatment.Id_of_unit_of_measure = DBHelper.GetValueOrDefaultValue(row, "Id_of_unit_of_measure", 0);
-                    treatment.Comment = DBHelper.GetValueOrDefaultValue(row, "Comment", string.Empty);
-                    treatment.Active = DBHelper.GetValueOrDefaultValue(row, "Active", 0);
-                    treatment.Has_countdown = DBHelper.GetValueOrDefaultValue(row, "Has_couldown", 0);
-                    treatment.Has_checkin_checkout = DBHelper.GetValueOrDefaultValue(row, "Has_checkin_checkout", 0);
-                    treatment.Count_down_on_checkout = DBHelper.GetValueOrDefaultValue(row, "Count_down_on_checkout", 0);
-                    treatment.Automatic_checkin = DBHelper.GetValueOrDefaultValue(row, "Automatic_checkin", 0);
-                    treatment.Has_more_checkins_on_same_date = DBHelper.GetValueOrDefaultValue(row, "Has_more_checkins_on_same_date", 0);
-                    treatment.Customer_id = DBHelper.GetValueOrDefaultValue(row, "Customer_id", Guid.Empty);
-                    treatment.Location_id = DBHelper.GetValueOrDefaultValue(row, "Location_id", 0);
+                    treatment.Id = DBHelper.GetValue(row, "ID", 0);
+                    treatment.Id_of_treatment_group = DBHelper.GetValue(row, "Group_id", 0);
+                    treatment.Name = DBHelper.GetValue(row, "Name", string.Empty);
+                    treatment.Latin_name = DBHelper.GetValue(row, "Latin_name", string.Empty);
+                    treatment.Label = DBHelper.GetValue(row, "Label", string.Empty);
+                    treatment.Price = DBHelper.GetValue(row, "Price", 0m);
+                    treatment.Tax = DBHelper.GetValue(row, "Tax", 0m);
+                    treatment.Quantity = DBHelper.GetValue(row, "Quantity", 0m);
+                    treatment.Id_of_unit_of_measure = DBHelper.GetValue(row, "Id_of_unit_of_measure", 0);
+                    treatment.Comment = DBHelper.GetValue(row, "Comment", string.Empty);
+                    treatment.Active = DBHelper.GetValue(row, "Active", 0);
+                    treatment.Has_countdown = DBHelper.GetValue(row, "Has_couldown", 0);
+                    treatment.Has_checkin_checkout = DBHelper.GetValue(row, "Has_checkin_checkout", 0);
+                    treatment.Count_down_on_checkout = DBHelper.GetValue(row, "Count_down_on_checkout", 0);
+                    treatment.Automatic_checkin = DBHelper.GetValue(row, "Automatic_checkin", 0);
+                    treatment.Has_more_checkins_on_same_date = DBHelper.GetValue(row, "Has_more_checkins_on_same_date", 0);
+                    treatment.Customer_id = DBHelper.GetValue(row, "Customer_id", Guid.Empty);
+                    treatment.Location_id = DBHelper.GetValue(row, "Location_id", 0);
                     treatments.Add(treatment);
                 }
             }

@@ -344,46 +344,46 @@ namespace DAL.DAO
                 foreach (DataRow dr in table.Rows)
                 {
                     Treatments_of_appointment entity = new Treatments_of_appointment();
-                    entity.Id = DBHelper.TryParseInt(dr, "id", 0);
-                    entity.Id_of_appointment = DBHelper.TryParseInt(dr, "id_of_appointment", 0);
-                    entity.Id_of_treatment = DBHelper.TryParseInt(dr, "id_of_treatment", 0);
-                    entity.Main_treatment = DBHelper.TryParseBit(dr, "main_treatment", 0);
-                    entity.Id_of_supervisor = DBHelper.TryParseInt(dr, "id_of_supervisor", 0);
-                    entity.Id_of_resource = DBHelper.TryParseInt(dr, "id_of_resource", 0);
-                    entity.Date_from = DBHelper.TryParseDateTime(dr, "date_from", DateTime.MinValue);
-                    entity.Date_to = DBHelper.TryParseDateTime(dr, "date_to", DateTime.MinValue);
-                    entity.Time_from = DBHelper.TryParseString(dr, "time_from", string.Empty);
-                    entity.Time_to = DBHelper.TryParseString(dr, "time_to", string.Empty);
-                    entity.Price = DBHelper.TryParseDecimal(dr, "price", 00M);
-                    entity.Debt = DBHelper.TryParseDecimal(dr, "debt", 00M);
-                    entity.Quantity_of_treatments = DBHelper.TryParseInt(dr, "quantity_of_treatments", 0);
-                    entity.Remain_of_treatments = DBHelper.TryParseInt(dr, "remain_of_treatments", 0);
-                    entity.Id_of_unit_of_measure = DBHelper.TryParseInt(dr, "id_of_unit_of_measure", 0);
-                    entity.Started = DBHelper.TryParseBit(dr, "started", 0);
-                    entity.Finished = DBHelper.TryParseBit(dr, "finished", 0);
-                    entity.Payment_deadline = DBHelper.TryParseDateTime(dr, "payment_deadline", DateTime.MinValue);
-                    entity.Notes1 = DBHelper.TryParseString(dr, "notes1", string.Empty);
-                    entity.Notes2 = DBHelper.TryParseString(dr, "notes2", string.Empty);
-                    entity.TreatmentName = DBHelper.TryParseString(dr, "treatment_name", string.Empty);
-                    entity.MainTreatmentName = DBHelper.TryParseString(dr, "main_treatment_name", string.Empty);
-                    entity.Id_of_main_treatment = DBHelper.TryParseInt(dr, "id_of_main_treatment", 0);
+                    entity.Id = DBHelper.GetValue(dr, "id", 0);
+                    entity.Id_of_appointment = DBHelper.GetValue(dr, "id_of_appointment", 0);
+                    entity.Id_of_treatment = DBHelper.GetValue(dr, "id_of_treatment", 0);
+                    entity.Main_treatment = DBHelper.GetValue(dr, "main_treatment", 0);
+                    entity.Id_of_supervisor = DBHelper.GetValue(dr, "id_of_supervisor", 0);
+                    entity.Id_of_resource = DBHelper.GetValue(dr, "id_of_resource", 0);
+                    entity.Date_from = DBHelper.GetValue(dr, "date_from", DateTime.MinValue);
+                    entity.Date_to = DBHelper.GetValue(dr, "date_to", DateTime.MinValue);
+                    entity.Time_from = DBHelper.GetValue(dr, "time_from", string.Empty);
+                    entity.Time_to = DBHelper.GetValue(dr, "time_to", string.Empty);
+                    entity.Price = DBHelper.GetValue(dr, "price", 00M);
+                    entity.Debt = DBHelper.GetValue(dr, "debt", 00M);
+                    entity.Quantity_of_treatments = DBHelper.GetValue(dr, "quantity_of_treatments", 0);
+                    entity.Remain_of_treatments = DBHelper.GetValue(dr, "remain_of_treatments", 0);
+                    entity.Id_of_unit_of_measure = DBHelper.GetValue(dr, "id_of_unit_of_measure", 0);
+                    entity.Started = DBHelper.GetValue(dr, "started", 0);
+                    entity.Finished = DBHelper.GetValue(dr, "finished", 0);
+                    entity.Payment_deadline = DBHelper.GetValue(dr, "payment_deadline", DateTime.MinValue);
+                    entity.Notes1 = DBHelper.GetValue(dr, "notes1", string.Empty);
+                    entity.Notes2 = DBHelper.GetValue(dr, "notes2", string.Empty);
+                    entity.TreatmentName = DBHelper.GetValue(dr, "treatment_name", string.Empty);
+                    entity.MainTreatmentName = DBHelper.GetValue(dr, "main_treatment_name", string.Empty);
+                    entity.Id_of_main_treatment = DBHelper.GetValue(dr, "id_of_main_treatment", 0);
                     // Id_of_treatment_of_appointment_history and Toah_id are both read from the
                     // same column, so they always carry the same value.
-                    entity.Id_of_treatment_of_appointment_history = DBHelper.TryParseInt(dr, "id_of_treatment_of_appointment_history", 0);
-                    entity.Supervisor = DBHelper.TryParseString(dr, "supervisor", string.Empty);
-                    entity.Resource = DBHelper.TryParseString(dr, "resource", string.Empty);
-                    entity.Toah_id = DBHelper.TryParseInt(dr, "id_of_treatment_of_appointment_history", 0);
-                    entity.Reserved_time_from = DBHelper.TryParseString(dr, "reserved_time_from", string.Empty);
-                    entity.Reserved_time_to = DBHelper.TryParseString(dr, "reserved_time_to", string.Empty);
-                    entity.Reserved_date = DBHelper.TryParseDateTime(dr, "reserved_date", DateTime.MinValue);
-                    entity.Checked_in_date = DBHelper.TryParseDateTime(dr, "checked_in_date", DateTime.MinValue);
-                    entity.Checked_in_time = DBHelper.TryParseString(dr, "checked_in_time", string.Empty);
-                    entity.Checked_out_date = DBHelper.TryParseDateTime(dr, "checked_out_date", DateTime.MinValue);
-                    entity.Checked_out_time = DBHelper.TryParseString(dr, "checked_out_time", string.Empty);
-                    entity.Visited = DBHelper.TryParseBit(dr, "visited", 0);
-                    entity.FirstName = DBHelper.TryParseString(dr, "firstname", string.Empty);
-                    entity.LastName = DBHelper.TryParseString(dr, "lastname", string.Empty);
-                    entity.Id_of_client = DBHelper.TryParseInt(dr, "id_of_client", 0);
+                    entity.Id_of_treatment_of_appointment_history = DBHelper.GetValue(dr, "id_of_treatment_of_appointment_history", 0);
+                    entity.Supervisor = DBHelper.GetValue(dr, "supervisor", string.Empty);
+                    entity.Resource = DBHelper.GetValue(dr, "resource", string.Empty);
+                    entity.Toah_id = DBHelper.GetValue(dr, "id_of_treatment_of_appointment_history", 0);
+                    entity.Reserved_time_from = DBHelper.GetValue(dr, "reserved_time_from", string.Empty);
+                    entity.Reserved_time_to = DBHelper.GetValue(dr, "reserved_time_to", string.Empty);
+                    entity.Reserved_date = DBHelper.GetValue(dr, "reserved_date", DateTime.MinValue);
+                    entity.Checked_in_date = DBHelper.GetValue(dr, "checked_in_date", DateTime.MinValue);
+                    entity.Checked_in_time = DBHelper.GetValue(dr, "checked_in_time", string.Empty);
+                    entity.Checked_out_date = DBHelper.GetValue(dr, "checked_out_date", DateTime.MinValue);
+                    entity.Checked_out_time = DBHelper.GetValue(dr, "checked_out_time", string.Empty);
+                    entity.Visited = DBHelper.GetValue(dr, "visited", 0);
+                    entity.FirstName = DBHelper.GetValue(dr, "firstname", string.Empty);
+                    entity.LastName = DBHelper.GetValue(dr, "lastname", string.Empty);
+                    entity.Id_of_client = DBHelper.GetValue(dr, "id_of_client", 0);
                     lst.Add(entity);
                 }
             }
@@ -404,7 +404,7 @@ namespace DAL.DAO
                 CultureInfo ci = CultureInfo.InvariantCulture;
                 // The customer id is taken from DBHelper and overwrites whatever the caller set on
                 // the entity before it is written.
-                treatments_of_appointment.Customer_id = DBHelper.GetCustomerId();
+                treatments_of_appointment.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 var dynamicSQL = "UPDATE treatments_of_appointment SET" +
                         " id_of_appointment = " + treatments_of_appointment.Id_of_appointment +
                         ", id_of_treatment = " + treatments_of_appointment.Id_of_treatment +
@@ -448,7 +448,7 @@ namespace DAL.DAO
             try
             {
                 CultureInfo ci = CultureInfo.InvariantCulture;
-                treatments_of_appointment.Customer_id = DBHelper.GetCustomerId();
+                treatments_of_appointment.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 var dynamicSQL = "INSERT INTO treatments_of_appointment"
                         + "(id_of_appointment, id_of_treatment, main_treatment,"
                         + "id_of_supervisor, id_of_resource, date_from, date_to,"
@@ -535,7 +535,7 @@ namespace DAL.DAO
             int newId = -1;
             try
             {
-                treatments_of_appointment.Customer_id = DBHelper.GetCustomerId();
+                treatments_of_appointment.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 var dynamicSQL = "INSERT INTO treatments_of_appointment"
                         + "(id_of_appointment, id_of_treatment, main_treatment,"
                         + "id_of_supervisor, id_of_resource, date_from, date_to,"
@@ -582,7 +582,7 @@ namespace DAL.DAO
             int affectedRows = -1;
             try
             {
-                treatments_of_appointment.Customer_id = DBHelper.GetCustomerId();
+                treatments_of_appointment.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 var dynamicSQL = "UPDATE treatments_of_appointment SET" +
                         " id_of_appointment = " + treatments_of_appointment.Id_of_appointment +
                         ", id_of_treatment = " + treatments_of_appointment.Id_of_treatment +
@@ -699,28 +699,28 @@ namespace DAL.DAO
             if (table.Rows.Count > 0)
             {
                 entity = new Treatments_of_appointment();
-                entity.Id = DBHelper.TryParseInt(table.Rows[0], "id", 0);
-                entity.Id_of_appointment = DBHelper.TryParseInt(table.Rows[0], "id_of_appointment", 0);
-                entity.Id_of_treatment = DBHelper.TryParseInt(table.Rows[0], "id_of_treatment", 0);
-                entity.Main_treatment = DBHelper.TryParseBit(table.Rows[0], "main_treatment", 0);
-                entity.Id_of_supervisor = DBHelper.TryParseInt(table.Rows[0], "id_of_supervisor", 0);
-                entity.Id_of_resource = DBHelper.TryParseInt(table.Rows[0], "id_of_resource", 0);
-                entity.Date_from = DBHelper.TryParseDateTime(table.Rows[0], "date_from", DateTime.MinValue);
-                entity.Date_to = DBHelper.TryParseDateTime(table.Rows[0], "date_to", DateTime.MinValue);
-                entity.Time_from = DBHelper.TryParseString(table.Rows[0], "time_from", string.Empty);
-                entity.Time_to = DBHelper.TryParseString(table.Rows[0], "time_to", string.Empty);
-                entity.Price = DBHelper.TryParseDecimal(table.Rows[0], "price", 00M);
-                entity.Debt = DBHelper.TryParseDecimal(table.Rows[0], "debt", 00M);
-                entity.Quantity_of_treatments = DBHelper.TryParseInt(table.Rows[0], "quantity_of_treatments", 0);
-                entity.Remain_of_treatments = DBHelper.TryParseInt(table.Rows[0], "remain_of_treatments", 0);
-                entity.Id_of_unit_of_measure = DBHelper.TryParseInt(table.Rows[0], "id_of_unit_of_measure", 0);
-                entity.Started = DBHelper.TryParseBit(table.Rows[0], "started", 0);
-                entity.Finished = DBHelper.TryParseBit(table.Rows[0], "finished", 0);
-                entity.Payment_deadline = DBHelper.TryParseDateTime(table.Rows[0], "payment_deadline", DateTime.MinValue);
-                entity.Notes1 = DBHelper.TryParseString(table.Rows[0], "notes1", string.Empty);
-                entity.Notes2 = DBHelper.TryParseString(table.Rows[0], "notes2", string.Empty);
-                entity.Customer_id = DBHelper.TryParseGuid(table.Rows[0], "customer_id", Guid.Empty);
-                entity.Location_id = DBHelper.TryParseInt(table.Rows[0], "location_id", 0);
+                entity.Id = DBHelper.GetValue(table.Rows[0], "id", 0);
+                entity.Id_of_appointment = DBHelper.GetValue(table.Rows[0], "id_of_appointment", 0);
+                entity.Id_of_treatment = DBHelper.GetValue(table.Rows[0], "id_of_treatment", 0);
+                entity.Main_treatment = DBHelper.GetValue(table.Rows[0], "main_treatment", 0);
+                entity.Id_of_supervisor = DBHelper.GetValue(table.Rows[0], "id_of_supervisor", 0);
+                entity.Id_of_resource = DBHelper.GetValue(table.Rows[0], "id_of_resource", 0);
+                entity.Date_from = DBHelper.GetValue(table.Rows[0], "date_from", DateTime.MinValue);
+                entity.Date_to = DBHelper.GetValue(table.Rows[0], "date_to", DateTime.MinValue);
+                entity.Time_from = DBHelper.GetValue(table.Rows[0], "time_from", string.Empty);
+                entity.Time_to = DBHelper.GetValue(table.Rows[0], "time_to", string.Empty);
+                entity.Price = DBHelper.GetValue(table.Rows[0], "price", 00M);
+                entity.Debt = DBHelper.GetValue(table.Rows[0], "debt", 00M);
+                entity.Quantity_of_treatments = DBHelper.GetValue(table.Rows[0], "quantity_of_treatments", 0);
+                entity.Remain_of_treatments = DBHelper.GetValue(table.Rows[0], "remain_of_treatments", 0);
+                entity.Id_of_unit_of_measure = DBHelper.GetValue(table.Rows[0], "id_of_unit_of_measure", 0);
+                entity.Started = DBHelper.GetValue(table.Rows[0], "started", 0);
+                entity.Finished = DBHelper.GetValue(table.Rows[0], "finished", 0);
+                entity.Payment_deadline = DBHelper.GetValue(table.Rows[0], "payment_deadline", DateTime.MinValue);
+                entity.Notes1 = DBHelper.GetValue(table.Rows[0], "notes1", string.Empty);
+                entity.Notes2 = DBHelper.GetValue(table.Rows[0], "notes2", string.Empty);
+                entity.Customer_id = DBHelper.GetValue(table.Rows[0], "customer_id", Guid.Empty);
+                entity.Location_id = DBHelper.GetValue(table.Rows[0], "location_id", 0);
             }
             return entity;
         }
@@ -739,28 +739,28 @@ namespace DAL.DAO
                 foreach (DataRow dr in table.Rows)
                 {
                     Treatments_of_appointment entity = new Treatments_of_appointment();
-                    entity.Id = DBHelper.TryParseInt(dr, "id", 0);
-                    entity.Id_of_appointment = DBHelper.TryParseInt(dr, "id_of_appointment", 0);
-                    entity.Id_of_treatment = DBHelper.TryParseInt(dr, "id_of_treatment", 0);
-                    entity.Main_treatment = DBHelper.TryParseBit(dr, "main_treatment", 0);
-                    entity.Id_of_supervisor = DBHelper.TryParseInt(dr, "id_of_supervisor", 0);
-                    entity.Id_of_resource = DBHelper.TryParseInt(dr, "id_of_resource", 0);
-                    entity.Date_from = DBHelper.TryParseDateTime(dr, "date_from", DateTime.MinValue);
-                    entity.Date_to = DBHelper.TryParseDateTime(dr, "date_to", DateTime.MinValue);
-                    entity.Time_from = DBHelper.TryParseString(dr, "time_from", string.Empty);
-                    entity.Time_to = DBHelper.TryParseString(dr, "time_to", string.Empty);
-                    entity.Price = DBHelper.TryParseDecimal(dr, "price", 00M);
-                    entity.Debt = DBHelper.TryParseDecimal(dr, "debt", 00M);
-                    entity.Quantity_of_treatments = DBHelper.TryParseInt(dr, "quantity_of_treatments", 0);
-                    entity.Remain_of_treatments = DBHelper.TryParseInt(dr, "remain_of_treatments", 0);
-                    entity.Id_of_unit_of_measure = DBHelper.TryParseInt(dr, "id_of_unit_of_measure", 0);
-                    entity.Started = DBHelper.TryParseBit(dr, "started", 0);
-                    entity.Finished = DBHelper.TryParseBit(dr, "finished", 0);
-                    entity.Payment_deadline = DBHelper.TryParseDateTime(dr, "payment_deadline", DateTime.MinValue);
-                    entity.Notes1 = DBHelper.TryParseString(dr, "notes1", string.Empty);
-                    entity.Notes2 = DBHelper.TryParseString(dr, "notes2", string.Empty);
-                    entity.Customer_id = DBHelper.TryParseGuid(dr, "customer_id", Guid.Empty);
-                    entity.Location_id = DBHelper.TryParseInt(dr, "location_id", 0);
+                    entity.Id = DBHelper.GetValue(dr, "id", 0);
+                    entity.Id_of_appointment = DBHelper.GetValue(dr, "id_of_appointment", 0);
+                    entity.Id_of_treatment = DBHelper.GetValue(dr, "id_of_treatment", 0);
+                    entity.Main_treatment = DBHelper.GetValue(dr, "main_treatment", 0);
+                    entity.Id_of_supervisor = DBHelper.GetValue(dr, "id_of_supervisor", 0);
+                    entity.Id_of_resource = DBHelper.GetValue(dr, "id_of_resource", 0);
+                    entity.Date_from = DBHelper.GetValue(dr, "date_from", DateTime.MinValue);
+                    entity.Date_to = DBHelper.GetValue(dr, "date_to", DateTime.MinValue);
+                    entity.Time_from = DBHelper.GetValue(dr, "time_from", string.Empty);
+                    entity.Time_to = DBHelper.GetValue(dr, "time_to", string.Empty);
+                    entity.Price = DBHelper.GetValue(dr, "price", 00M);
+                    entity.Debt = DBHelper.GetValue(dr, "debt", 00M);
+                    entity.Quantity_of_treatments = DBHelper.GetValue(dr, "quantity_of_treatments", 0);
+                    entity.Remain_of_treatments = DBHelper.GetValue(dr, "remain_of_treatments", 0);
+                    entity.Id_of_unit_of_measure = DBHelper.GetValue(dr, "id_of_unit_of_measure", 0);
+                    entity.Started = DBHelper.GetValue(dr, "started", 0);
+                    entity.Finished = DBHelper.GetValue(dr, "finished", 0);
+                    entity.Payment_deadline = DBHelper.GetValue(dr, "payment_deadline", DateTime.MinValue);
+                    entity.Notes1 = DBHelper.GetValue(dr, "notes1", string.Empty);
+                    entity.Notes2 = DBHelper.GetValue(dr, "notes2", string.Empty);
+                    entity.Customer_id = DBHelper.GetValue(dr, "customer_id", Guid.Empty);
+                    entity.Location_id = DBHelper.GetValue(dr, "location_id", 0);
                     lst.Add(entity);
                 }
             }

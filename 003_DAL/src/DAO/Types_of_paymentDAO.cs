@@ -29,7 +29,7 @@ namespace DAL.DAO
             try
             {
                 //Assign Customer GUID
-                types_of_payment.Customer_id = DBHelper.GetCustomerID();
+                types_of_payment.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 //sql insert statement
                 string sSQLInsertQuery = "INSERT INTO types_of_payment (Name, Comment, " +
@@ -64,7 +64,7 @@ namespace DAL.DAO
             try
             {
                 //Assign Customer GUID
-                types_of_payment.Customer_id = DBHelper.GetCustomerID();
+                types_of_payment.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 //sql update statement
                 String sSQLUpdateQuery = "UPDATE types_of_payment SET Name = @Name" +
@@ -177,15 +177,15 @@ namespace DAL.DAO
             if (dataTable.Rows.Count > 0)
             {
                 types_of_payment = new Types_of_payment();
-                types_of_payment.Id = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "ID", 0);
-                types_of_payment.Name = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Name", string.Empty);
-                types_of_payment.Comment = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Comment", string.Empty);
-                types_of_payment.Active = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Active", 0);
-                types_of_payment.Customer_id = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Customer_id", Guid.Empty);
-                types_of_payment.Location_id = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Location_id", 0);
+                types_of_payment.Id = DBHelper.GetValue(dataTable.Rows[0], "ID", 0);
+                types_of_payment.Name = DBHelper.GetValue(dataTable.Rows[0], "Name", string.Empty);
+                types_of_payment.Comment = DBHelper.GetValue(dataTable.Rows[0], "Comment", string.Empty);
+                types_of_payment.Active = DBHelper.GetValue(dataTable.Rows[0], "Active", 0);
+                types_of_payment.Customer_id = DBHelper.GetValue(dataTable.Rows[0], "Customer_id", Guid.Empty);
+                types_of_payment.Location_id = DBHelper.GetValue(dataTable.Rows[0], "Location_id", 0);
                 // Inside a DataTable the column name is plain "Order"; brackets are needed only in
                 // SQL text.
-                types_of_payment.Order = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Order", 0);
+                types_of_payment.Order = DBHelper.GetValue(dataTable.Rows[0], "Order", 0);
             }
             return types_of_payment;
         }
@@ -204,13 +204,13 @@ namespace DAL.DAO
                 foreach (DataRow row in dataTable.Rows)
                 {
                     Types_of_payment types_of_payment = new Types_of_payment();
-                    types_of_payment.Id = DBHelper.GetValueOrDefaultValue(row, "ID", 0);
-                    types_of_payment.Name = DBHelper.GetValueOrDefaultValue(row, "Name", string.Empty);
-                    types_of_payment.Comment = DBHelper.GetValueOrDefaultValue(row, "Comment", string.Empty);
-                    types_of_payment.Active = DBHelper.GetValueOrDefaultValue(row, "Active", 0);
-                    types_of_payment.Customer_id = DBHelper.GetValueOrDefaultValue(row, "Customer_id", Guid.Empty);
-                    types_of_payment.Location_id = DBHelper.GetValueOrDefaultValue(row, "Location_id", 0);
-                    types_of_payment.Order = DBHelper.GetValueOrDefaultValue(row, "Order", 0);
+                    types_of_payment.Id = DBHelper.GetValue(row, "ID", 0);
+                    types_of_payment.Name = DBHelper.GetValue(row, "Name", string.Empty);
+                    types_of_payment.Comment = DBHelper.GetValue(row, "Comment", string.Empty);
+                    types_of_payment.Active = DBHelper.GetValue(row, "Active", 0);
+                    types_of_payment.Customer_id = DBHelper.GetValue(row, "Customer_id", Guid.Empty);
+                    types_of_payment.Location_id = DBHelper.GetValue(row, "Location_id", 0);
+                    types_of_payment.Order = DBHelper.GetValue(row, "Order", 0);
                     types_of_payments.Add(types_of_payment);
                 }
             }

@@ -29,7 +29,7 @@ namespace DAL.DAO
             try
             {
                 //Assign Customer GUID
-                units_of_measure.Customer_id = DBHelper.GetCustomerID();
+                units_of_measure.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 //sql insert statement
                 string sSQLInsertQuery = "INSERT INTO units_of_measure (Name, Comment, " +
@@ -63,7 +63,7 @@ namespace DAL.DAO
             try
             {
                 //Assign Customer GUID
-                units_of_measure.Customer_id = DBHelper.GetCustomerID();
+                units_of_measure.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 //sql update statement
                 String sSQLUpdateQuery = "UPDATE units_of_measure SET Name = @Name" +
@@ -178,12 +178,12 @@ namespace DAL.DAO
             if (dataTable.Rows.Count > 0)
             {
                 units_of_measure = new Units_of_measure();
-                units_of_measure.Id = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "ID", 0);
-                units_of_measure.Name = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Name", string.Empty);
-                units_of_measure.Comment = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Comment", string.Empty);
-                units_of_measure.Active = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Active", 0);
-                units_of_measure.Customer_id = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Customer_id", Guid.Empty);
-                units_of_measure.Location_id = DBHelper.GetValueOrDefaultValue(dataTable.Rows[0], "Location_id", 0);
+                units_of_measure.Id = DBHelper.GetValue(dataTable.Rows[0], "ID", 0);
+                units_of_measure.Name = DBHelper.GetValue(dataTable.Rows[0], "Name", string.Empty);
+                units_of_measure.Comment = DBHelper.GetValue(dataTable.Rows[0], "Comment", string.Empty);
+                units_of_measure.Active = DBHelper.GetValue(dataTable.Rows[0], "Active", 0);
+                units_of_measure.Customer_id = DBHelper.GetValue(dataTable.Rows[0], "Customer_id", Guid.Empty);
+                units_of_measure.Location_id = DBHelper.GetValue(dataTable.Rows[0], "Location_id", 0);
             }
             return units_of_measure;
         }
@@ -202,12 +202,12 @@ namespace DAL.DAO
                 foreach (DataRow row in dataTable.Rows)
                 {
                     Units_of_measure units_of_measure = new Units_of_measure();
-                    units_of_measure.Id = DBHelper.GetValueOrDefaultValue(row, "ID", 0);
-                    units_of_measure.Name = DBHelper.GetValueOrDefaultValue(row, "Name", string.Empty);
-                    units_of_measure.Comment = DBHelper.GetValueOrDefaultValue(row, "Comment", string.Empty);
-                    units_of_measure.Active = DBHelper.GetValueOrDefaultValue(row, "Active", 0);
-                    units_of_measure.Customer_id = DBHelper.GetValueOrDefaultValue(row, "Customer_id", Guid.Empty);
-                    units_of_measure.Location_id = DBHelper.GetValueOrDefaultValue(row, "Location_id", 0);
+                    units_of_measure.Id = DBHelper.GetValue(row, "ID", 0);
+                    units_of_measure.Name = DBHelper.GetValue(row, "Name", string.Empty);
+                    units_of_measure.Comment = DBHelper.GetValue(row, "Comment", string.Empty);
+                    units_of_measure.Active = DBHelper.GetValue(row, "Active", 0);
+                    units_of_measure.Customer_id = DBHelper.GetValue(row, "Customer_id", Guid.Empty);
+                    units_of_measure.Location_id = DBHelper.GetValue(row, "Location_id", 0);
                     units_of_measures.Add(units_of_measure);
                 }
             }

@@ -60,7 +60,7 @@ namespace DAL.DAO
             int    result         = -1;            
             try
             {
-                user_group.Customer_id = DBHelper.getCustomer_Id();
+                user_group.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 SQLiteCommand IdCommand = new SQLiteCommand();
             
                 // 1) Prepare query.
@@ -93,7 +93,7 @@ namespace DAL.DAO
             int    result         = -1;            
             try
             {
-                user_group.Customer_id = DBHelper.getCustomer_Id();
+                user_group.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 SQLiteCommand IdCommand = new SQLiteCommand();
                 // 1) Prepare query.
                 IdCommand.CommandText = ("UPDATE user_groups SET name=@name,comment=@comment,active=@active,customer_id=@customer_id,location_id=@location_id " +

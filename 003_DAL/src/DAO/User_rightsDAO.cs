@@ -85,7 +85,7 @@ namespace DAL.DAO
             int    result         = -1;            
             try
             {
-                user_right.Customer_id = DBHelper.getCustomer_Id();
+                user_right.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 SQLiteCommand IdCommand = new SQLiteCommand();
             
                 // 1) Prepare query.
@@ -118,7 +118,7 @@ namespace DAL.DAO
             int    result         = -1;            
             try
             {
-                user_right.Customer_id = DBHelper.getCustomer_Id();
+                user_right.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 SQLiteCommand IdCommand = new SQLiteCommand();
                 // 1) Prepare query.
                 IdCommand.CommandText = ("UPDATE user_rights SET id_of_user=@id_of_user,id_of_user_group=@id_of_user_group,comment=@comment,customer_id=@customer_id,location_id=@location_id " +

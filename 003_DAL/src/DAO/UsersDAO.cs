@@ -90,7 +90,7 @@ namespace DAL.DAO
             int result = -1;
             try
             {
-                user.Customer_id = DBHelper.getCustomer_Id();
+                user.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 SQLiteCommand IdCommand = new SQLiteCommand();
                 // 1) Prepare query.
                 IdCommand.CommandText = ("UPDATE users SET " +
@@ -126,7 +126,7 @@ namespace DAL.DAO
             int    result         = -1;            
             try
             {
-                user.Customer_id = DBHelper.getCustomer_Id();
+                user.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 SQLiteCommand IdCommand = new SQLiteCommand();
             
                 // 1) Prepare query.
@@ -163,7 +163,7 @@ namespace DAL.DAO
             int    result         = -1;            
             try
             {
-                user.Customer_id = DBHelper.getCustomer_Id();
+                user.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 SQLiteCommand IdCommand = new SQLiteCommand();
                 // 1) Prepare query.
                 IdCommand.CommandText = ("UPDATE users SET user_name=@user_name, password=@password,first_name=@first_name,last_name=@last_name,identity_number=@identity_number," +

@@ -48,13 +48,13 @@ namespace DAL.Helper
             {
                 if (string.IsNullOrEmpty(_useServerMode))
                 {
-                    Utility.Utility.AddUpdateAppSettings("useServerMode", "1");
+                    global::Utility.Utility.AddUpdateAppSettings("useServerMode", "1");
                     _useServerMode = ConfigurationManager.AppSettings.Get("useServerMode");                    
                 }
 
                 if (_useServerMode == "1")
                 {
-                    string connSQLite = "URI=file:" + AppDomain.CurrentDomain.BaseDirectory + @"\pris.db";
+                    string connSQLite = "URI=file:" + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pris.db");
                     connectionText = connSQLite;
 
                     SQLiteConnection Conn = new SQLiteConnection(connectionText);

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.Globalization;
+using System.IO;
 
 namespace DAL.Helper
 {
@@ -60,6 +62,27 @@ namespace DAL.Helper
             }
 
             return sqlDataTable;
+        }
+
+        public static DataTable GetDataTable(CommandType SQLiteCommandType, string Statement)
+        {
+            return GetDataTable(SQLiteCommandType, Statement, null);
+        }
+
+        /// <summary>
+        /// Runs a prepared command that has no connection of its own, with its text and parameters.
+        /// </summary>
+        public static DataTable GetDataTable(SQLiteCommand command)
+        {
+            return GetDataTable(command.CommandType, command.CommandText, ParametersOf(command));
+        }
+
+        private static SQLiteParameter[] ParametersOf(SQLiteCommand command)
+        {
+            SQLiteParameter[] parameters = new SQLiteParameter[command.Parameters.Count];
+            command.Parameters.CopyTo(parameters, 0);
+            command.Parameters.Clear();
+            return parameters;
         }
 
         /// <summary>
@@ -224,6 +247,16 @@ namespace DAL.Helper
         #endregion Execute Reader
 
         #region Execute Non Query
+
+        public static int ExecuteNonQuery(CommandType SQLiteCommandType, string Statement)
+        {
+            return ExecuteNonQuery(SQLiteCommandType, Statement, null);
+        }
+
+        public static int ExecuteNonQuery(SQLiteCommand command)
+        {
+            return ExecuteNonQuery(command.CommandType, command.CommandText, ParametersOf(command));
+        }
 
         /// <summary>
         /// Returns number of records affected.
@@ -390,6 +423,19 @@ namespace DAL.Helper
             }
 
             return returnValue;
+        }
+
+        public static object ExecuteScalar(CommandType SQLiteCommandType, string Statement)
+        {
+            return ExecuteScalar(SQLiteCommandType, Statement, null);
+        }
+
+        /// <summary>
+        /// Runs the command's insert, then returns the new row id, as the three-argument form does.
+        /// </summary>
+        public static object ExecuteScalar(SQLiteCommand command)
+        {
+            return ExecuteScalar(command.CommandType, command.CommandText, ParametersOf(command));
         }
 
         /// <summary>
@@ -605,6 +651,9 @@ namespace DAL.Helper
             // A missing or never-set user_version reads as 0 in SQLite, so a fresh or old file
             // runs every step.
             int currentVersion = GetDatabaseUserVersion();
+
+            // The schema file creates the tables that don't exist yet, so the updates below find them.
+            _ = ExecuteNonQuery(CommandType.Text, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Constants.SchemaFileName)));
 
             #region Version 2
 
@@ -971,6 +1020,46 @@ namespace DAL.Helper
         }
 
         /// <summary>
+        /// Reads a column of the row as T through the ConvertDBNullTo* family. A NULL value, an empty
+        /// text and a column that the row lacks all give defaultValue. Dates are parsed from the
+        /// texts that the DAOs write.
+        /// </summary>
+        internal static T GetValue<T>(DataRow row, string column, T defaultValue)
+        {
+            if (!row.Table.Columns.Contains(column) || row.IsNull(column))
+                return defaultValue;
+            object value = row[column];
+            if (value is T)
+                return (T)value;
+            string text = Convert.ToString(value, CultureInfo.InvariantCulture);
+            if (text.Trim().Length == 0)
+                return defaultValue;
+            object result;
+            if (typeof(T) == typeof(Guid))
+                result = ConvertStringToGuid(text);
+            else if (typeof(T) == typeof(DateTime))
+            {
+                DateTime date;
+                if (!DateTime.TryParseExact(text, DateTextFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out date)
+                    && !DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+                    return defaultValue;
+                result = date;
+            }
+            else if (typeof(T) == typeof(int))
+                result = value is bool ? Convert.ToInt32(value) : ConvertDBNullToInt32(row, column, 0);
+            else if (typeof(T) == typeof(decimal))
+                result = ConvertDBNullToDecimal(row, column, 0m);
+            else if (typeof(T) == typeof(string))
+                result = ConvertDBNullToString(row, column, string.Empty);
+            else
+                result = Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture);
+            return (T)result;
+        }
+
+        private static readonly string[] DateTextFormats = { "yyyyMMdd", "yyyy-M-d", "yyyy-MM-dd HH:mm", "yyyy-MM-dd HH:mm:ss",
+                                                            "yyyy-MM-ddTHH:mm:ss", "yyyy-M-d H:mm:ss", "yyyy-MM-dd HH:mm:ss.FFFFFFF" };
+
+        /// <summary>
         /// The input must not be null, because Trim is called first. Whitespace-only input gives
         /// Guid.Empty. The untrimmed string is what gets parsed, so surrounding spaces are accepted
         /// by Guid parsing.
@@ -1023,7 +1112,7 @@ namespace DAL.Helper
                 bool ColumnExistsResult = ColumnExists(tableName, columnName);
                 if (!ColumnExistsResult)
                 {
-                    string SqlAlterTableAddColumn = "ALTER TABLE " + tableName + " ADD COLUMN " + columnName + " " + columnType + " DEFAULT '" + columnDefaultvalue;
+                    string SqlAlterTableAddColumn = "ALTER TABLE " + tableName + " ADD COLUMN " + columnName + " " + columnType + (columnDefaultvalue == string.Empty ? string.Empty : " DEFAULT '" + columnDefaultvalue + "'");
                     int rows = Convert.ToInt32(ExecuteScalarSQLite(CommandType.Text, SqlAlterTableAddColumn, null));
                     if (rows > -1)
                     {
@@ -1046,10 +1135,9 @@ namespace DAL.Helper
             SQLiteParameter[] updateParams = (columnValueIsString) ? new SQLiteParameter[] { new SQLiteParameter("@columnValue", columnValue) } : null;
 
             // The where clause is compared with string.Empty using !=, so a null clause still adds
-            // " WHERE ". The checkTable text is appended after the where clause, so the two must
-            // combine into valid SQL.
+            // " WHERE ". The checkTable text joins the where clause with AND, or starts one.
             string SqlUpdate = "UPDATE " + tableName + " SET " + columnName + " = " + validatedColumnValue + ((whereClause != string.Empty) ? " WHERE " + whereClause : "") +
-                               ((checkTable) ? Constants.UpdateCheckPart1 + columnName + Constants.UpdateCheckPart2 + columnName + Constants.UpdateCheckPart3 : string.Empty);
+                               ((checkTable) ? ((whereClause != string.Empty) ? " AND" : " WHERE") + Constants.UpdateCheckPart1 + columnName + Constants.UpdateCheckPart2 + columnName + Constants.UpdateCheckPart3 : string.Empty);
             int rows = Convert.ToInt32(ExecuteScalarSQLite(CommandType.Text, SqlUpdate, updateParams));
             if (rows > -1)
             {

@@ -87,6 +87,12 @@ CREATE TABLE IF NOT EXISTS users (id INTEGER PRIMARY KEY AUTOINCREMENT, user_nam
 CREATE TABLE IF NOT EXISTS tbAppointments (id INTEGER PRIMARY KEY AUTOINCREMENT, id_of_client INTEGER, price_sum NUMERIC,
   debt_sum NUMERIC, started INTEGER, finished INTEGER, accomplished INTEGER, grid_row_color TEXT, comment TEXT,
   customer_id TEXT, location_id INTEGER DEFAULT 0, deleted INTEGER NOT NULL DEFAULT 0);
+-- The first location holds the working-directory identifier; ClientsDAO checks a new client against RowNum and Exist.
+CREATE TABLE IF NOT EXISTS locations (id INTEGER PRIMARY KEY AUTOINCREMENT, RowNum INTEGER NOT NULL DEFAULT 0, Exist INTEGER NOT NULL DEFAULT 0,
+  working_directory TEXT, customer_id TEXT, location_id INTEGER DEFAULT 0, deleted INTEGER NOT NULL DEFAULT 0);
+-- Names under which PaymentsDAO joins the payment types and the treatments of appointments.
+CREATE VIEW IF NOT EXISTS TypesOfPayments AS SELECT * FROM types_of_payment;
+CREATE VIEW IF NOT EXISTS TreatmentsOfAppointments AS SELECT * FROM treatments_of_appointment;
 
 -- What the first start needs: the parameters the licence form shows, the user groups, and one
 -- administrator (user name admin, password admin), each only when it is missing.

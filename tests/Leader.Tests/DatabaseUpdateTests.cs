@@ -11,7 +11,7 @@ namespace Leader.Tests
         public void Update_BuildsAFreshFile_AndRunsAgainWithoutChange()
         {
             Assert.Equal(3L, Convert.ToInt64(Database.Scalar("PRAGMA user_version")));
-            string guid = Convert.ToString(Database.Scalar("SELECT value FROM parameters WHERE name = 'working_directory'"));
+            string guid = Convert.ToString(Database.Scalar("SELECT working_directory FROM locations"));
             Assert.NotEqual(Guid.Empty, new Guid(guid));
             // the v2 step stamps every seeded row with the working-directory id
             Assert.Equal(guid, Convert.ToString(Database.Scalar("SELECT customer_id FROM users WHERE user_name = 'admin'")));
@@ -19,7 +19,7 @@ namespace Leader.Tests
 
             Assert.True(new ApplicationInit().AddMissingTablesAndColumnsRunUpdates());
             Assert.Equal(1L, Convert.ToInt64(Database.Scalar("SELECT count(*) FROM users")));
-            Assert.Equal(1L, Convert.ToInt64(Database.Scalar("SELECT count(*) FROM parameters WHERE name = 'working_directory'")));
+            Assert.Equal(1L, Convert.ToInt64(Database.Scalar("SELECT count(*) FROM locations")));
         }
     }
 }

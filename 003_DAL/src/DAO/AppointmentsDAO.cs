@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
@@ -148,12 +149,12 @@ namespace DAL.DAO
                 // the caller sees the stored value.
                 appointment.Customer_id = Guid.NewGuid();
                 // Numeric fields are written as quoted literals and SQLite converts them by column
-                // affinity. Price_sum and Debt_sum are formatted with the current culture, so a
-                // comma decimal separator changes the stored value.
+                // affinity. Price_sum and Debt_sum are formatted with the invariant culture, so the
+                // decimal separator is always '.'.
                 string statement = "INSERT INTO tbAppointments (Id_of_client, Price_sum, Debt_sum, Started, Finished, Accomplished, Grid_row_color, Comment, Customer_id, Location_id) " +
                                         "VALUES('" + appointment.Id_of_client +
-                                        "', " + "'" + appointment.Price_sum +
-                                        "', " + "'" + appointment.Debt_sum +
+                                        "', " + "'" + appointment.Price_sum.ToString(CultureInfo.InvariantCulture) +
+                                        "', " + "'" + appointment.Debt_sum.ToString(CultureInfo.InvariantCulture) +
                                         "', " + "'" + appointment.Started +
                                         "', " + "'" + appointment.Finished +
                                         "', " + "'" + appointment.Accomplished +
@@ -194,8 +195,8 @@ namespace DAL.DAO
                 // Only the row whose Id equals appointment.Id is changed; if that Id is missing,
                 // nothing is updated and the row count is 0.
                 string statement = "UPDATE tbAppointments SET Id_of_client = " + "'" + appointment.Id_of_client + "'" +
-                                                         ", Price_sum = " + "'" + appointment.Price_sum + "'" +
-                                                         ", Debt_sum = " + "'" + appointment.Debt_sum + "'" +
+                                                         ", Price_sum = " + "'" + appointment.Price_sum.ToString(CultureInfo.InvariantCulture) + "'" +
+                                                         ", Debt_sum = " + "'" + appointment.Debt_sum.ToString(CultureInfo.InvariantCulture) + "'" +
                                                          ", Started = " + "'" + appointment.Started + "'" +
                                                          ", Finished = " + "'" + appointment.Finished + "'" +
                                                          ", Accomplished = " + "'" + appointment.Accomplished + "'" +

@@ -561,8 +561,8 @@ namespace DAL.DAO
             return result;
         }
         /// <summary>
-        /// This uses the same aliased column list as SelectAllElementsIntoDataTable, and the rows
-        /// are then mapped by MakeMeasurementsList.
+        /// This uses the column list of SelectAllElementsIntoDataTable, less the aliases of the
+        /// columns that MakeMeasurementsList reads by name, and the rows are then mapped by it.
         /// </summary>
         public virtual List<BusinessEntities.Measurements> SelectAll()
         {
@@ -570,9 +570,9 @@ namespace DAL.DAO
             try
             {
                 listMeasurements = MakeMeasurementsList(@" select id as 'ID'
-                                            ,client_id as [Client code]
+                                            ,client_id
                                             ,type as [Type]
-                                            ,datetime([date], 'localtime') as [Date & time]
+                                            ,[date]
                                             
                                             ,Temperature as [Temperature]
                                             ,Temperature_units as [Temperature_units]
@@ -622,8 +622,8 @@ namespace DAL.DAO
                                             ,Right_calf_units as [Right_calf_units]
                                             ,Client_notes as [Client_notes]
                                             ,Supervisor_notes as [Supervisor_notes]
-                                            ,customer_id as [Customer code]
-                                            ,location_id as [Account Location]
+                                            ,customer_id
+                                            ,location_id
                                             ,datetime(last_update, 'localtime') as [Last time update] 
                                         from measurements m ");
             }

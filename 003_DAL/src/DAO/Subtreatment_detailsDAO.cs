@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using BusinessEntities;
@@ -146,7 +147,7 @@ namespace DAL.DAO{
                     subtreatment_detail.Id_of_treatment + ", " +
                     "@description, " +
                     "@remarks, " +
-                    subtreatment_detail.Quantity + ", " +
+                    subtreatment_detail.Quantity.ToString(CultureInfo.InvariantCulture) + ", " +
                     subtreatment_detail.Id_of_unit_of_measure + ", " +
                     subtreatment_detail.Is_beginning + ", " +
                     subtreatment_detail.Is_aborting + ", " +
@@ -158,8 +159,7 @@ namespace DAL.DAO{
                     "@date, " +
                     subtreatment_detail.Treatment_of_appointment_general_data_id + ", " +
                     "@customer_id, " +
-                    subtreatment_detail.Location_id + ")" +
-                    " SELECT @@IDENTITY";
+                    subtreatment_detail.Location_id + ")";
                 // Null strings are stored as empty strings, so a record read back never shows null
                 // for description, remarks or form. The date is written in the sortable "s"
                 // pattern, yyyy-MM-ddTHH:mm:ss, with no fraction and no offset.
@@ -200,7 +200,7 @@ namespace DAL.DAO{
                     Subtreatment_details.COLUMN_ID_OF_TREATMENT + "=" + subtreatment_detail.Id_of_treatment + ", " +
                     Subtreatment_details.COLUMN_DESCRIPTION + "=@description, " +
                     Subtreatment_details.COLUMN_REMARKS + "=@remarks, " +
-                    Subtreatment_details.COLUMN_QUANTITY + "=" + subtreatment_detail.Quantity + ", " +
+                    Subtreatment_details.COLUMN_QUANTITY + "=" + subtreatment_detail.Quantity.ToString(CultureInfo.InvariantCulture) + ", " +
                     Subtreatment_details.COLUMN_ID_OF_UNIT_OF_MEASURE + "=" + subtreatment_detail.Id_of_unit_of_measure + ", " +
                     Subtreatment_details.COLUMN_IS_BEGINNING + "=" + subtreatment_detail.Is_beginning + ", " +
                     Subtreatment_details.COLUMN_IS_ABORTING + "=" + subtreatment_detail.Is_aborting + ", " +

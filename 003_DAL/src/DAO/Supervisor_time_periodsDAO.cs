@@ -50,8 +50,7 @@ namespace DAL.DAO{
                     supervisor_time_period.Id_of_supervisor + ", " +
                     "@comment, " +
                     "@customer_id, " +
-                    supervisor_time_period.Location_id + ")" +
-                    " SELECT @@IDENTITY";
+                    supervisor_time_period.Location_id + ")";
                 // Null times and comment are stored as empty strings, so a period saved without
                 // times reads back with empty Time_from and Time_to rather than null.
                 SQLiteParameter[] parameters = new SQLiteParameter[] {

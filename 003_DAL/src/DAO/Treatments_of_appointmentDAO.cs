@@ -314,7 +314,7 @@ namespace DAL.DAO
             List<Treatments_of_appointment> treatments_Of_Appointments = new List<Treatments_of_appointment>();
             string dynamicSQL = "SELECT treatments_of_appointment.id, treatments_of_appointment.id_of_appointment, treatments_of_appointment.id_of_treatment, treatments_of_appointment.main_treatment, treatments_of_appointment.id_of_supervisor, treatments_of_appointment.id_of_resource, treatments_of_appointment.date_from, treatments_of_appointment.date_to,"
                                 + " treatments_of_appointment.time_from, treatments_of_appointment.time_to, treatments_of_appointment.price, treatments_of_appointment.debt, treatments_of_appointment.quantity_of_treatments, treatments_of_appointment.remain_of_treatments, treatments_of_appointment.id_of_unit_of_measure, treatments_of_appointment.started, treatments_of_appointment.finished, treatments_of_appointment.payment_deadline,"
-                                + " treatments_of_appointment.notes1 as notes, treatments_of_appointment.notes2, t2.name as treatment_name, app.id_of_client from treatments_of_appointment INNER JOIN appointments as app ON app.id = treatments_of_appointment.id_of_appointment"
+                                + " treatments_of_appointment.notes1, treatments_of_appointment.notes2, t2.name as treatment_name, app.id_of_client from treatments_of_appointment INNER JOIN appointments as app ON app.id = treatments_of_appointment.id_of_appointment"
                                 + " INNER JOIN clients ON clients.id = app.id_of_client"
                                 + " INNER JOIN resources as res ON res.id = app.id_of_resource"
                                 + " INNER JOIN treatments as t1 ON t1.id = app.id_of_treatment"

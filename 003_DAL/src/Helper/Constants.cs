@@ -28,9 +28,9 @@ namespace DAL.Helper
         // The settings entries live in the parameters table.
         public const string PragmaTableInfo = "SELECT value FROM parameters WHERE name = '";
         public const string InsertPragmaTableInfo = "INSERT INTO parameters (name, value, customer_id) VALUES ('";
-        // The working-directory identifier is a parameters row whose value and customer_id are the same GUID.
-        public const string SelectFirstLocationWorkingDirectory = "SELECT value FROM parameters WHERE name = 'working_directory' LIMIT 1";
-        public const string UpdateLocationWorkingDirectory = "INSERT INTO parameters (name, value, customer_id) VALUES ('working_directory', '";
+        // The working-directory identifier is the first location's, stored as its working_directory and customer_id.
+        public const string SelectFirstLocationWorkingDirectory = "SELECT working_directory FROM locations ORDER BY id LIMIT 1";
+        public const string UpdateLocationWorkingDirectory = "INSERT OR REPLACE INTO locations (id, working_directory, customer_id) VALUES (1, '";
         // Restarts the table's id sequence.
         public const string PrepareTableStatement = "DELETE FROM sqlite_sequence WHERE name = '";
         // Only rows whose column is not set yet.

@@ -79,10 +79,11 @@ namespace DAL.Helper
 
         private static SQLiteParameter[] ParametersOf(SQLiteCommand command)
         {
-            SQLiteParameter[] parameters = new SQLiteParameter[command.Parameters.Count];
-            command.Parameters.CopyTo(parameters, 0);
+            List<SQLiteParameter> parameters = new List<SQLiteParameter>();
+            foreach (SQLiteParameter parameter in command.Parameters)
+                parameters.Add(parameter);
             command.Parameters.Clear();
-            return parameters;
+            return parameters.ToArray();
         }
 
         /// <summary>

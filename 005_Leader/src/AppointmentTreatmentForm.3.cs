@@ -10,31 +10,31 @@ public sealed partial class AppointmentTreatmentForm : Form
 {
     private void HandleFormLoad(object sender, EventArgs e)
     {
-        RefreshMeasurementsGrid();
-        SyncMeasurementsFilterCheckbox();
+        Load_measurements_data();
+        enable_or_disable_my_measurement();
     }
 
     private void OnRefreshRequested(object sender, EventArgs e)
     {
-        OnMeasurementsRowChanged();
+        Select_measurements_row();
     }
 
     private void OnEditRequested(object sender, EventArgs e)
     {
-        DeleteMeasurements();
+        Remove_measurements();
     }
 
     private void OnNewAppointment(object sender, EventArgs e)
     {
         NewMeasurements = new Measurements();
 
-        ClearMeasurementsInputs();
-        LoadMeasurementSelections();
+        Clear_measurements_input();
+        Fill_combo_info_for_measurements_data();
     }
 
     private void OnReloadRequested(object sender, EventArgs e)
     {
-        OnMeasurementsRowChanged();
+        Select_measurements_row();
     }
 
     private void OnCloseClicked(object sender, EventArgs e)
@@ -44,7 +44,7 @@ public sealed partial class AppointmentTreatmentForm : Form
 
     private void OnResetClicked(object sender, EventArgs e)
     {
-        RefreshMeasurementsGrid();
+        Load_measurements_data();
     }
 
     /// <summary>
@@ -254,15 +254,15 @@ public sealed partial class AppointmentTreatmentForm : Form
     {
         try
         {
-            // Returns quietly when no vitals row is selected; SelectVitalsRecord must run first so
+            // Returns quietly when no vitals row is selected; Get_initial_measurements_data must run first so
             // InitialMeasurements holds that row before the report is built.
-            if (!IsVitalsRowSelected())
+            if (!Rows_found_in_diagnostics_unit_grid())
             {
                 return;
             }
 
             // Loads the selected row into InitialMeasurements, which the report below reads.
-            SelectVitalsRecord();
+            Get_initial_measurements_data();
 
             ClientReportForm printParameters = new ClientReportForm();
 
@@ -285,12 +285,12 @@ public sealed partial class AppointmentTreatmentForm : Form
     {
         try
         {
-            if (!IsVitalsRowSelected())
+            if (!Rows_found_in_diagnostics_unit_grid())
             {
                 return;
             }
 
-            SelectVitalsRecord();
+            Get_initial_measurements_data();
 
             ClientReportForm printParameters = new ClientReportForm();
 
@@ -315,12 +315,12 @@ public sealed partial class AppointmentTreatmentForm : Form
         {
             // Same pattern as the initial reports, but reads the measurements grid into
             // FinalMeasurements.
-            if (!IsMeasurementRowSelected())
+            if (!Rows_found_in_clients_measurements_unit_grid())
             {
                 return;
             }
 
-            SelectMeasurementsRecord();
+            Get_final_measurements_data();
 
             ClientReportForm printParameters = new ClientReportForm();
 
@@ -343,12 +343,12 @@ public sealed partial class AppointmentTreatmentForm : Form
     {
         try
         {
-            if (!IsMeasurementRowSelected())
+            if (!Rows_found_in_clients_measurements_unit_grid())
             {
                 return;
             }
 
-            SelectMeasurementsRecord();
+            Get_final_measurements_data();
 
             ClientReportForm printParameters = new ClientReportForm();
 

@@ -368,7 +368,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.buttonFileRemove.TabIndex = 550;
         this.buttonFileRemove.Text = ResourceStrings.GetString(-2104253148);
         this.buttonFileRemove.UseVisualStyleBackColor = true;
-        this.buttonFileRemove.Click += new System.EventHandler(this.OnUpdateAppointmentClick);
+        this.buttonFileRemove.Click += new System.EventHandler(this.update_visit_or_treatment_of_appointment_button_Click);
         // 
         // groupBoxClientInfo
         // 
@@ -822,7 +822,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.dateSubtreatmentEnd.ShowCheckBox = true;
         this.dateSubtreatmentEnd.Size = new System.Drawing.Size(200, 20);
         this.dateSubtreatmentEnd.TabIndex = 875;
-        this.dateSubtreatmentEnd.ValueChanged += new System.EventHandler(this.OnVitalsRefreshClick);
+        this.dateSubtreatmentEnd.ValueChanged += new System.EventHandler(this.Client_diagnostics_data_tab_page_Enter);
         // 
         // checkSubtreatmentA
         // 
@@ -1244,7 +1244,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.buttonHistoryAdd.TabIndex = 868;
         this.buttonHistoryAdd.Text = ResourceStrings.GetString(-2104239974);
         this.buttonHistoryAdd.UseVisualStyleBackColor = true;
-        this.buttonHistoryAdd.Click += new System.EventHandler(this.OnNewVitalsClick);
+        this.buttonHistoryAdd.Click += new System.EventHandler(this.diagnostics_clear_button_Click);
         // 
         // buttonHistoryEdit
         // 
@@ -1255,7 +1255,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.buttonHistoryEdit.TabIndex = 871;
         this.buttonHistoryEdit.Text = ResourceStrings.GetString(-2104239896);
         this.buttonHistoryEdit.UseVisualStyleBackColor = true;
-        this.buttonHistoryEdit.Click += new System.EventHandler(this.OnDeleteVitalsClick);
+        this.buttonHistoryEdit.Click += new System.EventHandler(this.remove_diagnostics_button_Click);
         // 
         // buttonHistoryDelete
         // 
@@ -1269,7 +1269,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.buttonHistoryDelete.TabIndex = 872;
         this.buttonHistoryDelete.Text = ResourceStrings.GetString(-2104245895);
         this.buttonHistoryDelete.UseVisualStyleBackColor = true;
-        this.buttonHistoryDelete.Click += new System.EventHandler(this.OnCloseClick2);
+        this.buttonHistoryDelete.Click += new System.EventHandler(this.close_button_Click);
         // 
         // buttonHistorySave
         // 
@@ -1280,7 +1280,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.buttonHistorySave.TabIndex = 870;
         this.buttonHistorySave.Text = ResourceStrings.GetString(-2104242476);
         this.buttonHistorySave.UseVisualStyleBackColor = true;
-        this.buttonHistorySave.Click += new System.EventHandler(this.OnEditVitalsClick);
+        this.buttonHistorySave.Click += new System.EventHandler(this.diagnostics_unit_grid_view_CellClick);
         // 
         // checkHistoryA
         // 
@@ -1293,7 +1293,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.checkHistoryA.TabIndex = 867;
         this.checkHistoryA.Text = ResourceStrings.GetString(-2104254389);
         this.checkHistoryA.UseVisualStyleBackColor = true;
-        this.checkHistoryA.CheckedChanged += new System.EventHandler(this.OnVitalsPeriodChanged);
+        this.checkHistoryA.CheckedChanged += new System.EventHandler(this.diagnostics_all_documents_radio_button_Click);
         // 
         // checkHistoryB
         // 
@@ -1306,7 +1306,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.checkHistoryB.TabIndex = 866;
         this.checkHistoryB.Text = ResourceStrings.GetString(-2104239697);
         this.checkHistoryB.UseVisualStyleBackColor = true;
-        this.checkHistoryB.CheckedChanged += new System.EventHandler(this.OnVitalsFilterChanged);
+        this.checkHistoryB.CheckedChanged += new System.EventHandler(this.diagnostics_only_others_documents_radio_button_Click);
         // 
         // historyGrid
         // 
@@ -1351,7 +1351,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.historyGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
         this.historyGrid.Size = new System.Drawing.Size(1011, 231);
         this.historyGrid.TabIndex = 869;
-        this.historyGrid.DoubleClick += new System.EventHandler(this.OnEditVitalsClick);
+        this.historyGrid.DoubleClick += new System.EventHandler(this.diagnostics_unit_grid_view_CellClick);
         // 
         // subtreatmentDetailsColumn01
         // 
@@ -1572,7 +1572,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.buttonHistoryRefresh.TabIndex = 865;
         this.buttonHistoryRefresh.Text = ResourceStrings.GetString(-2104243221);
         this.buttonHistoryRefresh.UseVisualStyleBackColor = true;
-        this.buttonHistoryRefresh.Click += new System.EventHandler(this.OnSaveVitalsClick);
+        this.buttonHistoryRefresh.Click += new System.EventHandler(this.diagnostics_save_button_Click);
         // 
         // groupBoxHistoryDetails
         // 
@@ -2242,7 +2242,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.checkEnabledB.TabIndex = 873;
         this.checkEnabledB.Text = ResourceStrings.GetString(-2104239697);
         this.checkEnabledB.UseVisualStyleBackColor = true;
-        this.checkEnabledB.CheckedChanged += new System.EventHandler(this.OnMeasurementsFilterChanged);
+        this.checkEnabledB.CheckedChanged += new System.EventHandler(this.measurements_all_documents_radio_button_Click);
         // 
         // measurementsGrid
         // 
@@ -2469,7 +2469,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.buttonMeasurementsAdd.TabIndex = 872;
         this.buttonMeasurementsAdd.Text = ResourceStrings.GetString(-2104243221);
         this.buttonMeasurementsAdd.UseVisualStyleBackColor = true;
-        this.buttonMeasurementsAdd.Click += new System.EventHandler(this.OnSaveMeasurementsClick);
+        this.buttonMeasurementsAdd.Click += new System.EventHandler(this.measurement_save_button_Click);
         // 
         // tabPageSubtreatments
         // 

@@ -792,14 +792,16 @@ public sealed partial class AppointmentsForm : Form
         StreamWriter FileWriter = new System.IO.StreamWriter(CsvExported);
 
         var csv = new CsvHelper.CsvWriter(FileWriter);
-        csv.Configuration.Encoding = Encoding.UTF8;
+        ((CsvHelper.Configuration.Configuration)csv.Configuration).Encoding = Encoding.UTF8;
         // The header is written from the entity type, so the CSV columns follow the entity's
-        // properties, not the grid columns or their visibility.
+        // properties, not the grid columns or their visibility. Each row is ended with NextRecord.
         csv.WriteHeader<BusinessEntities.Treatments_of_appointment>();
+        csv.NextRecord();
 
         foreach (var u in Treatments_of_appointment_list)
         {
             csv.WriteRecord(u);
+            csv.NextRecord();
         }
 
         FileWriter.Close();

@@ -83,6 +83,8 @@ public static class Program {
   [STAThread]
   public static void Main() {
     try {
+      // A fresh machine gets its database here, before the licence is read from it.
+      new BLL.BDLPartial.ApplicationInit().AddMissingTablesAndColumnsRunUpdates();
       bool isValid = ValidateLicense();
 
       MainForm multiform = new MainForm();

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using BusinessEntities;
 using BLL.BDL;
+using Leader;
 
 using Utility;
 

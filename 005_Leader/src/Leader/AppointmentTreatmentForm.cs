@@ -11,8 +11,6 @@ using BusinessEntities;
 using System.Data.SqlClient;
 using System.IO;
 
-namespace Leader
-{
     public sealed partial class AppointmentTreatmentForm : Form
     {
         #region Methods
@@ -286,16 +284,16 @@ namespace Leader
 
         private void LoadComboBoxes()
         {
-            RefreshVitalsGrid();
-            LoadVitalsSelections();
-            SyncVitalsFilterCheckbox();
+            Load_diagnostics_data();
+            Fill_combo_info_for_diagnostics_data();
+            enable_or_disable_visit_historical_read_only();
         }
 
         private void BindGrids()
         {
-            RefreshMeasurementsGrid();
-            LoadMeasurementSelections();
-            SyncMeasurementsFilterCheckbox();
+            Load_measurements_data();
+            Fill_combo_info_for_measurements_data();
+            enable_or_disable_my_measurement();
         }
 
         private void InitializeForm()
@@ -1177,4 +1175,3 @@ namespace Leader
         
         #endregion              
     }
-}

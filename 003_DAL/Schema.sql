@@ -94,13 +94,23 @@ CREATE TABLE IF NOT EXISTS locations (id INTEGER PRIMARY KEY AUTOINCREMENT, RowN
 CREATE VIEW IF NOT EXISTS TypesOfPayments AS SELECT * FROM types_of_payment;
 CREATE VIEW IF NOT EXISTS TreatmentsOfAppointments AS SELECT * FROM treatments_of_appointment;
 
--- What the first start needs: the parameters the licence form shows, the user groups, and one
--- administrator (user name admin, password admin), each only when it is missing.
+-- What the first start needs: the parameters the licence form shows, the invoice numbering, the user
+-- groups, and one administrator (user name admin, password admin), each only when it is missing.
 INSERT INTO parameters (name, value, param_group, location_id)
   SELECT 'Software Name', 'Leader', 'Application', 0 WHERE NOT EXISTS (SELECT 1 FROM parameters WHERE name = 'Software Name');
 INSERT INTO parameters (name, value, param_group, location_id)
   SELECT 'Application Basics', 'Clients, appointments, treatments, measurements and payments of a practice', 'Application', 0
   WHERE NOT EXISTS (SELECT 1 FROM parameters WHERE name = 'Application Basics');
+INSERT INTO parameters (name, value, param_group, location_id)
+  SELECT 'year', '1', 'Invoice', 0 WHERE NOT EXISTS (SELECT 1 FROM parameters WHERE name = 'year');
+INSERT INTO parameters (name, value, param_group, location_id)
+  SELECT 'year_value', '0', 'Invoice', 0 WHERE NOT EXISTS (SELECT 1 FROM parameters WHERE name = 'year_value');
+INSERT INTO parameters (name, value, param_group, location_id)
+  SELECT 'buffer', '1', 'Invoice', 0 WHERE NOT EXISTS (SELECT 1 FROM parameters WHERE name = 'buffer');
+INSERT INTO parameters (name, value, param_group, location_id)
+  SELECT 'truncate_value', '4', 'Invoice', 0 WHERE NOT EXISTS (SELECT 1 FROM parameters WHERE name = 'truncate_value');
+INSERT INTO parameters (name, value, param_group, location_id)
+  SELECT 'sigla_value', '', 'Invoice', 0 WHERE NOT EXISTS (SELECT 1 FROM parameters WHERE name = 'sigla_value');
 INSERT INTO user_groups (name, comment, active, location_id)
   SELECT 'Administrator', 'Full access', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 'Administrator');
 INSERT INTO user_groups (name, comment, active, location_id)

@@ -925,6 +925,9 @@ namespace Utility
             foreach (string deo in split)
             {
                 splitDeo = deo.Split('=');
+                // An empty segment (an empty string, or the text after a trailing ';') holds no key.
+                if (splitDeo.Length < 2)
+                    continue;
                 string keyOfValue = splitDeo[0];
                 string value = string.Empty;
                 if (keyOfValue.ToUpper() == "PROVIDER")

@@ -338,8 +338,8 @@ internal static class ApplicationHelper
         string pdKey = string.Empty;
         Dictionary<string, string> keys = new Dictionary<string, string>();
         keys = Utility.Utility.GetHardwareSerials();
-        string macAddress = keys.ContainsKey("MACAddress") ? keys["MACAddress"] : string.Empty;
-        string pSerial = keys.ContainsKey("ProSer") ? keys["ProSer"] : string.Empty;
+        string macAddress = keys.ContainsKey("HDD") ? keys["HDD"] : string.Empty;
+        string pSerial = keys.ContainsKey("CPU") ? keys["CPU"] : string.Empty;
 
         char[] ma = macAddress.ToCharArray();
         string reverseMA = Reverse(ma);

@@ -95,7 +95,8 @@ CREATE VIEW IF NOT EXISTS TypesOfPayments AS SELECT * FROM types_of_payment;
 CREATE VIEW IF NOT EXISTS TreatmentsOfAppointments AS SELECT * FROM treatments_of_appointment;
 
 -- What the first start needs: the parameters the licence form shows, the invoice numbering, the user
--- groups, and one administrator (user name admin, password admin), each only when it is missing.
+-- groups (those the access checks name in plain text), and one administrator (user name admin, password
+-- admin) in them, each only when it is missing.
 INSERT INTO parameters (name, value, param_group, location_id)
   SELECT 'Software Name', 'Leader', 'Application', 0 WHERE NOT EXISTS (SELECT 1 FROM parameters WHERE name = 'Software Name');
 INSERT INTO parameters (name, value, param_group, location_id)
@@ -117,8 +118,13 @@ INSERT INTO user_groups (name, comment, active, location_id)
   SELECT 'Receptionist', 'Reception', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 'Receptionist');
 INSERT INTO user_groups (name, comment, active, location_id)
   SELECT 'Supervisor', 'Treatments', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 'Supervisor');
+INSERT INTO user_groups (name, comment, active, location_id)
+  SELECT 'Gebruiker', 'Treatment groups', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 'Gebruiker');
+INSERT INTO user_groups (name, comment, active, location_id)
+  SELECT '[TypesOfPayment]', 'Payment types', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = '[TypesOfPayment]');
 INSERT INTO users (user_name, password, first_name, last_name, identity_number, active, supervisor_id, location_id)
   SELECT 'admin', 'admin', 'Admin', 'Admin', '', 1, 0, 0 WHERE NOT EXISTS (SELECT 1 FROM users);
 INSERT INTO user_rights (id_of_user, id_of_user_group, comment, location_id)
-  SELECT u.id, g.id, '', 0 FROM users u, user_groups g WHERE u.user_name = 'admin' AND g.name = 'Administrator'
+  SELECT u.id, g.id, '', 0 FROM users u, user_groups g
+  WHERE u.user_name = 'admin' AND g.name IN ('Administrator', 'Gebruiker', '[TypesOfPayment]')
   AND NOT EXISTS (SELECT 1 FROM user_rights);

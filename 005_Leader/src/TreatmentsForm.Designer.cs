@@ -413,7 +413,7 @@ partial class TreatmentsForm
         this.Controls.Add(this.editTreatmentButton);
         this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
         this.KeyPreview = true;
-        this.Name = "TreatmentUR";
+        this.Name = "frmTreatments";
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
         this.Text = "Процедуры";
         this.WindowState = System.Windows.Forms.FormWindowState.Maximized;

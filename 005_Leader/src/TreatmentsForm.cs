@@ -164,9 +164,9 @@ public sealed partial class TreatmentsForm : Form
     {
         try
         {
-            // The form's Name is "TreatmentUR", so Substring(3) drops the first three characters
-            // and ToLower gives "atmentur"; renaming the form changes this key, and a Name shorter
-            // than three characters throws.
+            // The form's Name is "frmTreatments", so Substring(3) drops the first three characters
+            // and ToLower gives the table "treatments"; renaming the form changes this key, and a
+            // Name shorter than three characters throws.
             string name_of_this_ur = this.Name.Substring(3).ToLower();
 
             treatmentUR_DataGridView.DataSource =

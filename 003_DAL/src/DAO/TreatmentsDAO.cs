@@ -40,9 +40,9 @@ namespace DAL.DAO
                 {
                     if (idOfGroup == 0)
                     {
-                        // "WHERE 1=1" lets the optional " AND ..." parts be added without checking
-                        // whether a condition came before them.
-                        sSQLQuery = "SELECT * FROM " + table + " t INNER JOIN " + name + " n ON t.ID = n.treatment_group_id WHERE 1=1"
+                        // The name condition lets the optional " AND ..." parts be added without
+                        // checking whether a condition came before them.
+                        sSQLQuery = "SELECT * FROM " + table + " t WHERE t.name LIKE @name"
                             + (calledFromReception ? " AND active=1" : string.Empty)
                             + (calledFromManagingTreatment ? " AND active=1" : string.Empty) + " Order By t.[Order] ASC";
                     }
@@ -50,7 +50,7 @@ namespace DAL.DAO
                     {
                         // The group filter is added only when idOfGroup is non-zero, so 0 cannot
                         // be used to ask for group 0.
-                        sSQLQuery = "SELECT * FROM " + table + " t INNER JOIN " + name + " n ON t.ID = n.treatment_group_id WHERE t.Group_id=" + idOfGroup
+                        sSQLQuery = "SELECT * FROM " + table + " t WHERE t.name LIKE @name AND t.Group_id=" + idOfGroup
                             + (calledFromReception ? " AND active=1" : string.Empty)
                             + (calledFromManagingTreatment ? " AND active=1" : string.Empty) + " Order By t.[Order] ASC";
 
@@ -63,20 +63,20 @@ namespace DAL.DAO
                         // The explicit Active filter is combined with the flag clauses. If
                         // activity is 0 and either flag is true, the query asks for Active=0 and
                         // active=1 together.
-                        sSQLQuery = "SELECT * FROM " + table + " t INNER JOIN " + name + " n ON t.ID = n.treatment_group_id WHERE t.Active=" + activity
+                        sSQLQuery = "SELECT * FROM " + table + " t WHERE t.name LIKE @name AND t.Active=" + activity
                             + (calledFromReception ? " AND active=1" : string.Empty)
                             + (calledFromManagingTreatment ? " AND active=1" : string.Empty) + " Order By t.[Order] ASC";
                     }
                     else
                     {
-                        sSQLQuery = "SELECT * FROM " + table + " t INNER JOIN " + name + " n ON t.ID = n.treatment_group_id WHERE t.Active=" + activity + " AND t.Group_id=" + idOfGroup
+                        sSQLQuery = "SELECT * FROM " + table + " t WHERE t.name LIKE @name AND t.Active=" + activity + " AND t.Group_id=" + idOfGroup
                             + (calledFromReception ? " AND active=1" : string.Empty)
                             + (calledFromManagingTreatment ? " AND active=1" : string.Empty) + " Order By t.[Order] ASC";
                     }
                 }
-                // table and name are placed into the SQL text as identifiers, so they must be
-                // exact table names as the database knows them.
-                dataTable = DBHelper.GetDataTable(CommandType.Text, sSQLQuery);
+                // table is placed into the SQL text as an identifier, so it must be an exact table
+                // name as the database knows it; name is the search text that a treatment's name contains.
+                dataTable = DBHelper.GetDataTable(CommandType.Text, sSQLQuery, new SQLiteParameter[] { new SQLiteParameter("@name", "%" + name + "%") });
             }
             catch (Exception exc)
             {

@@ -37,17 +37,18 @@ namespace DAL.DAOPartial
                 {
                     sqlStatement = "SELECT id, name, comment, active, location_id" +
                                   " FROM " + table +
-                                  " ORDER BY " + name;
+                                  " WHERE name LIKE @name ORDER BY name";
                 }
                 else
                 {
                     sqlStatement = "SELECT id, name, comment, active, location_id" +
                                   " FROM " + table +
                                   " WHERE active = " + activity +
-                                  " ORDER BY " + name;
+                                  " AND name LIKE @name ORDER BY name";
                 }
 
-                dataTable = DBHelper.GetDataTable(CommandType.Text, sqlStatement);
+                // name is the search text that the listed names contain.
+                dataTable = DBHelper.GetDataTable(CommandType.Text, sqlStatement, new SQLiteParameter[] { new SQLiteParameter("@name", "%" + name + "%") });
             }
             catch (Exception ex)
             {

@@ -49,7 +49,7 @@ CREATE TABLE IF NOT EXISTS supervisors (id INTEGER PRIMARY KEY AUTOINCREMENT, na
   comment_for_timetable TEXT, hourly_rate NUMERIC, is_resource INTEGER, max_clients INTEGER, min_clients INTEGER,
   can_view_treatments_of_other_supervisor_resource INTEGER, can_see_treatments_of_other_supervisor_resource INTEGER,
   can_manage_treatments_of_other_supervisor_resource INTEGER, can_add_treatments_to_other_supervisor_resource INTEGER,
-  can_view_history_treatments_of_other_supervisor_resource INTEGER,
+  can_view_history_treatments_of_other_supervisor_resource INTEGER, middle_name TEXT, last_name TEXT,
   customer_id TEXT, location_id INTEGER DEFAULT 0, deleted INTEGER NOT NULL DEFAULT 0);
 CREATE TABLE IF NOT EXISTS templates (id INTEGER PRIMARY KEY AUTOINCREMENT, type TEXT, id_of_treatment_group INTEGER,
   name TEXT, template TEXT, date TEXT, customer_id TEXT, location_id INTEGER DEFAULT 0, deleted INTEGER NOT NULL DEFAULT 0);
@@ -93,6 +93,23 @@ CREATE TABLE IF NOT EXISTS locations (id INTEGER PRIMARY KEY AUTOINCREMENT, RowN
 -- Names under which PaymentsDAO joins the payment types and the treatments of appointments.
 CREATE VIEW IF NOT EXISTS TypesOfPayments AS SELECT * FROM types_of_payment;
 CREATE VIEW IF NOT EXISTS TreatmentsOfAppointments AS SELECT * FROM treatments_of_appointment;
+-- Names under which Treatments_of_appointmentDAO reads: an appointment with the client, supervisor, resource,
+-- treatment and reserved date and times of its main treatment; the resources (supervisors that are resources);
+-- the units of measure; and the treatments of appointments that are finished.
+CREATE VIEW IF NOT EXISTS appointments AS
+  SELECT a.id, a.id_of_client, m.id_of_supervisor, m.id_of_resource, m.id_of_treatment, m.id_of_treatment AS id_of_main_treatment,
+    m.date_from || ' ' || ifnull(m.time_from, '') AS reserved_date, m.time_from AS reserved_time_from, m.time_to AS reserved_time_to,
+    c.first_name AS firstname, c.last_name AS lastname, s.name AS supervisor, r.name AS resource, t.name AS main_treatment_name
+  FROM tbAppointments a
+  LEFT JOIN treatments_of_appointment m ON m.id = (SELECT id FROM treatments_of_appointment
+    WHERE id_of_appointment = a.id AND deleted = 0 ORDER BY main_treatment DESC, id LIMIT 1)
+  LEFT JOIN clients c ON c.id = a.id_of_client
+  LEFT JOIN supervisors s ON s.id = m.id_of_supervisor
+  LEFT JOIN supervisors r ON r.id = m.id_of_resource
+  LEFT JOIN treatments t ON t.id = m.id_of_treatment;
+CREATE VIEW IF NOT EXISTS resources AS SELECT id, name, middle_name, last_name FROM supervisors WHERE is_resource = 1;
+CREATE VIEW IF NOT EXISTS units_of_measurement AS SELECT * FROM units_of_measure;
+CREATE VIEW IF NOT EXISTS treatments_of_appointment_history AS SELECT * FROM treatments_of_appointment WHERE finished = 1;
 
 -- What the first start needs: the parameters the licence form shows, the invoice numbering, the user
 -- groups (those the access checks name in plain text), and one administrator (user name admin, password

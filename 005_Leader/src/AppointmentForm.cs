@@ -79,7 +79,7 @@ public sealed class AppointmentForm : Form
         string timeTo = this.txtTimeTo.Text;
         if (this.treatment == null || !this.treatmentsOfAppointmentBDL.ValidateTime(timeFrom, timeTo))
         {
-            MessageBox.Show("Enter the times as HH:mm, the start before the end.", Texts.Info, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Enter the times as HH:mm.", Texts.Info, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         try

@@ -788,7 +788,7 @@ public sealed partial class AppointmentsForm : Form
         // replaces the earlier file.
         h = CurrentHour.ToString() + " h " + DateTime.Now.Minute.ToString();
 
-        string CsvExported = @"D:\CSV Exports\BasketBall Exported " + h + @".csv";
+        string CsvExported = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "BasketBall Exported " + h + @".csv");
         StreamWriter FileWriter = new System.IO.StreamWriter(CsvExported);
 
         var csv = new CsvHelper.CsvWriter(FileWriter);

@@ -139,9 +139,11 @@ INSERT INTO user_groups (name, comment, active, location_id)
   SELECT 'Gebruiker', 'Treatment groups', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 'Gebruiker');
 INSERT INTO user_groups (name, comment, active, location_id)
   SELECT '[TypesOfPayment]', 'Payment types', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = '[TypesOfPayment]');
+INSERT INTO user_groups (name, comment, active, location_id)
+  SELECT 'مدير العيادة', 'Appointments', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 'مدير العيادة');
 INSERT INTO users (user_name, password, first_name, last_name, identity_number, active, supervisor_id, location_id)
   SELECT 'admin', 'admin', 'Admin', 'Admin', '', 1, 0, 0 WHERE NOT EXISTS (SELECT 1 FROM users);
 INSERT INTO user_rights (id_of_user, id_of_user_group, comment, location_id)
   SELECT u.id, g.id, '', 0 FROM users u, user_groups g
-  WHERE u.user_name = 'admin' AND g.name IN ('Administrator', 'Gebruiker', '[TypesOfPayment]')
+  WHERE u.user_name = 'admin' AND g.name IN ('Administrator', 'Gebruiker', '[TypesOfPayment]', 'مدير العيادة')
   AND NOT EXISTS (SELECT 1 FROM user_rights);

@@ -165,6 +165,7 @@ public sealed partial class AppointmentsForm : Form
         {
             MessageBox.Show("غير مصرح باستخدام البرنامج", "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Information);
             UserManagementForm c = new UserManagementForm();
+            c.CurrentUser = LoggedInUser;
             c.ShowDialog();
             return;
         }

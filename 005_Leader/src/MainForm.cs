@@ -65,8 +65,22 @@ public sealed class MainForm : Form
 
     private void OpenAppointments(object sender, EventArgs e)
     {
+        this.OpenAppointments(true);
+    }
+
+    private void OpenAppointmentHistory(object sender, EventArgs e)
+    {
+        this.OpenAppointments(false);
+    }
+
+    /// <summary>
+    /// The daily mode lists the active treatments of appointments, the other their history.
+    /// </summary>
+    private void OpenAppointments(bool dailyMode)
+    {
         AppointmentsForm form = new AppointmentsForm();
         form.SetCurrentUser(this.currentUser);
+        form.SetDailyMode(dailyMode);
         form.Show(this);
     }
 
@@ -165,6 +179,7 @@ public sealed class MainForm : Form
         ToolStripMenuItem appointments = new ToolStripMenuItem("Appointments");
         appointments.DropDownItems.AddRange(new ToolStripItem[] {
             Entry("Appointments", this.OpenAppointments, true),
+            Entry("Appointment history", this.OpenAppointmentHistory, true),
             Entry("New appointment", this.OpenNewAppointment, true),
             Entry("Search", this.OpenSearch, true) });
         ToolStripMenuItem catalogues = new ToolStripMenuItem("Catalogues");

@@ -158,7 +158,8 @@ namespace Leader
     /// </summary>
     internal static class Resources
     {
-        public const string Str_selectone = "(select one)";
+        // Its one caller, UserEditForm, takes it as the name of the group that may edit users.
+        public const string Str_selectone = GroupNames.FullAccessGroupName;
         public const string Str_fillbasedin = "Fill in the user name and the password.";
         public const string Str_samepssword = "The password and its repetition differ.";
         public const string Str_initialize_failed = "The form could not be initialized.";

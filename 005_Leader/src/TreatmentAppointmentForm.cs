@@ -1122,6 +1122,7 @@ public sealed class TreatmentAppointmentForm : Form
             MessageBox.Show("У Вас нет прав для работы с этой формой!", "Информация",
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
             UserManagementForm fr = new UserManagementForm();
+            fr.CurrentUser = currentUser;
             fr.ShowDialog();
         }
         else

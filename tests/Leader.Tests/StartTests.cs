@@ -69,8 +69,11 @@ namespace Leader.Tests
         {
             ParametersBDL parameters = new ParametersBDL();
             string year = DateTime.Now.Year.ToString();
+            Parameters yearValue = parameters.SelectBy("year_value");
+            yearValue.Value = (DateTime.Now.Year - 1).ToString();
+            parameters.Update(yearValue);
 
-            // The seeded year is not this year, so the first code restarts the counter at 1.
+            // The stored year is not this year, so the first code restarts the counter at 1.
             Assert.Equal("1" + year, ApplicationHelper.BuildFormattedCode());
             Assert.Equal("2" + year, ApplicationHelper.BuildFormattedCode());
 
@@ -79,10 +82,12 @@ namespace Leader.Tests
             parameters.Update(truncate);
             Assert.Equal("0003" + year, ApplicationHelper.BuildFormattedCode());
 
-            Parameters yearValue = parameters.SelectBy("year_value");
+            yearValue = parameters.SelectBy("year_value");
             yearValue.Value = (DateTime.Now.Year - 1).ToString();
             parameters.Update(yearValue);
             Assert.Equal("0001" + year, ApplicationHelper.BuildFormattedCode());
+            truncate.Value = "0";
+            parameters.Update(truncate);
         }
 
         [Fact]

@@ -18,7 +18,8 @@ namespace Leader.Tests
             Assert.Equal(1L, Convert.ToInt64(Database.Scalar("SELECT count(*) FROM parameters WHERE name = 'where_to_save_attached_files'")));
 
             Assert.True(new ApplicationInit().AddMissingTablesAndColumnsRunUpdates());
-            Assert.Equal(1L, Convert.ToInt64(Database.Scalar("SELECT count(*) FROM users")));
+            Assert.Equal(1L, Convert.ToInt64(Database.Scalar("SELECT count(*) FROM users WHERE user_name = 'admin'")));
+            Assert.Equal(1L, Convert.ToInt64(Database.Scalar("SELECT count(*) FROM user_groups WHERE name = 'Administrator'")));
             Assert.Equal(1L, Convert.ToInt64(Database.Scalar("SELECT count(*) FROM locations")));
         }
     }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
+using BLL.BDL;
 using BusinessEntities;
 
 /// <summary>
@@ -84,10 +86,21 @@ public sealed class MainForm : Form
         form.Show(this);
     }
 
+    /// <summary>
+    /// The appointment editor shows the client it is given; it starts on the first client, as its
+    /// client list does, and the user picks another there.
+    /// </summary>
     private void OpenNewAppointment(object sender, EventArgs e)
     {
+        List<Clients> clients = new ClientsBDL().SelectAll();
+        if (clients == null)
+        {
+            MessageBox.Show("There is no client to make an appointment for.", Texts.Info, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return;
+        }
         TreatmentAppointmentForm form = new TreatmentAppointmentForm();
         form.SetUser(this.currentUser);
+        form.SetClient(clients[0]);
         form.SetAddingMode(true);
         form.ShowDialog(this);
     }

@@ -140,6 +140,7 @@ namespace Microsoft.Reporting.WinForms
         public void RefreshReport()
         {
             view.Text = LocalReport.ToText().Replace("\n", "\r\n").Replace("\r\r\n", "\r\n");
+            view.Select(0, 0);
         }
     }
 }

@@ -37,6 +37,8 @@ namespace DAL.Helper
         public const string UpdateCheckPart1 = " (";
         public const string UpdateCheckPart2 = " IS NULL OR ";
         public const string UpdateCheckPart3 = " = '')";
+        // The version 2 fill of the supervisors' flags: D1 has_timetable from the weekday hours, D4 max_clients,
+        // D5 min_clients from max_clients. The code does not name these columns; the order is chosen.
         public const string UpdateValueA = "0";
         public const string UpdateValueB = "1";
         public const string UpdateValueColumnD4 = "1";
@@ -46,6 +48,8 @@ namespace DAL.Helper
         public const string WhereColumnD5B = "max_clients > 0";
         public const string WhereColumnD5C = "max_clients IS NULL";
         public const string DB_INVARIANT_DATEHOUR_FORMAT = "yyyy-MM-dd HH:mm:ss";
+        // The parameters rows that version 3 seeds; EntryA and EntryB get UpdateValueB. The names are chosen
+        // from the parameters the program reads.
         public const string PragmaTableInfoEntryA = "use_is_receive";
         public const string PragmaTableInfoEntryB = "use_is_sale";
         public const string PragmaTableInfoEntryC = "where_to_save_attached_files";
@@ -98,6 +102,7 @@ namespace DAL.Helper
         public const string TableE = "treatment_of_appointment_history";
         public const string TableF = "treatments_of_appointment";
         public const string ColumnE1 = "id_of_resource";
+        // Tables G to J are not named by their steps; G only gets the id columns every table gets.
         public const string TableG = "users";
         public const string TableH = "payments";
         public const string ColumnH1 = "credit";

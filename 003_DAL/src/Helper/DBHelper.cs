@@ -1037,7 +1037,7 @@ namespace DAL.Helper
                 return defaultValue;
             object result;
             if (typeof(T) == typeof(Guid))
-                result = ConvertStringToGuid(text);
+                result = ConvertDBNullToGuid(row, column, Guid.Empty);
             else if (typeof(T) == typeof(DateTime))
             {
                 DateTime date;
@@ -1047,7 +1047,7 @@ namespace DAL.Helper
                 result = date;
             }
             else if (typeof(T) == typeof(int))
-                result = value is bool ? Convert.ToInt32(value) : ConvertDBNullToInt32(row, column, 0);
+                result = ConvertDBNullToInt32(row, column, 0);
             else if (typeof(T) == typeof(decimal))
                 result = ConvertDBNullToDecimal(row, column, 0m);
             else if (typeof(T) == typeof(string))

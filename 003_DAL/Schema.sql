@@ -81,7 +81,7 @@ CREATE TABLE IF NOT EXISTS user_groups (id INTEGER PRIMARY KEY AUTOINCREMENT, na
   customer_id TEXT, location_id INTEGER DEFAULT 0, deleted INTEGER NOT NULL DEFAULT 0);
 CREATE TABLE IF NOT EXISTS user_rights (id INTEGER PRIMARY KEY AUTOINCREMENT, id_of_user INTEGER, id_of_user_group INTEGER,
   comment TEXT, customer_id TEXT, location_id INTEGER DEFAULT 0, deleted INTEGER NOT NULL DEFAULT 0);
-CREATE TABLE IF NOT EXISTS users (id INTEGER PRIMARY KEY AUTOINCREMENT, user_name TEXT, password TEXT, first_name TEXT,
+CREATE TABLE IF NOT EXISTS users (id INTEGER PRIMARY KEY AUTOINCREMENT, user_name TEXT UNIQUE, password TEXT, first_name TEXT,
   last_name TEXT, identity_number TEXT, active INTEGER, supervisor_id INTEGER,
   customer_id TEXT, location_id INTEGER DEFAULT 0, deleted INTEGER NOT NULL DEFAULT 0);
 CREATE TABLE IF NOT EXISTS tbAppointments (id INTEGER PRIMARY KEY AUTOINCREMENT, id_of_client INTEGER, price_sum NUMERIC,
@@ -95,7 +95,7 @@ CREATE VIEW IF NOT EXISTS TypesOfPayments AS SELECT * FROM types_of_payment;
 CREATE VIEW IF NOT EXISTS TreatmentsOfAppointments AS SELECT * FROM treatments_of_appointment;
 -- Names under which Treatments_of_appointmentDAO reads: an appointment with the client, supervisor, resource,
 -- treatment and reserved date and times of its main treatment; the resources (supervisors that are resources);
--- the units of measure; and the treatments of appointments that are finished.
+-- the units of measure; and the history: each visit of a treatment of an appointment, with its treatment's name.
 CREATE VIEW IF NOT EXISTS appointments AS
   SELECT a.id, a.id_of_client, m.id_of_supervisor, m.id_of_resource, m.id_of_treatment, m.id_of_treatment AS id_of_main_treatment,
     m.date_from || ' ' || ifnull(m.time_from, '') AS reserved_date, m.time_from AS reserved_time_from, m.time_to AS reserved_time_to,
@@ -109,7 +109,12 @@ CREATE VIEW IF NOT EXISTS appointments AS
   LEFT JOIN treatments t ON t.id = m.id_of_treatment;
 CREATE VIEW IF NOT EXISTS resources AS SELECT id, name, middle_name, last_name FROM supervisors WHERE is_resource = 1;
 CREATE VIEW IF NOT EXISTS units_of_measurement AS SELECT * FROM units_of_measure;
-CREATE VIEW IF NOT EXISTS treatments_of_appointment_history AS SELECT * FROM treatments_of_appointment WHERE finished = 1;
+CREATE VIEW IF NOT EXISTS treatments_of_appointment_history AS
+  SELECT toa.*, h.id AS id_of_treatment_of_appointment_history, t.name AS treatment_name
+  FROM treatment_of_appointment_history h
+  INNER JOIN treatments_of_appointment toa ON toa.id = h.id_of_treatment_of_appointment
+  LEFT JOIN treatments t ON t.id = toa.id_of_treatment
+  WHERE h.deleted = 0;
 
 -- What the first start needs: the parameters the licence form shows, the invoice numbering, the user
 -- groups (those the access checks name in plain text), and one administrator (user name admin, password
@@ -141,9 +146,18 @@ INSERT INTO user_groups (name, comment, active, location_id)
   SELECT '[TypesOfPayment]', 'Payment types', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = '[TypesOfPayment]');
 INSERT INTO user_groups (name, comment, active, location_id)
   SELECT 'مدير العيادة', 'Appointments', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 'مدير العيادة');
+-- The groups that TreatmentAppointmentForm, TreatmentEditForm, TreatmentGroupsForm, UserManagementForm and
+-- the treatment details name through hidden strings, under the placeholders that the hidden-string stand-in
+-- gives for those numbers (nothing is decoded); the first user is in s-2104246216, which each check accepts.
+INSERT INTO user_groups (name, comment, active, location_id)
+  SELECT 's-2104246216', 'Hidden group -2104246216', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 's-2104246216');
+INSERT INTO user_groups (name, comment, active, location_id)
+  SELECT 's-2104246252', 'Hidden group -2104246252', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 's-2104246252');
+INSERT INTO user_groups (name, comment, active, location_id)
+  SELECT 's-2104246267', 'Hidden group -2104246267', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 's-2104246267');
 INSERT INTO users (user_name, password, first_name, last_name, identity_number, active, supervisor_id, location_id)
   SELECT 'admin', 'admin', 'Admin', 'Admin', '', 1, 0, 0 WHERE NOT EXISTS (SELECT 1 FROM users);
 INSERT INTO user_rights (id_of_user, id_of_user_group, comment, location_id)
   SELECT u.id, g.id, '', 0 FROM users u, user_groups g
-  WHERE u.user_name = 'admin' AND g.name IN ('Administrator', 'Gebruiker', '[TypesOfPayment]', 'مدير العيادة')
+  WHERE u.user_name = 'admin' AND g.name IN ('Administrator', 'Gebruiker', '[TypesOfPayment]', 'مدير العيادة', 's-2104246216')
   AND NOT EXISTS (SELECT 1 FROM user_rights);

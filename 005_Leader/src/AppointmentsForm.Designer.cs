@@ -222,7 +222,7 @@ partial class AppointmentsForm
         // 
         // Client_name
         // 
-        this.Client_name.DataPropertyName = "ValName";
+        this.Client_name.DataPropertyName = "LastName";
         this.Client_name.HeaderText = "اسم الناخب";
         this.Client_name.Name = "Client_name";
         this.Client_name.ReadOnly = true;
@@ -236,7 +236,7 @@ partial class AppointmentsForm
         // 
         // Detail
         // 
-        this.Detail.DataPropertyName = "Detail";
+        this.Detail.DataPropertyName = "TreatmentName";
         this.Detail.HeaderText = "اسم العطاء";
         this.Detail.Name = "Treatment_detail";
         this.Detail.ReadOnly = true;
@@ -313,14 +313,14 @@ partial class AppointmentsForm
         // 
         // Start_date
         // 
-        this.Start_date.DataPropertyName = "Start_date";
+        this.Start_date.DataPropertyName = "Date_from";
         this.Start_date.HeaderText = "تاريخ الاضافة";
         this.Start_date.Name = "Start_date";
         this.Start_date.ReadOnly = true;
         // 
         // End_date
         // 
-        this.End_date.DataPropertyName = "End_date";
+        this.End_date.DataPropertyName = "Date_to";
         this.End_date.HeaderText = "تاريخ الانتهاء";
         this.End_date.Name = "End_date";
         this.End_date.ReadOnly = true;
@@ -355,7 +355,7 @@ partial class AppointmentsForm
         // 
         // date
         // 
-        this.date.DataPropertyName = "Date";
+        this.date.DataPropertyName = "Reserved_date";
         this.date.HeaderText = "التاريخ";
         this.date.Name = "Date";
         this.date.ReadOnly = true;
@@ -369,14 +369,14 @@ partial class AppointmentsForm
         // 
         // History_Time
         // 
-        this.History_Time.DataPropertyName = "time";
+        this.History_Time.DataPropertyName = "Reserved_time_from";
         this.History_Time.HeaderText = "الوقت";
         this.History_Time.Name = "time";
         this.History_Time.ReadOnly = true;
         // 
         // Note
         // 
-        this.Note.DataPropertyName = "Note";
+        this.Note.DataPropertyName = "Notes1";
         this.Note.HeaderText = "ملاحظة";
         this.Note.Name = "Note";
         this.Note.ReadOnly = true;
@@ -419,7 +419,7 @@ partial class AppointmentsForm
         // 
         // id_Supervisors
         // 
-        this.id_Supervisors.DataPropertyName = "id_Supervisors";
+        this.id_Supervisors.DataPropertyName = "Id_of_supervisor";
         this.id_Supervisors.HeaderText = "Supervisor_id";
         this.id_Supervisors.Name = "id_Supervisors";
         this.id_Supervisors.ReadOnly = true;
@@ -427,7 +427,7 @@ partial class AppointmentsForm
         // 
         // id_Customer_Supervisors
         // 
-        this.id_Customer_Supervisors.DataPropertyName = "id_Customer_Supervisors";
+        this.id_Customer_Supervisors.DataPropertyName = "Id_of_resource";
         this.id_Customer_Supervisors.HeaderText = "id_Customer_Supervisors";
         this.id_Customer_Supervisors.Name = "id_Customer_Supervisors";
         this.id_Customer_Supervisors.ReadOnly = true;
@@ -467,7 +467,7 @@ partial class AppointmentsForm
         // 
         // id_Treatment_of_appointment_history
         // 
-        this.id_Treatment_of_appointment_history.DataPropertyName = "Id_of_treatment_of_appoinment";
+        this.id_Treatment_of_appointment_history.DataPropertyName = "Id_of_treatment_of_appointment_history";
         this.id_Treatment_of_appointment_history.HeaderText = "id_Treatment_of_appointment_history";
         this.id_Treatment_of_appointment_history.Name = "id_Treatment_of_appointment_history";
         this.id_Treatment_of_appointment_history.ReadOnly = true;
@@ -475,7 +475,7 @@ partial class AppointmentsForm
         // 
         // id_Clients
         // 
-        this.id_Clients.DataPropertyName = "id_Clients";
+        this.id_Clients.DataPropertyName = "Id_of_client";
         this.id_Clients.HeaderText = "id_Clients";
         this.id_Clients.Name = "id_Clients";
         this.id_Clients.ReadOnly = true;

@@ -342,7 +342,7 @@ public sealed partial class AppointmentsForm : Form
     {
         try
         {
-            cmbFrom.DisplayMember = "Client_name";
+            cmbFrom.DisplayMember = "Last_name";
             cmbFrom.ValueMember = "Id";
             cmbFrom.DataSource = ClientDBL.SelectAll();
         }
@@ -356,7 +356,7 @@ public sealed partial class AppointmentsForm : Form
     {
         try
         {
-            cmbUserNumerical.DisplayMember = "Client_number";
+            cmbUserNumerical.DisplayMember = "Identity";
             cmbUserNumerical.ValueMember = "Id";
             cmbUserNumerical.DataSource = ClientDBL.SelectAll();
         }

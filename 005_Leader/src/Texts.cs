@@ -63,11 +63,11 @@ internal static class Global
     public const string searchGroupText = "Search";
     public const string typeLabelText = "Show:";
     public const string idHeaderText = "Id";
-    public const string nameColumnName = "Name";
+    public const string nameColumnName = "name";
     public const string nameHeaderText = "Name";
-    public const string secondColumnName = "Comment";
+    public const string secondColumnName = "comment";
     public const string secondColumnHeaderText = "Comment";
-    public const string flagColumnName = "Active";
+    public const string flagColumnName = "active";
     public const long flagTrueValue = 1;
     public const long flagFalseValue = 0;
     // The type filter: all, active, inactive.

@@ -276,7 +276,7 @@ partial class TreatmentsForm
         // 
         // dataGridViewTextBoxColumn5
         // 
-        this.dataGridViewTextBoxColumn5.DataPropertyName = "Name";
+        this.dataGridViewTextBoxColumn5.DataPropertyName = "name";
         this.dataGridViewTextBoxColumn5.HeaderText = "Процедура";
         this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
         this.dataGridViewTextBoxColumn5.ReadOnly = true;

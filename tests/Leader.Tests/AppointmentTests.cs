@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using BLL.BDL;
 using BusinessEntities;
 using Xunit;
@@ -47,6 +48,32 @@ namespace Leader.Tests
             // remaining sessions above zero only
             Assert.Equal(2, treatments.SelectAllBy(0, 0, ana, true, true, Day, Day.AddDays(1), true, false, true).Single().Remain_of_treatments);
             Assert.Null(treatments.SelectAllBy(0, 0, ana, true, true, Day.AddDays(2), Day.AddDays(3), true, true, true));
+        }
+
+        [Fact]
+        public void AppointmentsList_RowCarriesTheIdsThatGetidReads()
+        {
+            int client = Client("List-Mira");
+            int appointment = new AppointmentsBDL().Insert(new Appointments { Id_of_client = client, Grid_row_color = "", Comment = "" });
+            int toa = new Treatments_of_appointmentBDL().InsertWithInvariantCulture(new Treatments_of_appointment { Id_of_appointment = appointment,
+                Id_of_treatment = 1, Main_treatment = 1, Id_of_supervisor = 41, Id_of_resource = 42, Date_from = Day, Date_to = Day, Time_from = "09:00",
+                Time_to = "10:00", Price = 20m, Debt = 0m, Quantity_of_treatments = 1, Payment_deadline = Day, Notes1 = "", Notes2 = "" });
+            int visit = new Treatment_of_appointment_historyBDL().Insert(new Treatment_of_appointment_history { Id_of_treatment_of_appointment = toa,
+                Date = Day, Time_from = "09:00", Time_to = "10:00", Id_of_supervisor = 41, Checked_in_time = "", Checked_out_time = "" });
+
+            // History mode, as MainForm opens it.
+            using (AppointmentsForm form = new AppointmentsForm())
+            {
+                form.SetCurrentUser(new UsersBDL().Select("admin", "admin"));
+                form.SetDailyMode(false);
+                form.Show();
+                DataGridView grid = (DataGridView)form.Controls.Find("dgvAppointment", true).Single();
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Id"].Value) == toa);
+                Assert.Equal(41, row.Cells["id_Supervisors"].Value);
+                Assert.Equal(42, row.Cells["id_Customer_Supervisors"].Value);
+                Assert.Equal(client, row.Cells["id_Clients"].Value);
+                Assert.Equal(visit, row.Cells["id_Treatment_of_appointment_history"].Value);
+            }
         }
 
         [Fact]

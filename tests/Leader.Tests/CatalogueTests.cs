@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SQLite;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BLL.BDL;
 using BusinessEntities;
 using Xunit;
@@ -85,6 +88,47 @@ namespace Leader.Tests
 
             rights.DeleteBy(userId, receptionist.Id);
             Assert.False(ApplicationHelper.RequireReceptionistRole(false, nina));
+        }
+
+        [Fact]
+        public void UserEditForm_EditedUserKeepsItsId_AndATakenNameIsRefused()
+        {
+            UsersBDL users = new UsersBDL();
+            int userId = users.Insert(new Users { User_name = "vera", Password = "x", First_name = "Vera", Last_name = "K", Identity_number = "", Active = 1 });
+            User_groups supervisor = new User_groupsBDL().SelectAll().Single(g => g.Name == "Supervisor");
+            using (UserEditForm form = new UserEditForm())
+            using (Timer closer = new Timer { Interval = 50 })
+            {
+                // The dialog confirms a save with a message box, which the timer closes.
+                closer.Tick += delegate { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray()) box.Close(); };
+                closer.Start();
+                form.SetCurrentUser(users.Select("admin", "admin"));
+                form.SetIsNewRecord(false);
+                form.SetUser(users.Select(userId));
+                form.Show();
+                Member<TextBox>(form, "tbFirstName").Text = "Verica";
+                Call(form, "SaveInformation");
+                Member<ComboBox>(form, "cbUserGroups").SelectedValue = supervisor.Id;
+                Call(form, "AddUserRight");
+                Assert.Equal(userId, form.GetUser().Id);
+            }
+            Assert.Equal("Verica", users.Select(userId).First_name);
+            Assert.NotNull(new User_rightsBDL().SelectBy(userId, supervisor.Id));
+            Assert.Null(new User_rightsBDL().SelectBy(users.Select("admin", "admin").Id, supervisor.Id));
+
+            // The dialog tells the user the name is taken when the database refuses it with code 19.
+            SQLiteException taken = Assert.Throws<SQLiteException>(() => users.Insert(new Users { User_name = "vera", Password = "y", First_name = "", Last_name = "", Identity_number = "", Active = 1 }));
+            Assert.Equal(19, taken.ErrorCode);
+        }
+
+        static T Member<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Call(Form form, string name)
+        {
+            form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
         }
     }
 }

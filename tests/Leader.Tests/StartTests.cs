@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using BLL.BDL;
 using BusinessEntities;
 using Xunit;
@@ -24,6 +25,17 @@ namespace Leader.Tests
             Assert.True(ApplicationHelper.UserHasAnyGroup(admin, new List<User_groups> { new User_groups { Name = GroupNames.FullAccessGroupName } }));
             Assert.False(ApplicationHelper.UserHasAnyGroup(admin, new List<User_groups> { new User_groups { Name = "[TypesOfPayment]x" } }));
             Assert.Null(new UsersBDL().Select("admin", "Admin"));
+        }
+
+        [Fact]
+        public void FirstUser_PassesTheGroupCheckOfTheUsersForm()
+        {
+            using (UserManagementForm form = new UserManagementForm())
+            {
+                typeof(UserManagementForm).GetMethod("UserLevels", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                List<User_groups> required = (List<User_groups>)typeof(UserManagementForm).GetField("requiredGroups", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.True(ApplicationHelper.UserHasAnyGroup(new UsersBDL().Select("admin", "admin"), required));
+            }
         }
 
         [Fact]

@@ -186,7 +186,7 @@ namespace DAL.DAO
             try
             {
                 string dynamicSQL =
-                "SELECT * FROM treatments_of_appointment "
+                "SELECT *, (SELECT name FROM treatments WHERE treatments.id = treatments_of_appointment.id_of_treatment) AS treatment_name FROM treatments_of_appointment "
                 + "INNER JOIN appointments ON appointments.id = treatments_of_appointment.id_of_appointment "
                 + "WHERE treatments_of_appointment.DELETED == 0 AND"
                 + (dateTo != DateTime.MinValue ? " (" : string.Empty)

@@ -279,7 +279,8 @@ namespace Leader
 
                     if (result >= 0)
                     {
-                        _currentUser.Id = result;
+                        if (_addMode)
+                            _currentUser.Id = result;
                         _addMode = false;
                         pnlUserRights.Enabled = true;
                         MessageBox.Show("اطلاعات با موفقیت ثبت شد", Resources.Str_enhanced_information, MessageBoxButtons.OK,

@@ -120,41 +120,23 @@ CREATE VIEW IF NOT EXISTS treatments_of_appointment_history AS
 -- groups (those the access checks name in plain text), and one administrator (user name admin, password
 -- admin) in them, each only when it is missing.
 INSERT INTO parameters (name, value, param_group, location_id)
-  SELECT 'Software Name', 'Leader', 'Application', 0 WHERE NOT EXISTS (SELECT 1 FROM parameters WHERE name = 'Software Name');
-INSERT INTO parameters (name, value, param_group, location_id)
-  SELECT 'Application Basics', 'Clients, appointments, treatments, measurements and payments of a practice', 'Application', 0
-  WHERE NOT EXISTS (SELECT 1 FROM parameters WHERE name = 'Application Basics');
-INSERT INTO parameters (name, value, param_group, location_id)
-  SELECT 'year', '1', 'Invoice', 0 WHERE NOT EXISTS (SELECT 1 FROM parameters WHERE name = 'year');
-INSERT INTO parameters (name, value, param_group, location_id)
-  SELECT 'year_value', '0', 'Invoice', 0 WHERE NOT EXISTS (SELECT 1 FROM parameters WHERE name = 'year_value');
-INSERT INTO parameters (name, value, param_group, location_id)
-  SELECT 'buffer', '1', 'Invoice', 0 WHERE NOT EXISTS (SELECT 1 FROM parameters WHERE name = 'buffer');
-INSERT INTO parameters (name, value, param_group, location_id)
-  SELECT 'truncate_value', '4', 'Invoice', 0 WHERE NOT EXISTS (SELECT 1 FROM parameters WHERE name = 'truncate_value');
-INSERT INTO parameters (name, value, param_group, location_id)
-  SELECT 'sigla_value', '', 'Invoice', 0 WHERE NOT EXISTS (SELECT 1 FROM parameters WHERE name = 'sigla_value');
+  SELECT v.column1, v.column2, v.column3, 0 FROM (VALUES
+    ('Software Name', 'Leader', 'Application'),
+    ('Application Basics', 'Clients, appointments, treatments, measurements and payments of a practice', 'Application'),
+    ('year', '1', 'Invoice'), ('year_value', '0', 'Invoice'), ('buffer', '1', 'Invoice'), ('truncate_value', '4', 'Invoice'),
+    ('sigla_value', '', 'Invoice')) v
+  WHERE NOT EXISTS (SELECT 1 FROM parameters p WHERE p.name = v.column1);
+-- The last three are the groups that TreatmentAppointmentForm, TreatmentEditForm, TreatmentGroupsForm,
+-- UserManagementForm and the treatment details name through hidden strings, under the placeholders that the
+-- hidden-string stand-in gives for those numbers (nothing is decoded); the first user is in s-2104246216,
+-- which each of those checks accepts.
 INSERT INTO user_groups (name, comment, active, location_id)
-  SELECT 'Administrator', 'Full access', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 'Administrator');
-INSERT INTO user_groups (name, comment, active, location_id)
-  SELECT 'Receptionist', 'Reception', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 'Receptionist');
-INSERT INTO user_groups (name, comment, active, location_id)
-  SELECT 'Supervisor', 'Treatments', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 'Supervisor');
-INSERT INTO user_groups (name, comment, active, location_id)
-  SELECT 'Gebruiker', 'Treatment groups', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 'Gebruiker');
-INSERT INTO user_groups (name, comment, active, location_id)
-  SELECT '[TypesOfPayment]', 'Payment types', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = '[TypesOfPayment]');
-INSERT INTO user_groups (name, comment, active, location_id)
-  SELECT 'مدير العيادة', 'Appointments', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 'مدير العيادة');
--- The groups that TreatmentAppointmentForm, TreatmentEditForm, TreatmentGroupsForm, UserManagementForm and
--- the treatment details name through hidden strings, under the placeholders that the hidden-string stand-in
--- gives for those numbers (nothing is decoded); the first user is in s-2104246216, which each check accepts.
-INSERT INTO user_groups (name, comment, active, location_id)
-  SELECT 's-2104246216', 'Hidden group -2104246216', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 's-2104246216');
-INSERT INTO user_groups (name, comment, active, location_id)
-  SELECT 's-2104246252', 'Hidden group -2104246252', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 's-2104246252');
-INSERT INTO user_groups (name, comment, active, location_id)
-  SELECT 's-2104246267', 'Hidden group -2104246267', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM user_groups WHERE name = 's-2104246267');
+  SELECT v.column1, v.column2, 1, 0 FROM (VALUES
+    ('Administrator', 'Full access'), ('Receptionist', 'Reception'), ('Supervisor', 'Treatments'),
+    ('Gebruiker', 'Treatment groups'), ('[TypesOfPayment]', 'Payment types'), ('مدير العيادة', 'Appointments'),
+    ('s-2104246216', 'Hidden group -2104246216'), ('s-2104246252', 'Hidden group -2104246252'),
+    ('s-2104246267', 'Hidden group -2104246267')) v
+  WHERE NOT EXISTS (SELECT 1 FROM user_groups g WHERE g.name = v.column1);
 INSERT INTO users (user_name, password, first_name, last_name, identity_number, active, supervisor_id, location_id)
   SELECT 'admin', 'admin', 'Admin', 'Admin', '', 1, 0, 0 WHERE NOT EXISTS (SELECT 1 FROM users);
 INSERT INTO user_rights (id_of_user, id_of_user_group, comment, location_id)

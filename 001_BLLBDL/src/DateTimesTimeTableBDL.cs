@@ -70,14 +70,14 @@ namespace BLL.BDL
             bool preklapa = false;
             definicija1 = definicija1.Trim();
 		    definicija2 = definicija2.Trim();
-		    // Each comma-separated part of the first definition is searched for as a substring of
-		    // the second. So "1,2" against "12" counts as an overlap. An empty part, as in "1,,2",
-		    // matches any non-empty second definition. Both arguments must be non-null, because
-		    // Trim is called on them.
+		    // Each comma-separated part of the first definition, trimmed, is compared whole with the
+		    // trimmed comma-separated parts of the second. So "1,2" against "12" is no overlap. An
+		    // empty part, as in "1,,2", matches only an empty part of the second definition. Both
+		    // arguments must be non-null, because Trim is called on them.
 		    if (definicija1 != String.Empty && definicija2 != String.Empty) {
 			    string[] stringOdvojeniPoZarezu1 = definicija1.Split(',');
 			    for (int i=0; i<stringOdvojeniPoZarezu1.Length; i++) {
-				    if (definicija2.Contains(stringOdvojeniPoZarezu1[i])) {
+				    if (definicija2.Split(',').Select(s => s.Trim()).Contains(stringOdvojeniPoZarezu1[i].Trim())) {
 					    preklapa = true;
 					    break;
 				    }

@@ -738,18 +738,19 @@ namespace BLL.BDL
                     DateTimesTimeTable toahReservedNext = listaRezervisanihVremena[i + 1];
 
                     // The gap is measured from the end of this reservation to the start of the
-                    // next one in full date-and-time terms, so ts.Days counts whole days between
-                    // them. Example: ending 10 March 17:00 and next starting 12 March 09:00 gives
-                    // 1 day 16 hours, so ts.Days is 1.
+                    // next one in full date-and-time terms; daysBetween counts calendar days
+                    // between them. Example: ending 10 March 17:00 and next starting 12 March
+                    // 09:00 gives daysBetween 2.
                     DateTime dtDate2End = Utility.Utility.GetDateTimeFromDateAndStringHours(toahReserved.DateTo, toahReserved.TimeTo);
                     DateTime dtDate3Start = Utility.Utility.GetDateTimeFromDateAndStringHours(toahReservedNext.DateFrom, toahReservedNext.TimeFrom);
                     TimeSpan ts = dtDate3Start - dtDate2End;
+                    int daysBetween = (toahReservedNext.DateFrom.Date - toahReserved.DateTo.Date).Days;
 
                     // With at least one whole day between the two reservations, this adds the rest
                     // of the current day, then one all-day free slot for each empty day in
-                    // between, then the start of the next reservation's day. With ts.Days == 1 the
-                    // inner loop adds no in-between day.
-                    if (ts.Days > 0)
+                    // between, then the start of the next reservation's day. With daysBetween == 1
+                    // the inner loop adds no in-between day.
+                    if (daysBetween > 0)
                     {
                         dttList.Add(toahReserved);
 
@@ -762,9 +763,9 @@ namespace BLL.BDL
                         dttList.Add(ostaloVremeSlobodno);
 
                         // Days are counted from DateFrom of the current reservation; the loop
-                        // produces ts.Days - 1 full free days, e.g. ts.Days 3 adds two days after
-                        // the reservation's day.
-                        for (int day = 1; day <= ts.Days - 1; day++)
+                        // produces daysBetween - 1 full free days, e.g. daysBetween 3 adds two days
+                        // after the reservation's day.
+                        for (int day = 1; day <= daysBetween - 1; day++)
                         {
                             DateTimesTimeTable izmedjuDana = new DateTimesTimeTable();
                             izmedjuDana.DateFrom = toahReserved.DateFrom.AddDays(day);

@@ -110,6 +110,10 @@ namespace Leader.Tests
                 Date = Day, Time_from = "09:00", Time_to = "10:00", Id_of_supervisor = supervisorId, Checked_in_time = "", Checked_out_time = "" });
             Treatment_of_appointment_history reserved = treatments.GetReservedTimeIntervalsFor(checkedSupervisor, Day, Day).Single();
             Assert.Equal("09:00", reserved.Time_from);
+            // Ending at 10:00 and starting again at 09:00 two days later leaves the day between free.
+            new Treatment_of_appointment_historyBDL().Insert(new Treatment_of_appointment_history { Id_of_treatment_of_appointment = 903,
+                Date = Day.AddDays(2), Time_from = "09:00", Time_to = "10:00", Id_of_supervisor = supervisorId, Checked_in_time = "", Checked_out_time = "" });
+            Assert.Contains(treatments.GetReservedAndFreeTimeIntervalsFor(checkedSupervisor, Day, Day.AddDays(2)), t => t.FreeTime && t.DateFrom == Day.AddDays(1));
 
             Assert.True(treatments.ValidateTime("0900", "10:30"));
             Assert.False(treatments.ValidateTime("09:00", "25:00"));

@@ -50,32 +50,36 @@ namespace DAL.DAO
             int result = -1;
             try
             {
-                SQLiteConnection conn = new SQLiteConnection(ConnectionHelper.GetConnectionString());
-                conn.Open();
-                // The update runs on its own connection rather than through the shared helper, so
-                // it can be committed or rolled back on its own.
-                SQLiteTransaction transaction = conn.BeginTransaction(IsolationLevel.Serializable);
-                // include the customer_id
-                parameter.Customer_id = DBHelper.GetGuidWorkingDirectory();
+                using (SQLiteConnection conn = new SQLiteConnection(ConnectionHelper.GetConnectionString()))
+                {
+                    conn.Open();
+                    // The update runs on its own connection rather than through the shared helper, so
+                    // it can be committed or rolled back on its own.
+                    using (SQLiteTransaction transaction = conn.BeginTransaction(IsolationLevel.Serializable))
+                    {
+                        // include the customer_id
+                        parameter.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
-                string myStatement = "UPDATE [Parameters] SET [Value] = @Value"
-                    + ", [Param_group] = @Param_group, [Customer_id] = @Customer_id"
-                    + " WHERE Id = " + parameter.Id;
+                        string myStatement = "UPDATE [Parameters] SET [Value] = @Value"
+                            + ", [Param_group] = @Param_group, [Customer_id] = @Customer_id"
+                            + " WHERE Id = " + parameter.Id;
 
-                SQLiteParameter[] parameters = new SQLiteParameter[] {
-                    new SQLiteParameter("@Value", parameter.Value ?? string.Empty),
-                    new SQLiteParameter("@Param_group", parameter.Param_group ?? string.Empty),
-                    new SQLiteParameter("@Customer_id", parameter.Customer_id.ToString()) };
+                        SQLiteParameter[] parameters = new SQLiteParameter[] {
+                            new SQLiteParameter("@Value", parameter.Value ?? string.Empty),
+                            new SQLiteParameter("@Param_group", parameter.Param_group ?? string.Empty),
+                            new SQLiteParameter("@Customer_id", parameter.Customer_id.ToString()) };
 
-                // Passing conn and transaction makes the statement part of this transaction.
-                result = DBHelper.ExecuteNonQuery(conn, transaction, CommandType.Text, myStatement, parameters);
+                        // Passing conn and transaction makes the statement part of this transaction.
+                        result = DBHelper.ExecuteNonQuery(conn, transaction, CommandType.Text, myStatement, parameters);
 
-                // Commits only when at least one row changed. An Id that matches nothing is rolled
-                // back and returns 0 or less.
-                if(result > 0)
-                    transaction.Commit();
-                else
-                    transaction.Rollback();
+                        // Commits only when at least one row changed. An Id that matches nothing is rolled
+                        // back and returns 0 or less.
+                        if(result > 0)
+                            transaction.Commit();
+                        else
+                            transaction.Rollback();
+                    }
+                }
 
             }
             catch (Exception ex)

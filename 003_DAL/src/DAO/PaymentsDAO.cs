@@ -201,7 +201,7 @@ namespace DAL.DAO
                 payment.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
                 string myStatement = "INSERT INTO [Payments] ([Id_of_treatment_of_appointment],[Credit],[Date],[Comment],[Id_of_type_of_payment], [Customer_id], [Location_id]) "
-                + "VALUES (" + payment.Id_of_treatment_of_appointment + "," + payment.Credit + ",@Date"
+                + "VALUES (" + payment.Id_of_treatment_of_appointment + "," + payment.Credit.ToString(CultureInfo.InvariantCulture) + ",@Date"
                 + ",@Comment," + payment.Id_of_type_of_payment + ",@Customer_id," + payment.Location_id + "); SELECT last_insert_rowid();"; // this works only with INTEGERs
 
                 SQLiteParameter[] parameters = new SQLiteParameter[] {
@@ -231,7 +231,7 @@ namespace DAL.DAO
                 // include the customer_id
                 payment.Customer_id = DBHelper.GetGuidWorkingDirectory();
 
-                string myStatement = "UPDATE [Payments] SET [Id_of_treatment_of_appointment] = " + payment.Id_of_treatment_of_appointment + ",[Credit] = " + payment.Credit
+                string myStatement = "UPDATE [Payments] SET [Id_of_treatment_of_appointment] = " + payment.Id_of_treatment_of_appointment + ",[Credit] = " + payment.Credit.ToString(CultureInfo.InvariantCulture)
                     + ",[Date] = @Date,[Comment] = @Comment, [Id_of_type_of_payment] = " + payment.Id_of_type_of_payment
                     + ", [Customer_id] = @Customer_id, [Location_id] = " + payment.Location_id
                     + " WHERE Id = " + payment.Id;

@@ -198,8 +198,8 @@ namespace DAL.DAO
                 string sSQLInsertQuery = "INSERT INTO treatments (Group_id, Name, Latin_name, "+
                     "Label, Price, Tax, Quantity, Id_of_unit_of_measure, Comment, " +
                     "Active, Has_couldown,Has_checkin_checkout, Count_down_on_checkout,Automatic_checkin,Has_more_checkins_on_same_date, Customer_id,Location_id) " +
-                    " VALUES (" + treatment.Id_of_treatment_group + ",@Name,@Latin_name,@Label," + treatment.Price + "," + treatment.Tax + "," +
-                     treatment.Quantity + "," + treatment.Id_of_unit_of_measure +
+                    " VALUES (" + treatment.Id_of_treatment_group + ",@Name,@Latin_name,@Label," + treatment.Price.ToString(CultureInfo.InvariantCulture) + "," + treatment.Tax.ToString(CultureInfo.InvariantCulture) + "," +
+                     treatment.Quantity.ToString(CultureInfo.InvariantCulture) + "," + treatment.Id_of_unit_of_measure +
                     ",@Comment," + treatment.Active + ","+treatment.Has_countdown+ "," + treatment.Has_checkin_checkout + "," +
                     treatment.Count_down_on_checkout + "," + treatment.Automatic_checkin + "," + treatment.Has_more_checkins_on_same_date + ",'" + treatment.Customer_id+"'," + treatment.Location_id+")";
 
@@ -228,7 +228,7 @@ namespace DAL.DAO
                 treatment.Customer_id = DBHelper.GetGuidWorkingDirectory();
                 //sql update statement
                 String sSQLUpdateQuery = "UPDATE treatments SET Group_id = " + treatment.Id_of_treatment_group + ", Name = @Name, Latin_name = @Latin_name" +
-                    ", Label = @Label, Price = " + treatment.Price + ", Tax = " + treatment.Tax + ", Quantity = " + treatment.Quantity + 
+                    ", Label = @Label, Price = " + treatment.Price.ToString(CultureInfo.InvariantCulture) + ", Tax = " + treatment.Tax.ToString(CultureInfo.InvariantCulture) + ", Quantity = " + treatment.Quantity.ToString(CultureInfo.InvariantCulture) + 
                     ", Id_of_unit_of_measure = " + treatment.Id_of_unit_of_measure + ", Comment = @Comment, Active = " + treatment.Active + ", Has_couldown = " + treatment.Has_countdown +
                     ", Has_checkin_checkout = " + treatment.Has_checkin_checkout +
                     ", Count_down_on_checkout = " + treatment.Count_down_on_checkout + ", Automatic_checkin = " + treatment.Automatic_checkin + ", Has_more_checkins_on_same_date = " + treatment.Has_more_checkins_on_same_date + ", Customer_id = '" + treatment.Customer_id + "', Location_id=" + treatment.Location_id + " WHERE ID = " + treatment.Id;

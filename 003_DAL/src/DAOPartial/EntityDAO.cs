@@ -122,8 +122,8 @@ namespace DAL.DAOPartial
                 {
                     sqlStatement = "SELECT id, user_name, first_name, last_name, identity_number, active, supervisor_id, location_id" +
                                   " FROM " + table +
-                                  " WHERE first_name = @firstname" +
-                                  " AND last_name = @lastname" +
+                                  " WHERE (@firstname = '' OR first_name = @firstname)" +
+                                  " AND (@lastname = '' OR last_name = @lastname)" +
                                   " AND active = " + activity +
                                   " ORDER BY first_name";
                     parameters = new SQLiteParameter[]

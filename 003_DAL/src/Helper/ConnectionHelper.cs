@@ -31,10 +31,12 @@ namespace DAL.Helper
         static string _connectionString = ConfigurationManager.AppSettings.Get("connectionString");
         static string _connectionStringOnline = ConfigurationManager.AppSettings.Get("connectionStringOnline");
         static string _useServerMode = ConfigurationManager.AppSettings.Get("useServerMode");
+        static bool _customConnectionString = false;
         
         public static void setConnString (string connectionString)
         {
             _connectionString = connectionString;
+            _customConnectionString = true;
         }
         /// <summary>
         /// 
@@ -44,6 +46,10 @@ namespace DAL.Helper
         public static string GetConnectionString()
         {
             string connectionText = string.Empty;
+            if (_customConnectionString)
+            {
+                return _connectionString;
+            }
             try
             {
                 if (string.IsNullOrEmpty(_useServerMode))

@@ -100,7 +100,7 @@ namespace DAL.Helper
 
             if (Params != null)
                 for (int i = 0; i < Params.Length; i++)
-                    oSqlDataAdapter.SelectCommand.Parameters.Add(Params[i]);
+                    oSqlDataAdapter.SelectCommand.Parameters.AddWithValue(Params[i].ParameterName, Params[i].Value);
 
             try
             {
@@ -746,9 +746,8 @@ namespace DAL.Helper
         /// <returns></returns>
         internal static int Conversion(SqlDataReader Reader, string ColumnName, int DefaultValue)
         {      //Funkcija za Inta iz SqlDataReaderija
-            // DefaultValue is not used here. A DBNull column makes Convert.ToInt32 throw
-            // InvalidCastException.
-            return Convert.ToInt32(Reader[ColumnName]);
+            // A DBNull column returns DefaultValue.
+            return Reader[ColumnName] == DBNull.Value ? DefaultValue : Convert.ToInt32(Reader[ColumnName]);
         }
 
         /// <summary>
@@ -760,8 +759,8 @@ namespace DAL.Helper
         /// <returns></returns>
         internal static long ConversionToLong(SqlDataReader Reader, string ColumnName, int DefaultValue)
         {      //Funkcija za Long iz SqlDataReaderija
-            // DefaultValue is not used here. A DBNull column makes Convert.ToInt64 throw.
-            return Convert.ToInt64(Reader[ColumnName]);
+            // A DBNull column returns DefaultValue.
+            return Reader[ColumnName] == DBNull.Value ? DefaultValue : Convert.ToInt64(Reader[ColumnName]);
         }
 
         /// <summary>
@@ -786,8 +785,8 @@ namespace DAL.Helper
         /// <returns></returns>
         internal static DateTime Conversion(SqlDataReader Reader, string ColumnName, DateTime DefaultValue)
         {      //Funkcija za dateTime iz SqlDataReaderija
-            // DefaultValue is not used here. A DBNull column makes Convert.ToDateTime throw.
-            return Convert.ToDateTime(Reader[ColumnName]);
+            // A DBNull column returns DefaultValue.
+            return Reader[ColumnName] == DBNull.Value ? DefaultValue : Convert.ToDateTime(Reader[ColumnName]);
         }
 
         /// <summary>
@@ -799,8 +798,8 @@ namespace DAL.Helper
         /// <returns></returns>
         internal static decimal Conversion(SqlDataReader Reader, string ColumnName, decimal DefaultValue)
         {      //Funkcija za Decimal iz SqlDataReaderija
-            // DefaultValue is not used here. A DBNull column makes Convert.ToDecimal throw.
-            return Convert.ToDecimal(Reader[ColumnName]);
+            // A DBNull column returns DefaultValue.
+            return Reader[ColumnName] == DBNull.Value ? DefaultValue : Convert.ToDecimal(Reader[ColumnName]);
         }
         
         /// <summary>
@@ -812,8 +811,8 @@ namespace DAL.Helper
         /// <returns></returns>
         internal static bool Conversion(SqlDataReader Reader, string ColumnName, bool DefaultValue)
         {      //Funkcija za bool iz SqlDataReaderija
-            // DefaultValue is not used here. A DBNull column makes Convert.ToBoolean throw.
-            return Convert.ToBoolean(Reader[ColumnName]);
+            // A DBNull column returns DefaultValue.
+            return Reader[ColumnName] == DBNull.Value ? DefaultValue : Convert.ToBoolean(Reader[ColumnName]);
         }
         #endregion
 

@@ -149,12 +149,12 @@ namespace DAL.Helper
             }
             // The replacements run in order on the whole converted text, so each one sees the
             // result of the ones before it.
-            sb.Replace("л" + "љ", "љ");
-            sb.Replace("љ" + "а", "льа");
-            sb.Replace("њ" + "а", "льа");
-            sb.Replace("ља", "љу");
-            sb.Replace("љЕ", "ЉЕ");
-            sb.Replace("љА", "љу");
+            sb.Replace("л" + "ј", "љ");
+            sb.Replace("н" + "ј", "њ");
+            sb.Replace("Л" + "ј", "Љ");
+            sb.Replace("ЛЈ", "Љ");
+            sb.Replace("Нј", "Њ");
+            sb.Replace("НЈ", "Њ");
             // This merges the two-letter result of dž into џ. For example, "džak" becomes "џак".
             sb.Replace("дж", "џ");
             sb.Replace("Дж", "Џ");

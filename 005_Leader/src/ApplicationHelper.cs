@@ -979,9 +979,9 @@ internal static class ApplicationHelper
         }
         bool calc = W && H ? true : false;
         // Only a successful parse of both weight and height gives a result; a zero height then
-        // throws DivideByZeroException, since decimal division does not yield infinity. Example:
+        // gives a zero result, since decimal division does not yield infinity. Example:
         // 70 kg at 1.75 m gives 70 / 3.0625 = 22.857…, which is then formatted with AsForm4Dot2.
-        result = calc ? kgWeight /( mtsHeight * mtsHeight) : 0;
+        result = calc && mtsHeight * mtsHeight != 0 ? kgWeight /( mtsHeight * mtsHeight) : 0;
         // A zero result maps to an empty string, so an unparsed input, an unknown unit and a real
         // zero weight all look the same to the caller.
         bmi = result == 0 ? string.Empty : result

@@ -111,6 +111,7 @@ namespace Leader.Tests
             Assert.Equal(22.81m.ToString("0.00"), ApplicationHelper.ComputeBodyMassIndex("154", "lb", "68.9", "in"));
             Assert.Equal(string.Empty, ApplicationHelper.ComputeBodyMassIndex("70", "stone", "175", "cm"));
             Assert.Equal(string.Empty, ApplicationHelper.ComputeBodyMassIndex("", "kg", "175", "cm"));
+            Assert.Equal(string.Empty, ApplicationHelper.ComputeBodyMassIndex("70", "kg", "0", "cm"));
         }
     }
 }

@@ -944,7 +944,7 @@ using System.IO;
                     bool flagN = false;
                     bool flagC = false;
                     bool flag = false;
-                    if (acc)
+                    if (acc && del > 0)
                     {
                         if (string.IsNullOrEmpty(path))
                         {

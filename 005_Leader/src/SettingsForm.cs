@@ -978,31 +978,31 @@ public sealed class SettingsForm : Form
                     this.RemoveScanerPhotoAttachment();
                 }
 
-                // The old file is kept on disk when this parameter is enabled; only the database
-                // record is removed.
-                if (!ApplicationHelper.IsParameterSevenEnabled())
-                {
-                    FileInfo oldFile = new FileInfo(attachment.Path);
-                    if (oldFile.Exists)
-                    {
-                        oldFile.Delete();
-                    }
-                }
-
-                // The old record is deleted before AttachFile runs, so a later SelectBy on the
-                // same marker returns only the new record.
-                this.attached_filesBDL.Delete(attachment.Id);
-
+                string oldPath = attachment.Path;
                 string fileName = string.Empty;
                 AttachingFileResult result = this.attached_filesBDL.AttachFile(fileName, buttonText, Application.StartupPath, markerValue, markerTypeId, typeFile);
                 if (result.SavedIntoToDatabase)
                 {
+                    // The old record is deleted only after AttachFile has saved the new one, so
+                    // the SelectBy below on the same marker returns only the new record.
+                    this.attached_filesBDL.Delete(attachment.Id);
                     attachment = this.attached_filesBDL.SelectBy(markerTypeId, markerValue);
                     // The new record may not be found even though AttachFile reported it saved.
                     // The empty object avoids a null dereference, and the old image stays cleared.
                     if (attachment == null)
                     {
                         attachment = new Attached_files();
+                    }
+
+                    // The old file is kept on disk when this parameter is enabled; only the
+                    // database record is removed.
+                    if (!ApplicationHelper.IsParameterSevenEnabled() && oldPath != attachment.Path)
+                    {
+                        FileInfo oldFile = new FileInfo(oldPath);
+                        if (oldFile.Exists)
+                        {
+                            oldFile.Delete();
+                        }
                     }
 
                     if (!string.IsNullOrEmpty(attachment.Path))
@@ -1017,6 +1017,11 @@ public sealed class SettingsForm : Form
                     }
 
                     MessageBox.Show(result.Message, ResourceStrings.GetString(-2104244396), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else if (File.Exists(oldPath))
+                {
+                    image = Image.FromFile(oldPath);
+                    pictureBox.Image = image;
                 }
             }
         }

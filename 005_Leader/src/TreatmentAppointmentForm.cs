@@ -893,9 +893,11 @@ public sealed class TreatmentAppointmentForm : Form
         treatmentOfAppointment.Main_treatment = mainTreatmentCheckBox.Checked ? 1 : 0;
         treatmentOfAppointment.Notes1 = notesTextBox.Text;
         treatmentOfAppointment.Payment_deadline = paymentDeadlinePicker.Value.Date;
-        // This second assignment replaces the value read from priceTextBox a few lines above. The
-        // stored price is the catalogue price of selectedTreatment.
-        treatmentOfAppointment.Price = selectedTreatment.Price;
+        // For a new treatment, this second assignment replaces the value read from priceTextBox a
+        // few lines above with the catalogue price of selectedTreatment. A stored treatment keeps
+        // the price read from priceTextBox.
+        if (addingMode)
+            treatmentOfAppointment.Price = selectedTreatment.Price;
         // Quantity is converted with Convert.ToInt32, which rounds to the nearest even integer.
         // Example: 2.5 becomes 2 and 3.5 becomes 4.
         treatmentOfAppointment.Quantity_of_treatments = Convert.ToInt32(selectedTreatment.Quantity);
@@ -1195,12 +1197,16 @@ public sealed class TreatmentAppointmentForm : Form
             generalData = generalDataLogic.SelectBy(treatmentOfAppointment.Id, appointmentHistory.Id);
 
             // Measurements are fetched only when general data points to one. Otherwise the field
-            // keeps the object from the earlier load.
+            // is reset to an empty object.
             if (generalData != null && generalData.Measurements_id != 0)
             {
                 // The table name string is passed as written. The measurement lookup takes the
                 // client Id together with the general data Id.
                 measurement = measurementsLogic.SelectBy(client.Id, generalData.Id, "BeautySalon.Measurements");
+            }
+            else
+            {
+                measurement = new Measurements();
             }
 
             subtreatmentDetails = subtreatmentDetailsLogic.SelectAllBy(treatmentOfAppointment.Id, appointmentHistory.Id);
@@ -4379,7 +4385,7 @@ public sealed class TreatmentAppointmentForm : Form
         //
         // TreatmentAppointmentForm
         //
-        this.AcceptButton = this.deleteButton;
+        this.AcceptButton = this.saveButton;
         this.AutoScaleDimensions = new SizeF(6F, 13F);
         this.AutoScaleMode = AutoScaleMode.Font;
         this.CancelButton = this.closeButton;

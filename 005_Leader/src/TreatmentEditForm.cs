@@ -233,37 +233,31 @@ public sealed class TreatmentEditForm : Form
 
     private void ReadFormToTreatment()
     {
-        try
-        {
-            treatment.Id_of_treatment_group = (groupComboBox.SelectedItem as Treatment_groups).Id;
-            treatment.Name = nameTextBox.Text;
-            treatment.Latin_name = latinNameTextBox.Text;
-            treatment.Label = labelTextBox.Text;
-            // Empty numeric boxes are saved as 0. IsDecimal and Convert.ToDecimal both parse with
-            // the current culture, so any text that passed validation converts the same way here.
-            treatment.Price = priceTextBox.Text != string.Empty ? Convert.ToDecimal(priceTextBox.Text) : 0;
-            treatment.Quantity = quantityTextBox.Text != string.Empty ? Convert.ToDecimal(quantityTextBox.Text) : 0;
-            var uom = unitComboBox.SelectedItem as Units_of_measure;
+        // A value that fails to convert throws to Save, which reports it and stores nothing.
+        treatment.Id_of_treatment_group = (groupComboBox.SelectedItem as Treatment_groups).Id;
+        treatment.Name = nameTextBox.Text;
+        treatment.Latin_name = latinNameTextBox.Text;
+        treatment.Label = labelTextBox.Text;
+        // Empty numeric boxes are saved as 0. IsDecimal and Convert.ToDecimal both parse with
+        // the current culture, so any text that passed validation converts the same way here.
+        treatment.Price = priceTextBox.Text != string.Empty ? Convert.ToDecimal(priceTextBox.Text) : 0;
+        treatment.Quantity = quantityTextBox.Text != string.Empty ? Convert.ToDecimal(quantityTextBox.Text) : 0;
+        var uom = unitComboBox.SelectedItem as Units_of_measure;
 
-            // When no unit or the placeholder is selected, Id_of_unit_of_measure is not written,
-            // so the treatment keeps whatever unit id it already had.
-            if (uom != null && uom.Id != 0) treatment.Id_of_unit_of_measure = (unitComboBox.SelectedItem as Units_of_measure).Id;
+        // Selecting the placeholder writes its Id 0, so the unit is cleared. When nothing is
+        // selected, Id_of_unit_of_measure is not written.
+        if (uom != null) treatment.Id_of_unit_of_measure = uom.Id;
 
-            treatment.Comment = commentTextBox.Text;
-            // Flags are stored as 1 or 0, and ShowTreatment treats any value other than 1 as
-            // unchecked.
-            treatment.Active = activeCheckBox.Checked ? 1 : 0;
-            treatment.Has_countdown = countdownCheckBox.Checked ? 1 : 0;
-            treatment.Has_checkin_checkout = checkinCheckoutCheckBox.Checked ? 1 : 0;
-            treatment.Has_more_checkins_on_same_date = moreCheckinsCheckBox.Checked ? 1 : 0;
-            treatment.Count_down_on_checkout = countDownOnCheckoutCheckBox.Checked ? 1 : 0;
-            treatment.Automatic_checkin = automaticCheckinCheckBox.Checked ? 1 : 0;
-            treatment.Tax = taxTextBox.Text != string.Empty ? Convert.ToDecimal(taxTextBox.Text) : 0;
-        }
-        catch (Exception ex)
-        {
-            MessageBox.Show(ResourceStrings.cwp(- 2104244257) + ex.Message, ResourceStrings.cwp(- 2104244275), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-        }
+        treatment.Comment = commentTextBox.Text;
+        // Flags are stored as 1 or 0, and ShowTreatment treats any value other than 1 as
+        // unchecked.
+        treatment.Active = activeCheckBox.Checked ? 1 : 0;
+        treatment.Has_countdown = countdownCheckBox.Checked ? 1 : 0;
+        treatment.Has_checkin_checkout = checkinCheckoutCheckBox.Checked ? 1 : 0;
+        treatment.Has_more_checkins_on_same_date = moreCheckinsCheckBox.Checked ? 1 : 0;
+        treatment.Count_down_on_checkout = countDownOnCheckoutCheckBox.Checked ? 1 : 0;
+        treatment.Automatic_checkin = automaticCheckinCheckBox.Checked ? 1 : 0;
+        treatment.Tax = taxTextBox.Text != string.Empty ? Convert.ToDecimal(taxTextBox.Text) : 0;
     }
 
 

@@ -237,7 +237,7 @@ public sealed class TreatmentGroupsForm : Form
 		{
 			MessageBox.Show(ResourceStrings.cwp(-2104244480), ResourceStrings.cwp(-2104244396), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
-		else
+		else if (this.groupsGrid.SelectedRows.Count == 1)
 		{
 			this.LoadSelectedGroup();
 			base.DialogResult = DialogResult.OK;

@@ -147,6 +147,7 @@ public sealed partial class UserManagementForm : Form
         }
         catch (Exception ex)
         {
+            selectedUser = null;
             MessageBox.Show(ResourceStrings.cwp(-2104244257) + ex.Message, ResourceStrings.cwp(-2104244275), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
@@ -227,6 +228,8 @@ public sealed partial class UserManagementForm : Form
             if (gv_Users.SelectedRows.Count == 1)
             {
                 GetSelectedUser();
+                if (selectedUser == null)
+                    return;
                 UserEditForm form = new UserEditForm();
                 form.SetCurrentUser(CurrentUser);
                 form.SetIsNewRecord(false);
@@ -257,6 +260,8 @@ public sealed partial class UserManagementForm : Form
             if (gv_Users.SelectedRows.Count == 1)
             {
                 GetSelectedUser();
+                if (selectedUser == null)
+                    return;
                 // The user confirms by full name before the row is removed.
                 DialogResult result = MessageBox.Show(ResourceStrings.cwp(-2104230838) + selectedUser.First_name + ResourceStrings.cwp(-2104230486) + selectedUser.Last_name + ResourceStrings.cwp(-2104244410), ResourceStrings.cwp(-2104242511), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (result == DialogResult.Yes)
@@ -297,6 +302,8 @@ public sealed partial class UserManagementForm : Form
         if (gv_Users.SelectedRows.Count != 1)
             return;
         GetSelectedUser();
+        if (selectedUser == null)
+            return;
         // OK tells the calling screen to read SelectedUser. The close button returns Cancel
         // instead.
         DialogResult = DialogResult.OK;

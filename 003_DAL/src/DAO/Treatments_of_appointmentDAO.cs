@@ -527,8 +527,8 @@ namespace DAL.DAO
         }
 
         /// <summary>
-        /// Unlike InsertWithInvariantCulture, this also writes location_id, and price and debt are
-        /// appended using the current culture's default decimal formatting.
+        /// Unlike InsertWithInvariantCulture, this also writes location_id. Price and debt are
+        /// appended in the invariant culture, as there.
         /// </summary>
         public virtual int Insert(Treatments_of_appointment treatments_of_appointment)
         {
@@ -552,8 +552,8 @@ namespace DAL.DAO
                         + treatments_of_appointment.Date_to.ToString("yyyy-MM-dd") + "', "
                         + "@time_from, "
                         + "@time_to, "
-                        + treatments_of_appointment.Price + ", "
-                        + treatments_of_appointment.Debt + ", "
+                        + treatments_of_appointment.Price.ToString(CultureInfo.InvariantCulture) + ", "
+                        + treatments_of_appointment.Debt.ToString(CultureInfo.InvariantCulture) + ", "
                         + treatments_of_appointment.Quantity_of_treatments + ", "
                         + treatments_of_appointment.Remain_of_treatments + ", "
                         + treatments_of_appointment.Id_of_unit_of_measure + ", "
@@ -575,7 +575,7 @@ namespace DAL.DAO
 
         /// <summary>
         /// Writes every column, including location_id, and overwrites customer_id from DBHelper.
-        /// price and debt use the current culture's default formatting.
+        /// price and debt use the invariant culture.
         /// </summary>
         public virtual int Update(Treatments_of_appointment treatments_of_appointment)
         {
@@ -593,8 +593,8 @@ namespace DAL.DAO
                         ", date_to = '" + treatments_of_appointment.Date_to.ToString("yyyy-MM-dd") + "'" +
                         ", time_from = @time_from" +
                         ", time_to = @time_to" +
-                        ", price = " + treatments_of_appointment.Price +
-                        ", debt = " + treatments_of_appointment.Debt +
+                        ", price = " + treatments_of_appointment.Price.ToString(CultureInfo.InvariantCulture) +
+                        ", debt = " + treatments_of_appointment.Debt.ToString(CultureInfo.InvariantCulture) +
                         ", quantity_of_treatments = " + treatments_of_appointment.Quantity_of_treatments +
                         ", remain_of_treatments = " + treatments_of_appointment.Remain_of_treatments +
                         ", id_of_unit_of_measure = " + treatments_of_appointment.Id_of_unit_of_measure +

@@ -391,6 +391,10 @@ public sealed partial class TreatmentsForm : Form
             return;
         }
 
+        // With no single selected row there is nothing to choose, and the form stays open.
+        if (treatmentUR_DataGridView.SelectedRows.Count != 1)
+            return;
+
         // The chosen procedure is reloaded from the current row so the caller reads the row that
         // is highlighted, through GetCurrentTreatment, after DialogResult OK.
         Fill_TextBoxes_After_RowEnter_Into_DataGridView();

@@ -131,17 +131,17 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.checkSubtreatmentB = new System.Windows.Forms.CheckBox();
         this.labelMeasurements = new System.Windows.Forms.Label();
         this.groupBoxMeasurements = new System.Windows.Forms.GroupBox();
-        this.ResultBox = new System.Windows.Forms.TextBox();
+        this.bmiTextBox = new System.Windows.Forms.TextBox();
         this.labelSubtreatmentSearch = new System.Windows.Forms.Label();
-        this.FirstComboBox = new System.Windows.Forms.ComboBox();
-        this.FirstTextBox = new System.Windows.Forms.TextBox();
+        this.weightUnitComboBox = new System.Windows.Forms.ComboBox();
+        this.heightTextBox = new System.Windows.Forms.TextBox();
         this.labelMeasurement1 = new System.Windows.Forms.Label();
         this.textMeasurement2 = new System.Windows.Forms.TextBox();
         this.labelMeasurement2 = new System.Windows.Forms.Label();
         this.labelMeasurement3 = new System.Windows.Forms.Label();
         this.textMeasurement3 = new System.Windows.Forms.TextBox();
         this.labelMeasurement4 = new System.Windows.Forms.Label();
-        this.SecondTextBox = new System.Windows.Forms.TextBox();
+        this.weightTextBox = new System.Windows.Forms.TextBox();
         this.labelMeasurement5 = new System.Windows.Forms.Label();
         this.textMeasurement5 = new System.Windows.Forms.TextBox();
         this.labelMeasurement6 = new System.Windows.Forms.Label();
@@ -173,7 +173,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.richHistoryNotes1 = new System.Windows.Forms.RichTextBox();
         this.groupBoxHistoryRemarks = new System.Windows.Forms.GroupBox();
         this.richHistoryRemarks = new System.Windows.Forms.RichTextBox();
-        this.SecondComboBox = new System.Windows.Forms.ComboBox();
+        this.lengthUnitComboBox = new System.Windows.Forms.ComboBox();
         this.labelHistoryType = new System.Windows.Forms.Label();
         this.labelHistory = new System.Windows.Forms.Label();
         this.buttonHistoryFirst = new System.Windows.Forms.Button();
@@ -1634,7 +1634,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.tabPageMeasurements.Controls.Add(this.groupBoxMeasurementValues);
         this.tabPageMeasurements.Controls.Add(this.groupBoxHistoryNotes);
         this.tabPageMeasurements.Controls.Add(this.groupBoxHistoryRemarks);
-        this.tabPageMeasurements.Controls.Add(this.SecondComboBox);
+        this.tabPageMeasurements.Controls.Add(this.lengthUnitComboBox);
         this.tabPageMeasurements.Controls.Add(this.labelHistoryType);
         this.tabPageMeasurements.Controls.Add(this.labelHistory);
         this.tabPageMeasurements.Controls.Add(this.buttonHistoryFirst);
@@ -1695,7 +1695,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.dateSubtreatmentStart.ShowCheckBox = true;
         this.dateSubtreatmentStart.Size = new System.Drawing.Size(200, 20);
         this.dateSubtreatmentStart.TabIndex = 891;
-        this.dateSubtreatmentStart.ValueChanged += new System.EventHandler(this.OnResetClicked);
+        this.dateSubtreatmentStart.ValueChanged += new System.EventHandler(this.OnMeasurementsDateChanged);
         // 
         // checkSubtreatmentB
         // 
@@ -1721,17 +1721,17 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         // 
         // groupBoxMeasurements
         // 
-        this.groupBoxMeasurements.Controls.Add(this.ResultBox);
+        this.groupBoxMeasurements.Controls.Add(this.bmiTextBox);
         this.groupBoxMeasurements.Controls.Add(this.labelSubtreatmentSearch);
-        this.groupBoxMeasurements.Controls.Add(this.FirstComboBox);
-        this.groupBoxMeasurements.Controls.Add(this.FirstTextBox);
+        this.groupBoxMeasurements.Controls.Add(this.weightUnitComboBox);
+        this.groupBoxMeasurements.Controls.Add(this.heightTextBox);
         this.groupBoxMeasurements.Controls.Add(this.labelMeasurement1);
         this.groupBoxMeasurements.Controls.Add(this.textMeasurement2);
         this.groupBoxMeasurements.Controls.Add(this.labelMeasurement2);
         this.groupBoxMeasurements.Controls.Add(this.labelMeasurement3);
         this.groupBoxMeasurements.Controls.Add(this.textMeasurement3);
         this.groupBoxMeasurements.Controls.Add(this.labelMeasurement4);
-        this.groupBoxMeasurements.Controls.Add(this.SecondTextBox);
+        this.groupBoxMeasurements.Controls.Add(this.weightTextBox);
         this.groupBoxMeasurements.Controls.Add(this.labelMeasurement5);
         this.groupBoxMeasurements.Controls.Add(this.textMeasurement5);
         this.groupBoxMeasurements.Controls.Add(this.labelMeasurement6);
@@ -1746,13 +1746,13 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.groupBoxMeasurements.TabIndex = 885;
         this.groupBoxMeasurements.TabStop = false;
         // 
-        // ResultBox
+        // bmiTextBox
         // 
-        this.ResultBox.Location = new System.Drawing.Point(471, 91);
-        this.ResultBox.Name = ResourceStrings.GetString(-2104236332);
-        this.ResultBox.ReadOnly = true;
-        this.ResultBox.Size = new System.Drawing.Size(60, 20);
-        this.ResultBox.TabIndex = 484;
+        this.bmiTextBox.Location = new System.Drawing.Point(471, 91);
+        this.bmiTextBox.Name = ResourceStrings.GetString(-2104236332);
+        this.bmiTextBox.ReadOnly = true;
+        this.bmiTextBox.Size = new System.Drawing.Size(60, 20);
+        this.bmiTextBox.TabIndex = 484;
         // 
         // labelSubtreatmentSearch
         // 
@@ -1763,26 +1763,26 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.labelSubtreatmentSearch.TabIndex = 481;
         this.labelSubtreatmentSearch.Text = ResourceStrings.GetString(-2104236896);
         // 
-        // FirstComboBox
+        // weightUnitComboBox
         // 
-        this.FirstComboBox.FormattingEnabled = true;
-        this.FirstComboBox.Items.AddRange(new object[] {
+        this.weightUnitComboBox.FormattingEnabled = true;
+        this.weightUnitComboBox.Items.AddRange(new object[] {
             ResourceStrings.GetString(-2104238566),
             ResourceStrings.GetString(-2104238582)});
-        this.FirstComboBox.Location = new System.Drawing.Point(439, 61);
-        this.FirstComboBox.Name = ResourceStrings.GetString(-2104236338);
-        this.FirstComboBox.Size = new System.Drawing.Size(92, 21);
-        this.FirstComboBox.TabIndex = 460;
-        this.FirstComboBox.SelectedIndexChanged += new System.EventHandler(this.OnFirstTextChanged);
+        this.weightUnitComboBox.Location = new System.Drawing.Point(439, 61);
+        this.weightUnitComboBox.Name = ResourceStrings.GetString(-2104236338);
+        this.weightUnitComboBox.Size = new System.Drawing.Size(92, 21);
+        this.weightUnitComboBox.TabIndex = 460;
+        this.weightUnitComboBox.SelectedIndexChanged += new System.EventHandler(this.OnWeightUnitChanged);
         // 
-        // FirstTextBox
+        // heightTextBox
         // 
-        this.FirstTextBox.Location = new System.Drawing.Point(364, 29);
-        this.FirstTextBox.Name = ResourceStrings.GetString(-2104236505);
-        this.FirstTextBox.Size = new System.Drawing.Size(69, 20);
-        this.FirstTextBox.TabIndex = 420;
-        this.FirstTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-        this.FirstTextBox.Leave += new System.EventHandler(this.OnFirstComboChanged);
+        this.heightTextBox.Location = new System.Drawing.Point(364, 29);
+        this.heightTextBox.Name = ResourceStrings.GetString(-2104236505);
+        this.heightTextBox.Size = new System.Drawing.Size(69, 20);
+        this.heightTextBox.TabIndex = 420;
+        this.heightTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+        this.heightTextBox.Leave += new System.EventHandler(this.OnHeightLeave);
         // 
         // labelMeasurement1
         // 
@@ -1836,14 +1836,14 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.labelMeasurement4.TabIndex = 322;
         this.labelMeasurement4.Text = ResourceStrings.GetString(-2104236097);
         // 
-        // SecondTextBox
+        // weightTextBox
         // 
-        this.SecondTextBox.Location = new System.Drawing.Point(364, 61);
-        this.SecondTextBox.Name = ResourceStrings.GetString(-2104236115);
-        this.SecondTextBox.Size = new System.Drawing.Size(69, 20);
-        this.SecondTextBox.TabIndex = 440;
-        this.SecondTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-        this.SecondTextBox.Leave += new System.EventHandler(this.OnSecondComboChanged);
+        this.weightTextBox.Location = new System.Drawing.Point(364, 61);
+        this.weightTextBox.Name = ResourceStrings.GetString(-2104236115);
+        this.weightTextBox.Size = new System.Drawing.Size(69, 20);
+        this.weightTextBox.TabIndex = 440;
+        this.weightTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+        this.weightTextBox.Leave += new System.EventHandler(this.OnWeightLeave);
         // 
         // labelMeasurement5
         // 
@@ -2137,19 +2137,19 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.richHistoryRemarks.TabIndex = 520;
         this.richHistoryRemarks.Text = "";
         // 
-        // SecondComboBox
+        // lengthUnitComboBox
         // 
-        this.SecondComboBox.FormattingEnabled = true;
-        this.SecondComboBox.Items.AddRange(new object[] {
+        this.lengthUnitComboBox.FormattingEnabled = true;
+        this.lengthUnitComboBox.Items.AddRange(new object[] {
             ResourceStrings.GetString(-2104238194),
             ResourceStrings.GetString(-2104238088),
             ResourceStrings.GetString(-2104238099),
             ResourceStrings.GetString(-2104238126)});
-        this.SecondComboBox.Location = new System.Drawing.Point(565, 19);
-        this.SecondComboBox.Name = ResourceStrings.GetString(-2104234628);
-        this.SecondComboBox.Size = new System.Drawing.Size(135, 21);
-        this.SecondComboBox.TabIndex = 881;
-        this.SecondComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSecondTextChanged);
+        this.lengthUnitComboBox.Location = new System.Drawing.Point(565, 19);
+        this.lengthUnitComboBox.Name = ResourceStrings.GetString(-2104234628);
+        this.lengthUnitComboBox.Size = new System.Drawing.Size(135, 21);
+        this.lengthUnitComboBox.TabIndex = 881;
+        this.lengthUnitComboBox.SelectedIndexChanged += new System.EventHandler(this.OnLengthUnitChanged);
         // 
         // labelHistoryType
         // 
@@ -2180,7 +2180,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.buttonHistoryFirst.TabIndex = 875;
         this.buttonHistoryFirst.Text = ResourceStrings.GetString(-2104239974);
         this.buttonHistoryFirst.UseVisualStyleBackColor = true;
-        this.buttonHistoryFirst.Click += new System.EventHandler(this.OnNewAppointment);
+        this.buttonHistoryFirst.Click += new System.EventHandler(this.OnNewMeasurementClick);
         // 
         // buttonHistoryPrevious
         // 
@@ -2191,7 +2191,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.buttonHistoryPrevious.TabIndex = 878;
         this.buttonHistoryPrevious.Text = ResourceStrings.GetString(-2104239896);
         this.buttonHistoryPrevious.UseVisualStyleBackColor = true;
-        this.buttonHistoryPrevious.Click += new System.EventHandler(this.OnEditRequested);
+        this.buttonHistoryPrevious.Click += new System.EventHandler(this.OnRemoveMeasurementClick);
         // 
         // buttonHistoryNext
         // 
@@ -2216,7 +2216,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.buttonHistoryLast.TabIndex = 877;
         this.buttonHistoryLast.Text = ResourceStrings.GetString(-2104242476);
         this.buttonHistoryLast.UseVisualStyleBackColor = true;
-        this.buttonHistoryLast.Click += new System.EventHandler(this.OnRefreshRequested);
+        this.buttonHistoryLast.Click += new System.EventHandler(this.OnSelectMeasurementClick);
         // 
         // checkEnabledA
         // 
@@ -2229,7 +2229,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.checkEnabledA.TabIndex = 874;
         this.checkEnabledA.Text = ResourceStrings.GetString(-2104254389);
         this.checkEnabledA.UseVisualStyleBackColor = true;
-        this.checkEnabledA.CheckedChanged += new System.EventHandler(this.HandleFormLoad);
+        this.checkEnabledA.CheckedChanged += new System.EventHandler(this.OnMeasurementsFilterChanged);
         // 
         // checkEnabledB
         // 
@@ -2283,7 +2283,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.measurementsGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
         this.measurementsGrid.Size = new System.Drawing.Size(1011, 231);
         this.measurementsGrid.TabIndex = 876;
-        this.measurementsGrid.DoubleClick += new System.EventHandler(this.OnRefreshRequested);
+        this.measurementsGrid.DoubleClick += new System.EventHandler(this.OnSelectMeasurementClick);
         // 
         // measurementsColumn01
         // 

@@ -707,12 +707,12 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         textMeasurement2.Text = string.Empty;
         textMeasurement6.Text = string.Empty;
         textMeasurement5.Text = string.Empty;
-        FirstTextBox.Text = string.Empty;
-        SecondTextBox.Text = string.Empty;
+        heightTextBox.Text = string.Empty;
+        weightTextBox.Text = string.Empty;
         textMeasurement3.Text = string.Empty;
-        ResultBox.Text = string.Empty;
-        SecondComboBox.SelectedItem = string.Empty;
-        FirstComboBox.SelectedItem = string.Empty;
+        bmiTextBox.Text = string.Empty;
+        lengthUnitComboBox.SelectedItem = string.Empty;
+        weightUnitComboBox.SelectedItem = string.Empty;
         buttonMeasurementsAdd.Enabled = true;
         buttonHistoryPrevious.Enabled = true;
     }
@@ -728,23 +728,23 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
     private bool Validate_measurements_units_input()
     {
         bool returns = false;
-        if (SecondComboBox.SelectedItem != null && !String.IsNullOrEmpty(SecondComboBox.SelectedItem as string))
+        if (lengthUnitComboBox.SelectedItem != null && !String.IsNullOrEmpty(lengthUnitComboBox.SelectedItem as string))
         {
             returns = true;
         }
         return returns;
     }
     /// <summary>
-    /// A body measurement counts only when a length unit is selected in SecondComboBox, because on
-    /// save every length field takes that one unit. Height (FirstTextBox) follows the same rule.
-    /// Weight (SecondTextBox) needs its own unit in FirstComboBox instead. Body fat
+    /// A body measurement counts only when a length unit is selected in lengthUnitComboBox, because on
+    /// save every length field takes that one unit. Height (heightTextBox) follows the same rule.
+    /// Weight (weightTextBox) needs its own unit in weightUnitComboBox instead. Body fat
     /// (textMeasurement3) counts on its own.
     /// </summary>
     private bool Validate_measurements_Input()
     {
         bool returns = false;
         bool found = false;
-        bool units_selected = !String.IsNullOrEmpty(SecondComboBox.SelectedItem as string) && SecondComboBox.SelectedItem != null;
+        bool units_selected = !String.IsNullOrEmpty(lengthUnitComboBox.SelectedItem as string) && lengthUnitComboBox.SelectedItem != null;
 
         if (textMeasurementValue1.Text != string.Empty && units_selected ||
             textMeasurementValue4.Text != string.Empty && units_selected ||
@@ -759,8 +759,8 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
             textMeasurement2.Text != string.Empty && units_selected ||
             textMeasurement6.Text != string.Empty && units_selected ||
             textMeasurement5.Text != string.Empty && units_selected ||
-            FirstTextBox.Text != string.Empty && units_selected ||
-            (SecondTextBox.Text != string.Empty && !String.IsNullOrEmpty(FirstComboBox.SelectedItem as string) && FirstComboBox.SelectedItem != null) ||
+            heightTextBox.Text != string.Empty && units_selected ||
+            (weightTextBox.Text != string.Empty && !String.IsNullOrEmpty(weightUnitComboBox.SelectedItem as string) && weightUnitComboBox.SelectedItem != null) ||
             textMeasurement3.Text != string.Empty)
         {
             found = true;
@@ -784,19 +784,19 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         return returns;
     }
     /// <summary>
-    /// Only FirstTextBox and SecondTextBox must parse as decimals, and an empty box is allowed. The
+    /// Only heightTextBox and weightTextBox must parse as decimals, and an empty box is allowed. The
     /// first box that fails shows its own message and stops the save. The other measurement boxes
     /// are stored as typed.
     /// </summary>
     private bool Validate_measurements_numeric_input()
     {
         bool returns = false;
-        if (FirstTextBox.Text != string.Empty && !IsDecimal(FirstTextBox.Text))
+        if (heightTextBox.Text != string.Empty && !IsDecimal(heightTextBox.Text))
         {
             MessageBox.Show(ResourceStrings.cwp(-2104253212), ResourceStrings.cwp(-2104244396), MessageBoxButtons.OK, MessageBoxIcon.Information);
             return returns;
         }
-        if (SecondTextBox.Text != string.Empty && !IsDecimal(SecondTextBox.Text))
+        if (weightTextBox.Text != string.Empty && !IsDecimal(weightTextBox.Text))
         {
             MessageBox.Show(ResourceStrings.cwp(-2104253377), ResourceStrings.cwp(-2104244396), MessageBoxButtons.OK, MessageBoxIcon.Information);
             return returns;
@@ -805,7 +805,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         return returns;
     }
     /// <summary>
-    /// Presets the weight unit (FirstComboBox) and the length unit (SecondComboBox). These keys are
+    /// Presets the weight unit (weightUnitComboBox) and the length unit (lengthUnitComboBox). These keys are
     /// the ones Fill_combo_info_for_diagnostics_data uses for ParameterComboThree and
     /// comboHistoryField9, so both tabs start from the same stored units.
     /// </summary>
@@ -816,20 +816,20 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
             Parameters weight_units_search = ParametersManager.SelectBy(ResourceStrings.cwp(-2104242658));
             if (weight_units_search == null)
             {
-                FirstComboBox.SelectedIndex = 0;
+                weightUnitComboBox.SelectedIndex = 0;
             }
             else
             {
-                FirstComboBox.SelectedItem = weight_units_search.Value;
+                weightUnitComboBox.SelectedItem = weight_units_search.Value;
             }
             Parameters length_units_search = ParametersManager.SelectBy(ResourceStrings.cwp(-2104242569));
             if (length_units_search == null)
             {
-                SecondComboBox.SelectedIndex = 0;
+                lengthUnitComboBox.SelectedIndex = 0;
             }
             else
             {
-                SecondComboBox.SelectedItem = length_units_search.Value;
+                lengthUnitComboBox.SelectedItem = length_units_search.Value;
             }
         }
         catch (Exception ex)
@@ -840,7 +840,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
     }
     /// <summary>
     /// Copies the current measurement entry into the inputs, showing today when Date is
-    /// DateTime.MinValue. Only Hips_units is read back into SecondComboBox. Entries saved by this
+    /// DateTime.MinValue. Only Hips_units is read back into lengthUnitComboBox. Entries saved by this
     /// form carry the same unit in every length field, so Hips_units stands for all of them.
     /// </summary>
     private void Fill_client_measurements_data()
@@ -848,7 +848,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         try
         {
             dateMeasurement.Value = NewMeasurements.Date != DateTime.MinValue ? NewMeasurements.Date : DateTime.Now.Date;
-            SecondComboBox.SelectedItem = NewMeasurements.Hips_units;
+            lengthUnitComboBox.SelectedItem = NewMeasurements.Hips_units;
             richHistoryRemarks.Text = NewMeasurements.Client_notes;
             richHistoryNotes1.Text = NewMeasurements.Supervisor_notes;
             textMeasurementValue1.Text = NewMeasurements.Left_calf;
@@ -864,11 +864,11 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
             textMeasurement2.Text = NewMeasurements.Waist;
             textMeasurement6.Text = NewMeasurements.Abdomen;
             textMeasurement5.Text = NewMeasurements.Hips;
-            SecondTextBox.Text = NewMeasurements.Weight;
+            weightTextBox.Text = NewMeasurements.Weight;
             textMeasurement3.Text = NewMeasurements.Body_fat;
-            FirstTextBox.Text = NewMeasurements.Height;
-            ResultBox.Text = NewMeasurements.Bmi;
-            FirstComboBox.SelectedItem = NewMeasurements.Weight_units;
+            heightTextBox.Text = NewMeasurements.Height;
+            bmiTextBox.Text = NewMeasurements.Bmi;
+            weightUnitComboBox.SelectedItem = NewMeasurements.Weight_units;
         }
         catch (Exception ex)
         {
@@ -877,15 +877,15 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         }
     }
     /// <summary>
-    /// The single length unit in SecondComboBox is written to every length *_units field, including
-    /// Height_units. Weight_units comes from FirstComboBox. Date is stored as the picker's Value
+    /// The single length unit in lengthUnitComboBox is written to every length *_units field, including
+    /// Height_units. Weight_units comes from weightUnitComboBox. Date is stored as the picker's Value
     /// without being cut to .Date.
     /// </summary>
     private void Save_client_measurements_data()
     {
         try
         {
-            string units = SecondComboBox.SelectedItem == null ? null : SecondComboBox.SelectedItem.ToString();
+            string units = lengthUnitComboBox.SelectedItem == null ? null : lengthUnitComboBox.SelectedItem.ToString();
             NewMeasurements.Date = dateMeasurement.Value;
             NewMeasurements.Client_notes = richHistoryRemarks.Text;
             NewMeasurements.Supervisor_notes = richHistoryNotes1.Text;
@@ -902,10 +902,10 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
             NewMeasurements.Waist = textMeasurement2.Text;
             NewMeasurements.Abdomen = textMeasurement6.Text;
             NewMeasurements.Hips = textMeasurement5.Text;
-            NewMeasurements.Weight = SecondTextBox.Text;
+            NewMeasurements.Weight = weightTextBox.Text;
             NewMeasurements.Body_fat = textMeasurement3.Text;
-            NewMeasurements.Height = FirstTextBox.Text;
-            NewMeasurements.Weight_units = FirstComboBox.SelectedItem == null ? null : FirstComboBox.SelectedItem.ToString();
+            NewMeasurements.Height = heightTextBox.Text;
+            NewMeasurements.Weight_units = weightUnitComboBox.SelectedItem == null ? null : weightUnitComboBox.SelectedItem.ToString();
             NewMeasurements.Left_calf_units = units;
             NewMeasurements.Left_forearm_units = units;
             NewMeasurements.Left_thigh_units = units;
@@ -920,9 +920,9 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
             NewMeasurements.Abdomen_units = units;
             NewMeasurements.Hips_units = units;
             NewMeasurements.Height_units = units;
-            // Bmi is computed by BuildResultCode at save time and is not taken from ResultBox, so
+            // Bmi is computed by UpdateBodyMassIndex at save time and is not taken from bmiTextBox, so
             // anything typed into that box is not kept.
-            NewMeasurements.Bmi = BuildResultCode();
+            NewMeasurements.Bmi = UpdateBodyMassIndex();
         }
         catch (Exception ex)
         {

@@ -8,23 +8,23 @@ using Utility;
 
 public sealed partial class AppointmentTreatmentForm : Form
 {
-    private void HandleFormLoad(object sender, EventArgs e)
+    private void OnMeasurementsFilterChanged(object sender, EventArgs e)
     {
         Load_measurements_data();
         enable_or_disable_my_measurement();
     }
 
-    private void OnRefreshRequested(object sender, EventArgs e)
+    private void OnSelectMeasurementClick(object sender, EventArgs e)
     {
         Select_measurements_row();
     }
 
-    private void OnEditRequested(object sender, EventArgs e)
+    private void OnRemoveMeasurementClick(object sender, EventArgs e)
     {
         Remove_measurements();
     }
 
-    private void OnNewAppointment(object sender, EventArgs e)
+    private void OnNewMeasurementClick(object sender, EventArgs e)
     {
         NewMeasurements = new Measurements();
 
@@ -42,83 +42,80 @@ public sealed partial class AppointmentTreatmentForm : Form
         Close();
     }
 
-    private void OnResetClicked(object sender, EventArgs e)
+    private void OnMeasurementsDateChanged(object sender, EventArgs e)
     {
         Load_measurements_data();
     }
 
     /// <summary>
-    /// Recomputes the result from the two text fields and the two combo choices, writes it to
-    /// ResultBox and returns it. Any missing choice or empty field clears ResultBox and returns an
+    /// Recomputes the body mass index from height, weight and their two units, writes it to
+    /// bmiTextBox and returns it. Any missing choice or empty field clears bmiTextBox and returns an
     /// empty string.
     /// </summary>
-    private String BuildResultCode()
+    private String UpdateBodyMassIndex()
     {
-        String horario = String.Empty;
-        if (FirstComboBox.SelectedItem != null &&
-            SecondComboBox.SelectedItem != null &&
-            FirstTextBox.Text != String.Empty &&
-            SecondTextBox.Text != String.Empty)
+        String bmi = String.Empty;
+        if (weightUnitComboBox.SelectedItem != null &&
+            lengthUnitComboBox.SelectedItem != null &&
+            heightTextBox.Text != String.Empty &&
+            weightTextBox.Text != String.Empty)
         {
-            // The names speak of minutes and hours, but the flags only record whether each text
-            // field parses as a decimal.
-            Boolean isOkMinute = false, isOkHour = false;
-            if (IsDecimal(FirstTextBox.Text))
+            // The flags record whether each text field parses as a decimal.
+            Boolean isHeightDecimal = false, isWeightDecimal = false;
+            if (IsDecimal(heightTextBox.Text))
             {
-                isOkMinute = true;
+                isHeightDecimal = true;
             }
-            if (IsDecimal(SecondTextBox.Text))
+            if (IsDecimal(weightTextBox.Text))
             {
-                isOkHour = true;
+                isWeightDecimal = true;
             }
 
-            String terminacion = String.Empty;
+            String computed = String.Empty;
 
             // Both fields must parse before ComputeBodyMassIndex is called; if either fails, the
-            // result stays empty and ResultBox is blanked rather than keeping an old value.
-            if (isOkMinute)
+            // result stays empty and bmiTextBox is blanked rather than keeping an old value.
+            if (isHeightDecimal)
             {
-                if (isOkHour)
+                if (isWeightDecimal)
                 {
-                    // Arguments are passed in the order second text, first combo, first text,
-                    // second combo; swapping them changes which field feeds which input of the
-                    // helper.
-                    terminacion = ApplicationHelper.ComputeBodyMassIndex(SecondTextBox.Text, FirstComboBox.SelectedItem.ToString(), FirstTextBox.Text, SecondComboBox.SelectedItem.ToString());
+                    // The helper takes weight and its unit first, then height and its unit.
+                    computed = ApplicationHelper.ComputeBodyMassIndex(weightTextBox.Text, weightUnitComboBox.SelectedItem.ToString(), heightTextBox.Text, lengthUnitComboBox.SelectedItem.ToString());
                 }
             }
 
             // A null or empty result from the helper is shown as an empty string.
-            horario = !String.IsNullOrEmpty(terminacion) ? terminacion : String.Empty;
+            bmi = !String.IsNullOrEmpty(computed) ? computed : String.Empty;
 
-            ResultBox.Text = horario;
+            bmiTextBox.Text = bmi;
         } else {
-            ResultBox.Text = string.Empty;
+            bmiTextBox.Text = string.Empty;
         }
-        return horario;
+        return bmi;
     }
 
     /// <summary>
-    /// All four input handlers recompute on every change, so ResultBox follows each keystroke and
+    /// All four input handlers recompute on every change, so bmiTextBox follows each keystroke and
     /// each selection.
     /// </summary>
-    private void OnFirstComboChanged(object sender, EventArgs e)
+    private void OnHeightLeave(object sender, EventArgs e)
     {
-        BuildResultCode();
+        UpdateBodyMassIndex();
     }
 
-    private void OnSecondComboChanged(object sender, EventArgs e)
+    private void OnWeightLeave(object sender, EventArgs e)
     {
-        BuildResultCode();
+        UpdateBodyMassIndex();
     }
 
-    private void OnFirstTextChanged(object sender, EventArgs e)
+    private void OnWeightUnitChanged(object sender, EventArgs e)
     {
-        BuildResultCode();
+        UpdateBodyMassIndex();
     }
 
-    private void OnSecondTextChanged(object sender, EventArgs e)
+    private void OnLengthUnitChanged(object sender, EventArgs e)
     {
-        BuildResultCode();
+        UpdateBodyMassIndex();
     }
 
     // Metodo que válida si cliente está seleccionado
@@ -199,13 +196,13 @@ public sealed partial class AppointmentTreatmentForm : Form
 
         if (scheduleLesson == null)
         {
-            // SecondComboBox is also an input to the computed result, so setting it here can fire
-            // OnSecondComboChanged and recompute.
-            SecondComboBox.SelectedIndex = 0;
+            // lengthUnitComboBox is also an input to the computed result, so setting it here can fire
+            // OnWeightLeave and recompute.
+            lengthUnitComboBox.SelectedIndex = 0;
         }
         else
         {
-            SecondComboBox.SelectedItem = scheduleLesson.Value;
+            lengthUnitComboBox.SelectedItem = scheduleLesson.Value;
         }
     }
 

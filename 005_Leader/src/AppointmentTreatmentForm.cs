@@ -181,15 +181,15 @@ public sealed partial class AppointmentTreatmentForm : Form {
     private Button buttonMeasurementsAdd;
     private Label labelMeasurements;
     private GroupBox groupBoxMeasurements;
-    private ComboBox FirstComboBox;
-    private TextBox FirstTextBox;
+    private ComboBox weightUnitComboBox;
+    private TextBox heightTextBox;
     private Label labelMeasurement1;
     private TextBox textMeasurement2;
     private Label labelMeasurement2;
     private Label labelMeasurement3;
     private TextBox textMeasurement3;
     private Label labelMeasurement4;
-    private TextBox SecondTextBox;
+    private TextBox weightTextBox;
     private Label labelMeasurement5;
     private TextBox textMeasurement5;
     private Label labelMeasurement6;
@@ -221,7 +221,7 @@ public sealed partial class AppointmentTreatmentForm : Form {
     private RichTextBox richHistoryNotes1;
     private GroupBox groupBoxHistoryRemarks;
     private RichTextBox richHistoryRemarks;
-    private ComboBox SecondComboBox;
+    private ComboBox lengthUnitComboBox;
     private Label labelHistoryType;
     private Label labelHistoryDate;
     private GroupBox groupBoxHistoryDates;
@@ -313,7 +313,7 @@ public sealed partial class AppointmentTreatmentForm : Form {
     private Button buttonSubtreatmentSave;
     private Button buttonSubtreatmentDelete;
     private Button buttonSubtreatmentRefresh;
-    private TextBox ResultBox;
+    private TextBox bmiTextBox;
     private Label labelSubtreatmentSearch;
     private DataGridViewTextBoxColumn measurementsColumn01;
     private DataGridViewTextBoxColumn measurementsColumn02;

@@ -189,7 +189,7 @@ public sealed partial class TreatmentsForm : Form
             // again.
             if (_is_form_was_shown != true)
             {
-                Fill_TextBoxes_After_RowEnter_Into_DataGridView();
+                Load_Selected_Treatment();
                 _is_form_was_shown = true;
             }
         }
@@ -200,7 +200,7 @@ public sealed partial class TreatmentsForm : Form
         }
     }
 
-    private void Fill_TextBoxes_After_RowEnter_Into_DataGridView()
+    private void Load_Selected_Treatment()
     {
         try
         {
@@ -302,7 +302,7 @@ public sealed partial class TreatmentsForm : Form
 
             // The edit form receives the procedure for the current row; without this reload it
             // would get whatever was last loaded, possibly from a click before a refilter.
-            Fill_TextBoxes_After_RowEnter_Into_DataGridView();
+            Load_Selected_Treatment();
 
             TreatmentEditForm tr = new TreatmentEditForm();
             tr.User(_user);
@@ -335,7 +335,7 @@ public sealed partial class TreatmentsForm : Form
             {
                 // The selected row is reloaded first so the confirmation text and the deleted Id
                 // belong to the row under the cursor, not to an earlier selection.
-                Fill_TextBoxes_After_RowEnter_Into_DataGridView();
+                Load_Selected_Treatment();
 
                 string name_of_element_for_deletion = treatments.Name + UIMessages.QuestionMarkSign;
 
@@ -397,7 +397,7 @@ public sealed partial class TreatmentsForm : Form
 
         // The chosen procedure is reloaded from the current row so the caller reads the row that
         // is highlighted, through GetCurrentTreatment, after DialogResult OK.
-        Fill_TextBoxes_After_RowEnter_Into_DataGridView();
+        Load_Selected_Treatment();
         DialogResult = DialogResult.OK;
         Close();
     }
@@ -627,7 +627,7 @@ public sealed partial class TreatmentsForm : Form
         // SetCurrentTreatment is not overwritten during load.
         if (_is_form_was_shown == true)
         {
-            Fill_TextBoxes_After_RowEnter_Into_DataGridView();
+            Load_Selected_Treatment();
         }
     }
 

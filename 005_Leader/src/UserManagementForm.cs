@@ -291,7 +291,7 @@ public sealed partial class UserManagementForm : Form
     ///<summary>
     ///Returns the selected user to the caller and closes the form.
     ///</summary>
-    void RemoveAbleAssets()
+    void ChooseSelectedUser()
     {
         if (!canSelect)
         {
@@ -475,7 +475,7 @@ public sealed partial class UserManagementForm : Form
     ///</summary>
     void Btn_done_Click(object sender, EventArgs e)
     {
-        RemoveAbleAssets();
+        ChooseSelectedUser();
     }
 
     ///<summary>
@@ -491,7 +491,7 @@ public sealed partial class UserManagementForm : Form
     ///</summary>
     void gv_Users_DoubleClick(object sender, EventArgs e)
     {
-        RemoveAbleAssets();
+        ChooseSelectedUser();
     }
 
     ///<summary>

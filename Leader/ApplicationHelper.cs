@@ -647,7 +647,7 @@ internal static class ApplicationHelper
         return true;
     }
 
-    public static bool IsParameterOneEnabled()
+    public static bool IsReceiveCheckEnabled()
     {
         bool hasValue = false;
         Parameters param = paramBDL.SelectBy(Leader.I.
@@ -660,7 +660,7 @@ internal static class ApplicationHelper
         return hasValue;
     }
 
-    public static bool IsParameterTwoEnabled()
+    public static bool IsSaleCheckEnabled()
     {
         bool hasValue = false;
         Parameters param = paramBDL.SelectBy(Leader.I.
@@ -673,7 +673,7 @@ internal static class ApplicationHelper
         return hasValue;
     }
 
-    public static bool IsParameterThreeEnabled()
+    public static bool IsRefusedCheckEnabled()
     {
         bool hasValue = false;
         Parameters param = paramBDL.SelectBy(Leader.I.
@@ -686,7 +686,7 @@ internal static class ApplicationHelper
         return hasValue;
     }
 
-    public static bool IsParameterFourEnabled()
+    public static bool IsReturnedCheckEnabled()
     {
         bool hasValue = false;
         Parameters param = paramBDL.SelectBy(Leader.I.
@@ -699,7 +699,7 @@ internal static class ApplicationHelper
         return hasValue;
     }
 
-    public static bool IsParameterFiveEnabled()
+    public static bool IsOptionCheckEnabled()
     {
         bool hasValue = false;
         Parameters param = paramBDL.SelectBy(Leader.I.
@@ -770,35 +770,35 @@ internal static class ApplicationHelper
         bool canDo = false;
         // Each category is checked only when its matching flag is enabled. A disabled flag, or a
         // category not listed, falls through to the final branch and is allowed.
-        if (category == AccessCategory.Receive && IsParameterOneEnabled())
+        if (category == AccessCategory.Receive && IsReceiveCheckEnabled())
         {
             string codigoDenegado = "Recibido";
             string adm = string.Empty;
             canDo = CheckSupUser(true, codigoDenegado,
                 adm, user, sup, supRes);
         }
-        else if (category == AccessCategory.Sale && IsParameterTwoEnabled())
+        else if (category == AccessCategory.Sale && IsSaleCheckEnabled())
         {
             string codigoDenegado = "Devuelto";
             string adm = string.Empty;
             canDo = CheckSupUser(true, codigoDenegado,
                 adm, user, sup, supRes);
         }
-        else if (category == AccessCategory.Refuse && IsParameterThreeEnabled())
+        else if (category == AccessCategory.Refuse && IsRefusedCheckEnabled())
         {
             string codigoDenegado = "Denegado";
             string adm = string.Empty;
             canDo = CheckSupUser(true, codigoDenegado,
                 adm, user, sup, supRes);
         }
-        else if (category == AccessCategory.Return && IsParameterFourEnabled())
+        else if (category == AccessCategory.Return && IsReturnedCheckEnabled())
         {
             string codigoDenegado = "Vendido";
             string adm = "modificar";
             canDo = CheckSupUser(true, codigoDenegado,
                 adm, user, sup, supRes);
         }
-        else if (category == AccessCategory.Option && IsParameterFiveEnabled())
+        else if (category == AccessCategory.Option && IsOptionCheckEnabled())
         {
             string codigoDenegado = "Opción";
             string adm = string.Empty;
@@ -826,12 +826,12 @@ internal static class ApplicationHelper
         return yesUse;
     }
 
-    public static bool IsParameterSevenEnabled()
+    public static bool IsKeepFilesOnDiskEnabled()
     {
         bool yesUse = false;
         ParametersBDL paramBDL = new ParametersBDL();
         Parameters param = paramBDL.SelectBy(Leader.I.
-            ParametersSectionStrings.ParameterSeven);
+            ParametersSectionStrings.KeepFilesOnDisk);
         if (param != null)
         {
             yesUse = param.Value == Leader.I.
@@ -852,12 +852,12 @@ internal static class ApplicationHelper
         return value;
     }
 
-    public static bool IsParameterEightEnabled()
+    public static bool IsReportBackgroundEnabled()
     {
         bool yesUse = false;
         ParametersBDL paramBDL = new ParametersBDL();
         Parameters param = paramBDL.SelectBy(Leader.I.
-            ParametersSectionStrings.ParameterEight);
+            ParametersSectionStrings.ReportBackground);
         if (param != null)
         {
             yesUse = param.Value == Leader.I.
@@ -866,12 +866,12 @@ internal static class ApplicationHelper
         return yesUse;
     }
 
-    public static bool IsParameterNineEnabled()
+    public static bool IsReportLogoEnabled()
     {
         bool yesUse = false;
         ParametersBDL paramBDL = new ParametersBDL();
         Parameters param = paramBDL.SelectBy(Leader.I.
-            ParametersSectionStrings.ParameterNine);
+            ParametersSectionStrings.ReportLogo);
         if (param != null)
         {
             yesUse = param.Value == Leader.I.

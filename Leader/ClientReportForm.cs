@@ -815,15 +815,15 @@ public sealed class ClientReportForm : Form
     }
 
     /// <summary>
-    /// Returns the background image path, or an empty string when parameter eight is disabled. When
-    /// the parameter is enabled but no file is configured, it falls back to im2.png in the Reports
-    /// folder.
+    /// Returns the background image path, or an empty string when the report background parameter
+    /// is disabled. When the parameter is enabled but no file is configured, it falls back to
+    /// im2.png in the Reports folder.
     /// </summary>
     private string GetPath_Transparent()
     {
         string path_transparent = string.Empty;
-        bool get_secure_ways_from_configuration_app = ApplicationHelper.IsParameterEightEnabled();
-        if (get_secure_ways_from_configuration_app)
+        bool get_background_from_configuration_app = ApplicationHelper.IsReportBackgroundEnabled();
+        if (get_background_from_configuration_app)
         {
             var path_bg_img = ApplicationHelper.GetPrimaryAttachedFilePath();
             if (!String.IsNullOrEmpty(path_bg_img))
@@ -841,14 +841,14 @@ public sealed class ClientReportForm : Form
 
 
     /// <summary>
-    /// Returns the solid logo path, or an empty string when parameter nine is disabled. When the
-    /// parameter is enabled but no file is configured, it falls back to logo.png in the Reports
-    /// folder.
+    /// Returns the solid logo path, or an empty string when the report logo parameter is disabled.
+    /// When the parameter is enabled but no file is configured, it falls back to logo.png in the
+    /// Reports folder.
     /// </summary>
     private string GetPath_Solid()
     {
         string path_solid = string.Empty;
-        bool get_logo_from_configuration_app = ApplicationHelper.IsParameterNineEnabled();
+        bool get_logo_from_configuration_app = ApplicationHelper.IsReportLogoEnabled();
         if (get_logo_from_configuration_app)
         {
             var image_file_full_path = ApplicationHelper.GetSecondaryAttachedFilePath();

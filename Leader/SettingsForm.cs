@@ -996,7 +996,7 @@ public sealed class SettingsForm : Form
 
                     // The old file is kept on disk when this parameter is enabled; only the
                     // database record is removed.
-                    if (!ApplicationHelper.IsParameterSevenEnabled() && oldPath != attachment.Path)
+                    if (!ApplicationHelper.IsKeepFilesOnDiskEnabled() && oldPath != attachment.Path)
                     {
                         FileInfo oldFile = new FileInfo(oldPath);
                         if (oldFile.Exists)

@@ -2105,7 +2105,7 @@ public sealed class TreatmentAppointmentForm : Form
         {
             // The parameter chooses how files are removed. When it is off, files are deleted from
             // both the database and the disk. When it is on, only the record is removed.
-            if (!ApplicationHelper.IsParameterSevenEnabled())
+            if (!ApplicationHelper.IsKeepFilesOnDiskEnabled())
             {
                 foreach (var item in attachedFiles)
                 {

@@ -19,10 +19,10 @@ namespace Leader.I
         public const string UseReturned = "use_returned";
         public const string UseOption = "use_option";
         public const string UseTitleBarUpper = "use_title_bar_upper";
-        public const string ParameterSeven = "parameter_seven";
+        public const string KeepFilesOnDisk = "parameter_seven";
         public const string ParameterValue = "parameter_value";
-        public const string ParameterEight = "parameter_eight";
-        public const string ParameterNine = "parameter_nine";
+        public const string ReportBackground = "parameter_eight";
+        public const string ReportLogo = "parameter_nine";
     }
 
     /// <summary>

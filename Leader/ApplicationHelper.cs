@@ -918,12 +918,12 @@ internal static class ApplicationHelper
     /// Calculates Bmi
     /// </summary>
     /// <param name="inWeight">Weight</param>
-    /// <param name="inCidadWeight">Weight Option</param>
+    /// <param name="inWeightUnit">Weight Option</param>
     /// <param name="inHeight">Height</param>
-    /// <param name="inCidadHeight">Height option</param>
+    /// <param name="inHeightUnit">Height option</param>
     /// <returns>Bmi</returns>
-    public static string ComputeBodyMassIndex(string inWeight, string inCidadWeight,
-        string inHeight, string inCidadHeight)
+    public static string ComputeBodyMassIndex(string inWeight, string inWeightUnit,
+        string inHeight, string inHeightUnit)
     {
         string bmi = string.Empty;
         decimal kgWeight = 0;
@@ -935,7 +935,7 @@ internal static class ApplicationHelper
         // ToLowerInvariant throws on a null unit, and the unit constants are matched after
         // lowering, so they must be lower-case to ever match. An unknown weight unit leaves W
         // false and the result empty.
-        switch (inCidadWeight.ToLowerInvariant())
+        switch (inWeightUnit.ToLowerInvariant())
         {
             case Leader.I.StringFormats.KilogramVariable:
                 W = decimal.TryParse(inWeight, out kgWeight);
@@ -953,7 +953,7 @@ internal static class ApplicationHelper
                 break;
         }
         // This switch has no default, so an unknown height unit leaves H false and mtsHeight at 0.
-        switch (inCidadHeight.ToLowerInvariant())
+        switch (inHeightUnit.ToLowerInvariant())
         {
             case Leader.I.StringFormats.MeterVariable:
                 H = decimal.TryParse(inHeight, out mtsHeight);

@@ -16,7 +16,7 @@ public sealed class SettingsForm : Form
 
     private ParametersBDL parametersBDL;
 
-    private bool newIssue;
+    private bool restartPending;
 
     /// <summary>
     /// The candidate photo image
@@ -146,12 +146,12 @@ public sealed class SettingsForm : Form
     /// </summary>
     public bool IsRestartPending()
     {
-        return this.newIssue;
+        return this.restartPending;
     }
 
     public void SetRestartPending(bool value)
     {
-        this.newIssue = value;
+        this.restartPending = value;
     }
 
     #endregion
@@ -334,7 +334,7 @@ public sealed class SettingsForm : Form
                 return;
             }
 
-            if (this.newIssue)
+            if (this.restartPending)
             {
                 this.StoreConnectionSettings();
                 MessageBox.Show(ResourceStrings.GetString(-2104251437), ResourceStrings.GetString(-2104244396), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -459,7 +459,7 @@ public sealed class SettingsForm : Form
     /// </summary>
     private void FormLoad(object sender, EventArgs e)
     {
-        if (this.newIssue)
+        if (this.restartPending)
         {
             this.tabControlForm.SelectedTab = this.tabPageDatabase;
 

@@ -2535,7 +2535,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.buttonNewTreatment.Text = ResourceStrings.GetString(-2104253809);
         this.buttonNewTreatment.UseVisualStyleBackColor = false;
         this.buttonNewTreatment.Visible = false;
-        this.buttonNewTreatment.Click += new System.EventHandler(this.OnAddClick);
+        this.buttonNewTreatment.Click += new System.EventHandler(this.OnCurrentSubtreatmentReportClick);
         // 
         // buttonSaveTreatment
         // 
@@ -2547,7 +2547,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.buttonSaveTreatment.TabIndex = 580;
         this.buttonSaveTreatment.Text = ResourceStrings.GetString(-2104253697);
         this.buttonSaveTreatment.UseVisualStyleBackColor = false;
-        this.buttonSaveTreatment.Click += new System.EventHandler(this.OnEditClick);
+        this.buttonSaveTreatment.Click += new System.EventHandler(this.OnSelectedSubtreatmentReportClick);
         // 
         // buttonEditTreatment
         // 
@@ -2606,7 +2606,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.treatmentsGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
         this.treatmentsGrid.Size = new System.Drawing.Size(1023, 168);
         this.treatmentsGrid.TabIndex = 560;
-        this.treatmentsGrid.DoubleClick += new System.EventHandler(this.OnReloadClick);
+        this.treatmentsGrid.DoubleClick += new System.EventHandler(this.OnSubtreatmentsGridDoubleClick);
         // 
         // appointmentFilesColumn01
         // 
@@ -3178,7 +3178,7 @@ public sealed partial class AppointmentTreatmentForm : System.Windows.Forms.Form
         this.comboTreatmentGroup.Name = ResourceStrings.GetString(-2104250560);
         this.comboTreatmentGroup.Size = new System.Drawing.Size(224, 21);
         this.comboTreatmentGroup.TabIndex = 50;
-        this.comboTreatmentGroup.SelectedIndexChanged += new System.EventHandler(this.OnAttachClick);
+        this.comboTreatmentGroup.SelectedIndexChanged += new System.EventHandler(this.OnTreatmentGroupChanged);
         // 
         // textStage4
         // 

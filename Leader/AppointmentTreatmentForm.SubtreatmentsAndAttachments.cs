@@ -634,7 +634,7 @@ using System.IO;
             this.OpenTreatmentPicker();
         }
         
-        private void OnEditClick(object sender, EventArgs e)
+        private void OnSelectedSubtreatmentReportClick(object sender, EventArgs e)
         {
             try
             {
@@ -660,7 +660,7 @@ using System.IO;
             }
         }
         
-        private void OnAddClick(object sender, EventArgs e)
+        private void OnCurrentSubtreatmentReportClick(object sender, EventArgs e)
         {
             try
             {
@@ -685,14 +685,14 @@ using System.IO;
         {
         }
            
-        private void OnReloadClick(object sender, EventArgs e)
+        private void OnSubtreatmentsGridDoubleClick(object sender, EventArgs e)
         {
             this.EditSelectedSubtreatment();
         }
 
-        private void OnAttachClick(object sender, EventArgs e)
+        private void OnTreatmentGroupChanged(object sender, EventArgs e)
         {
-            RefreshAttachments();
+            StoreSelectedTreatmentGroup();
         }
 
         private void OnOpenPickerClick(object sender, EventArgs e)
@@ -700,7 +700,7 @@ using System.IO;
             this.OpenTreatmentPicker();
         }
 
-        private void RefreshAttachments()
+        private void StoreSelectedTreatmentGroup()
         {
             this.ReadSelectedTreatmentGroup();
         }

@@ -76,8 +76,9 @@ namespace BLL.BDL
 		    // arguments must be non-null, because Trim is called on them.
 		    if (definicija1 != String.Empty && definicija2 != String.Empty) {
 			    string[] stringOdvojeniPoZarezu1 = definicija1.Split(',');
+			    string[] stringOdvojeniPoZarezu2 = definicija2.Split(',').Select(s => s.Trim()).ToArray();
 			    for (int i=0; i<stringOdvojeniPoZarezu1.Length; i++) {
-				    if (definicija2.Split(',').Select(s => s.Trim()).Contains(stringOdvojeniPoZarezu1[i].Trim())) {
+				    if (stringOdvojeniPoZarezu2.Contains(stringOdvojeniPoZarezu1[i].Trim())) {
 					    preklapa = true;
 					    break;
 				    }

@@ -189,9 +189,8 @@ namespace DAL.DAO
             int result = -1;
             try
             {
-                // Every update replaces Customer_id with a new value, so the Customer_id an
-                // appointment had before an update is not kept.
-                appointment.Customer_id = Guid.NewGuid();
+                // Customer_id is written back as the appointment holds it, so the value given at
+                // the insert is kept.
                 // Only the row whose Id equals appointment.Id is changed; if that Id is missing,
                 // nothing is updated and the row count is 0.
                 string statement = "UPDATE tbAppointments SET Id_of_client = " + "'" + appointment.Id_of_client + "'" +

@@ -390,11 +390,8 @@ namespace DAL.DAO
 			int rowsAffected = -1;
 			try 
 			{
-                //Sets unique GUID before update
-                client.Customer_id = Guid.NewGuid();
-
-				// Every Update call writes a newly generated customer_id, because the GUID is
-				// reassigned just above this statement.
+				// customer_id is written back as the client holds it, so the GUID given at the
+				// insert is kept.
 				string statement = "UPDATE Clients SET " +
 									"identity = @identity" +
 									",first_name = @first_name" +

@@ -90,10 +90,8 @@ namespace DAL.DAO
 
             try
             {
-                // Update assigns a fresh Customer_id from Guid.NewGuid on every call, so the stored
-                // customer_id changes each time a record is saved; callers holding the old value
-                // will no longer match it.
-                customer_data.Customer_id = Guid.NewGuid();
+                // Customer_id is written back as the record holds it, so the value given at the
+                // insert is kept.
 
                 // Active, Location_id and Id are joined into the SQL text as numbers, while every
                 // text field goes through a parameter; the parameter list must name exactly the @

@@ -117,7 +117,7 @@ namespace Leader.Tests
         }
 
         [Fact]
-        public void Client_InsertedWithIdentity_IsReadBack()
+        public void Client_InsertedWithIdentity_IsReadBack_AndUpdatesKeepTheCustomerIds()
         {
             ClientsBDL clients = new ClientsBDL();
             int id = clients.InsertWithAutoIncrementIdentity(new Clients { First_name = "Ivo", Last_name = "Peric", DOB = new DateTime(1990, 3, 5), Active = 1, Height = 180.5m });
@@ -125,6 +125,20 @@ namespace Leader.Tests
             Assert.Equal("Peric", ivo.Last_name);
             Assert.Equal(new DateTime(1990, 3, 5), ivo.DOB);
             Assert.Equal(180.5m, ivo.Height);
+
+            Guid customerId = ivo.Customer_id;
+            clients.Update(ivo);
+            Assert.Equal(customerId, clients.Select(id).Customer_id);
+            AppointmentsBDL appointments = new AppointmentsBDL();
+            Appointments visit = appointments.Select(appointments.Insert(new Appointments { Id_of_client = id, Grid_row_color = "", Comment = "" }));
+            customerId = visit.Customer_id;
+            appointments.Update(visit);
+            Assert.Equal(customerId, appointments.Select(visit.Id).Customer_id);
+            Customer_dataBDL customerData = new Customer_dataBDL();
+            Customer_data practice = customerData.Select(customerData.Insert(new Customer_data { Name = "Practice", Active = 1 }));
+            customerId = practice.Customer_id;
+            customerData.Update(practice);
+            Assert.Equal(customerId, customerData.Select(practice.Id).Customer_id);
         }
     }
 }

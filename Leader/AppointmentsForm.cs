@@ -159,14 +159,16 @@ public sealed partial class AppointmentsForm : Form
         FillAllowedGroups();
         bool IsPermitted = ApplicationHelper.UserHasAnyGroup(LoggedInUser, AllowedGroups);
         // Group membership is checked by comparing names with the three names in
-        // FillAllowedGroups. If the user matches none, the user-management dialog opens and
-        // nothing else on the form is loaded.
+        // FillAllowedGroups. If the user matches none, the user-management dialog opens, nothing
+        // else on the form is loaded and the form closes. MainForm shows this form modeless, and
+        // such a form cannot close while Show is still loading it, so the close is queued.
         if (!IsPermitted)
         {
             MessageBox.Show("غير مصرح باستخدام البرنامج", "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Information);
             UserManagementForm c = new UserManagementForm();
             c.CurrentUser = LoggedInUser;
             c.ShowDialog();
+            BeginInvoke(new MethodInvoker(Close));
             return;
         }
         // This runs before the lists are bound, so btnAdd already has its final state when the

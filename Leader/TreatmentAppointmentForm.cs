@@ -1126,6 +1126,7 @@ public sealed class TreatmentAppointmentForm : Form
             UserManagementForm fr = new UserManagementForm();
             fr.CurrentUser = currentUser;
             fr.ShowDialog();
+            Close();
         }
         else
         {

@@ -190,11 +190,8 @@ public sealed class ClientReportForm : Form
             this.reportViewer.ProcessingMode = ProcessingMode.Local;
             this.reportViewer.LocalReport.EnableExternalImages = true;
             this.reportViewer.LocalReport.Refresh();
-            // The report path is assigned only when forFirstTime is true.
-            if (forFirstTime)
-            {
-                this.reportViewer.LocalReport.ReportPath = Application.StartupPath + @"\Reports\Treatments\Treatment1.rdlc";
-            }
+            // Reset has cleared the definition, so the report path is assigned on every call.
+            this.reportViewer.LocalReport.ReportPath = Application.StartupPath + @"\Reports\Treatments\Treatment1.rdlc";
 
             string filename = "Cita " + treatmentTo.Name + " de cliente " + this.clientsBE.First_name + " " + this.clientsBE.Last_name + " " + DateTime.Now.ToString();
             this.reportViewer.LocalReport.DisplayName = filename;
@@ -241,10 +238,7 @@ public sealed class ClientReportForm : Form
             this.reportViewer.LocalReport.EnableExternalImages = true;
             this.reportViewer.LocalReport.Refresh();
 
-            if (forFirstTime)
-            {
-                this.reportViewer.LocalReport.ReportPath = Application.StartupPath + @"\Reports\Treatments\Treatment2.rdlc";
-            }
+            this.reportViewer.LocalReport.ReportPath = Application.StartupPath + @"\Reports\Treatments\Treatment2.rdlc";
 
             string filename = string.Empty;
             string CMpath = string.Empty;
@@ -342,10 +336,7 @@ public sealed class ClientReportForm : Form
             this.reportViewer.ProcessingMode = ProcessingMode.Local;
             this.reportViewer.LocalReport.EnableExternalImages = true;
             this.reportViewer.LocalReport.Refresh();
-            if (forFirstTime)
-            {
-                this.reportViewer.LocalReport.ReportPath = Application.StartupPath + @"\Reports\Treatments\Treatment5.rdlc";
-            }
+            this.reportViewer.LocalReport.ReportPath = Application.StartupPath + @"\Reports\Treatments\Treatment5.rdlc";
 
             string filename = "Cliente " + treatmentTo.Name + " de cliente " + this.clientsBE.First_name + " " + this.clientsBE.Last_name + " " + DateTime.Now.ToString();
             this.reportViewer.LocalReport.DisplayName = filename;
@@ -410,10 +401,7 @@ public sealed class ClientReportForm : Form
             this.reportViewer.LocalReport.EnableExternalImages = true;
             this.reportViewer.LocalReport.Refresh();
 
-            if (forFirstTime)
-            {
-                this.reportViewer.LocalReport.ReportPath = Application.StartupPath + @"\Reports\Treatments\Treatment3.rdlc";
-            }
+            this.reportViewer.LocalReport.ReportPath = Application.StartupPath + @"\Reports\Treatments\Treatment3.rdlc";
 
             string filename = string.Empty;
             string CMpath = string.Empty;
@@ -496,8 +484,8 @@ public sealed class ClientReportForm : Form
 
     /// <summary>
     /// Loads Treatment4.rdlc: body circumferences plus the general appointment notes. Here
-    /// forMyself decides whether the report path is assigned, and treatmentFrom, treatmentTo and
-    /// generalData are always dereferenced.
+    /// forMyself is not read, and treatmentFrom, treatmentTo and generalData are always
+    /// dereferenced.
     /// </summary>
     public void ShowGeneralDataReport(Treatments treatmentFrom, Treatments treatmentTo, Treatment_of_appointment_general_data generalData,
                                       Measurements bodyMeasures, bool forMyself)
@@ -512,10 +500,7 @@ public sealed class ClientReportForm : Form
             this.reportViewer.LocalReport.EnableExternalImages = true;
             this.reportViewer.LocalReport.Refresh();
 
-            if (forMyself)
-            {
-                this.reportViewer.LocalReport.ReportPath = Application.StartupPath + @"\Reports\Treatments\Treatment4.rdlc";
-            }
+            this.reportViewer.LocalReport.ReportPath = Application.StartupPath + @"\Reports\Treatments\Treatment4.rdlc";
 
             string filename = "Cita " + treatmentTo.Name + " de cliente " + this.clientsBE.First_name + " " + this.clientsBE.Last_name + " " + DateTime.Now.ToString();
             this.reportViewer.LocalReport.DisplayName = filename;
@@ -595,10 +580,7 @@ public sealed class ClientReportForm : Form
             this.reportViewer.LocalReport.EnableExternalImages = true;
             this.reportViewer.LocalReport.Refresh();
 
-            if (forMyself)
-            {
-                this.reportViewer.LocalReport.ReportPath = Application.StartupPath + @"\Reports\Treatments\Treatment6.rdlc";
-            }
+            this.reportViewer.LocalReport.ReportPath = Application.StartupPath + @"\Reports\Treatments\Treatment6.rdlc";
 
             string filename = "Cita Info " + treatment.Name + " de cliente " + this.clientsBE.First_name + " " + this.clientsBE.Last_name +
                       " " + DateTime.Now.ToString();

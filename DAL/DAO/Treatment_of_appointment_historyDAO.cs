@@ -129,12 +129,12 @@ namespace DAL.DAO
             try
             {
                 // The flag picks the column: supervisor when true, resource otherwise. The date
-                // bounds are inclusive, and this query does not filter out soft-deleted rows.
+                // bounds are inclusive, and soft-deleted rows are left out.
                 string strSQL = "SELECT * " +
                             "FROM Treatment_of_appointment_history th " +
                             "WHERE (" + (isSupervisor ? "th.id_of_supervisor = " : "th.id_of_resource = ") + idOfSupervisorResource + ") AND Date >= '" +
                                 dateFrom.ToString(DBConstants.NOT_FORMATTED_DB_DATE_FORMAT) + "' AND " +
-                                     "Date <= '" + dateTo.ToString(DBConstants.NOT_FORMATTED_DB_DATE_FORMAT) + "';";
+                                     "Date <= '" + dateTo.ToString(DBConstants.NOT_FORMATTED_DB_DATE_FORMAT) + "' AND ifnull(th.deleted, 0) = 0;";
                 treatment_of_appointment_historyList = MakeTreatment_of_appointment_historyList(strSQL);
             }
             catch (Exception exc)
@@ -269,7 +269,7 @@ namespace DAL.DAO
             try
             {
                 // Soft delete. Queries that do not check deleted will still return the row, as
-                // Select(int) and SelectAll(int, DateTime, DateTime, bool) do.
+                // Select(int) does.
                 String strSQL = "UPDATE Treatment_of_appointment_history SET deleted=1 WHERE id = " + id;
 
                 rowsAffected = DBHelper.ExecuteNonQuery(CommandType.Text, strSQL, null);

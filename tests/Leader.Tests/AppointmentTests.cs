@@ -108,6 +108,10 @@ namespace Leader.Tests
 
             new Treatment_of_appointment_historyBDL().Insert(new Treatment_of_appointment_history { Id_of_treatment_of_appointment = 903,
                 Date = Day, Time_from = "09:00", Time_to = "10:00", Id_of_supervisor = supervisorId, Checked_in_time = "", Checked_out_time = "" });
+            // A reservation that was deleted is free again.
+            Treatment_of_appointment_historyBDL history = new Treatment_of_appointment_historyBDL();
+            history.Delete(history.Insert(new Treatment_of_appointment_history { Id_of_treatment_of_appointment = 903,
+                Date = Day, Time_from = "13:00", Time_to = "14:00", Id_of_supervisor = supervisorId, Checked_in_time = "", Checked_out_time = "" }));
             Treatment_of_appointment_history reserved = treatments.GetReservedTimeIntervalsFor(checkedSupervisor, Day, Day).Single();
             Assert.Equal("09:00", reserved.Time_from);
             // Ending at 10:00 and starting again at 09:00 two days later leaves the day between free.

@@ -103,7 +103,7 @@ namespace BLL.BDL
 
             AppointmentsDAO appointmentDAO = new AppointmentsDAO();
 
-            types = appointmentDAO.SelectAllElementsIntoDataTable();
+            types = appointmentDAO.SelectAllElementsIntoDataTableBy(supervisorID);
 
             return types;
         }

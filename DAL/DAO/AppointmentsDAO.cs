@@ -285,6 +285,25 @@ namespace DAL.DAO
             return dataTable;
         }
 
+        //Return the appointments with a treatment of the supervisor into DataTable
+        public DataTable SelectAllElementsIntoDataTableBy(int supervisorID)
+        {
+            DataTable dataTable = null;
+            try
+            {
+                string statement = "SELECT Id, Id_of_client, Price_sum, Debt_sum, Started, Finished, Accomplished, Grid_row_color, Comment, Customer_id, Location_id FROM tbAppointments " +
+                                   "WHERE Id IN (SELECT id_of_appointment FROM treatments_of_appointment WHERE id_of_supervisor = @supervisorID AND ifnull(deleted, 0) = 0)";
+
+                dataTable = DBHelper.GetDataTable(CommandType.Text, statement, new SQLiteParameter[] { new SQLiteParameter("@supervisorID", supervisorID) });
+            }
+            catch (Exception exc)
+            {
+                throw exc;
+            }
+
+            return dataTable;
+        }
+
         public virtual List<Appointments> SelectAll()
         {
             List<Appointments> appointmentsList = null;

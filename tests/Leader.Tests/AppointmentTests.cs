@@ -38,7 +38,7 @@ namespace Leader.Tests
             int second = appointments.Insert(new Appointments { Id_of_client = ivo, Grid_row_color = "", Comment = "" });
             Treatment(first, 1, 2, 0);
             Treatment(first, 0, 0, 0);
-            Treatment(second, 1, 1, 0);
+            Treatment(second, 1, 1, 77);
 
             Treatments_of_appointmentBDL treatments = new Treatments_of_appointmentBDL();
             var found = treatments.SelectAllBy(0, 0, ana, true, true, Day, Day.AddDays(1), true, true, true);
@@ -48,6 +48,8 @@ namespace Leader.Tests
             // remaining sessions above zero only
             Assert.Equal(2, treatments.SelectAllBy(0, 0, ana, true, true, Day, Day.AddDays(1), true, false, true).Single().Remain_of_treatments);
             Assert.Null(treatments.SelectAllBy(0, 0, ana, true, true, Day.AddDays(2), Day.AddDays(3), true, true, true));
+            // The appointments of one supervisor.
+            Assert.Equal(second, Convert.ToInt32(appointments.SelectAllElementsIntoDataTableBy(77).Rows.Cast<System.Data.DataRow>().Single()["Id"]));
         }
 
         [Fact]

@@ -895,17 +895,16 @@ namespace DAL.Helper
         #region Convert Values
 
         /// <summary>
-        /// Converts without checking for DBNull, so defaultValue is not used by this overload.
-        /// DBNull makes Convert.ToInt32 throw InvalidCastException.
+        /// A DBNull column returns defaultValue.
         /// </summary>
         internal static int ConvertDBNullToInt32(SQLiteDataReader sqlDataReader, string fieldName, int defaultValue)
         {
-            return Convert.ToInt32(sqlDataReader[fieldName]);
+            return sqlDataReader[fieldName] == DBNull.Value ? defaultValue : Convert.ToInt32(sqlDataReader[fieldName]);
         }
 
         internal static long ConvertDBNullToInt64(SQLiteDataReader sqlDataReader, string fieldName, int defaultValue)
         {
-            return Convert.ToInt64(sqlDataReader[fieldName]);
+            return sqlDataReader[fieldName] == DBNull.Value ? defaultValue : Convert.ToInt64(sqlDataReader[fieldName]);
         }
 
         /// <summary>
@@ -919,17 +918,17 @@ namespace DAL.Helper
 
         internal static DateTime ConvertDBNullToDateTime(SQLiteDataReader sqlDataReader, string fieldName, DateTime defaultValue)
         {
-            return Convert.ToDateTime(sqlDataReader[fieldName]);
+            return sqlDataReader[fieldName] == DBNull.Value ? defaultValue : Convert.ToDateTime(sqlDataReader[fieldName]);
         }
 
         internal static decimal ConvertDBNullToDecimal(SQLiteDataReader sqlDataReader, string fieldName, decimal defaultValue)
         {
-            return Convert.ToDecimal(sqlDataReader[fieldName]);
+            return sqlDataReader[fieldName] == DBNull.Value ? defaultValue : Convert.ToDecimal(sqlDataReader[fieldName]);
         }
 
         internal static bool ConvertDBNullToBoolean(SQLiteDataReader sqlDataReader, string fieldName, bool defaultValue)
         {
-            return Convert.ToBoolean(sqlDataReader[fieldName]);
+            return sqlDataReader[fieldName] == DBNull.Value ? defaultValue : Convert.ToBoolean(sqlDataReader[fieldName]);
         }
 
         #endregion Convert Values
